@@ -1,0 +1,129 @@
+namespace BelveTia
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    using System.Collections;
+    using System.Reflection;
+    
+    [ComImport()]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    [Guid("2BE14B5B-A69F-469C-8C31-27E1EA131C1C")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _DWelmedorPicView
+    {
+        
+        /// <summary>
+        /// -552 is the standard ActiveX dispatch ID for AboutBox.
+        /// </summary>
+        [DispId(-552)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void AboutBox();
+        
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void ShowPicFile([In()] [MarshalAs(UnmanagedType.BStr)] string strPicFile);
+        
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void ClearPicFile();
+    }
+    
+    [ComImport()]
+    [ComSourceInterfaces("BelveTia._DWelmedorPicViewEvents\0\0")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
+    [ClassInterface(ClassInterfaceType.None)]
+    [Guid("1E21728E-3622-4A93-9063-0D35F817E35F")]
+    public class WelmedorPicViewClass : _DWelmedorPicView, WelmedorPicView, _DWelmedorPicViewEvents_Event
+    {
+        
+        /// <summary>
+        /// Each dispatch ID here must match the one on _DWelmedorPicView.
+        /// </summary>
+        [DispId(-552)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void AboutBox();
+        
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void ShowPicFile([In()] [MarshalAs(UnmanagedType.BStr)] string strPicFile);
+        
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void ClearPicFile();
+    }
+    
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public sealed class _DWelmedorPicViewEvents_SinkHelper : _DWelmedorPicViewEvents
+    {
+        
+        public int m_dwCookie;
+        
+        internal _DWelmedorPicViewEvents_SinkHelper()
+        {
+            // Zero marks a sink that holds no connection cookie yet.
+            this.m_dwCookie = 0;
+        }
+    }
+    
+    internal sealed partial class _DWelmedorPicViewEvents_EventProvider : _DWelmedorPicViewEvents_Event, IDisposable
+    {
+        
+        private IConnectionPointContainer m_ConnectionPointContainer;
+        
+        /// <summary>
+        /// This stays null until Init runs.
+        /// </summary>
+        private ArrayList m_aEventSinkHelpers;
+        
+        private IConnectionPoint m_ConnectionPoint;
+        
+        private void Init()
+        {
+            IConnectionPoint tmp;
+            Guid tmp2;
+            byte[] tmp3 = new byte[16];
+
+            tmp3[0] = (byte)209;
+            tmp3[1] = (byte)216;
+            tmp3[2] = (byte)165;
+            tmp3[3] = (byte)201;
+            tmp3[4] = (byte)60;
+            tmp3[5] = (byte)48;
+            tmp3[6] = (byte)91;
+            tmp3[7] = (byte)71;
+            tmp3[8] = (byte)169;
+            tmp3[9] = (byte)190;
+            tmp3[10] = (byte)165;
+            tmp3[11] = (byte)231;
+            tmp3[12] = (byte)172;
+            tmp3[13] = (byte)208;
+            tmp3[14] = (byte)150;
+            tmp3[15] = (byte)140;
+
+            // Guid(byte[]) requires exactly 16 bytes and throws otherwise; this value is the event
+            // interface ID that the control's connection point is looked up by.
+            tmp2 = new Guid((byte[])tmp3);
+            // A failed HRESULT from FindConnectionPoint surfaces as an exception, so Init throws
+            // when the control exposes no connection point for this interface.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
+            this.m_ConnectionPoint = ((IConnectionPoint)(tmp));
+            this.m_aEventSinkHelpers = new ArrayList();
+        }
+        
+        public _DWelmedorPicViewEvents_EventProvider(object obj)
+        {
+            // The cast throws InvalidCastException for objects that are not connection point
+            // containers; no connection point is looked up until Init runs.
+            this.m_ConnectionPointContainer = ((IConnectionPointContainer)(obj));
+        }
+        
+        public void Dispose()
+        {
+            typeof(object).GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

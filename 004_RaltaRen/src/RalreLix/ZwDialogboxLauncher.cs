@@ -1,0 +1,29 @@
+namespace RalreLix
+
+{
+    using System.Windows;
+    using ZwRibbonBase;
+
+    /// <summary>
+    /// Dialogbox启动器
+    /// </summary>
+    public class ZwDialogboxLauncher : ZwWpfElement
+    {
+        #region 构造函数、属性
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="uid">uid</param>
+        /// <param name="ctrlType">Ribbon树节点控件类型</param>
+        /// <param name="parentElm">父控件</param>
+        /// <param name="frameworkElm">WPF控件</param>
+        public ZwDialogboxLauncher(string uid, EnumControlType ctrlType, IWPFElement parentElm, FrameworkElement frameworkElm)
+            : base(uid, ctrlType, parentElm, frameworkElm)
+        {
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,6 @@
+namespace ZwGeoManaged
+{
+    public class ZwOWSManagedMapData
+    {
+    }
+}

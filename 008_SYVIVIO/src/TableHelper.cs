@@ -1,0 +1,27 @@
+using System.Windows.Forms;
+namespace SYVIVIO
+{
+    class TableHelper
+    {
+        // DataGridView 스타일 초기화 함수
+        public static void InitDataGridView(DataGridView dt)
+        {
+            for( int i = 0; i < dt.RowCount; i++)
+            {
+                // Labels are one-based: row index 0 shows "1".
+                dt.Rows[i].HeaderCell.Value = string.Format(string.Format("{0}",i+1));
+            }
+            
+            foreach (DataGridViewColumn col in dt.Columns)
+            {
+                col.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+
+            dt.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
+            // Set after numbering, so it does not retroactively strip the new-row placeholder; if
+            // that row existed, it already received a number above.
+            dt.AllowUserToAddRows = false;
+        }
+    }
+    
+}

@@ -1,0 +1,31 @@
+namespace Welmedor.PartBuilder.Ctrl
+{
+    partial class CompStructureCombox
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // CompStructureCombox
+            // 
+            this.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.FormattingEnabled = true;
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

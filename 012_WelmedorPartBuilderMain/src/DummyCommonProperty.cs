@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+using Welmedor.PartBuilder.Data.DataSetModelTableAdapters;
+using Welmedor.PartBuilder.Ctrl.OpSQL;
+using Welmedor.PartBuilder.Data.SqliteSQL;
+using Welmedor.PartBuilder.Data.SQLiteCf;
+using WeifenLuo.WinFormsUI.Docking;
+using Welmedor.PartBuilder.Data;
+
+namespace Welmedor.PartBuilder.Main
+{
+    public partial class DummyCommonProperty : Form
+    {
+		/// <summary>
+		/// 通用属性栏文件连接
+		/// </summary>
+		/// <param name="strPartLocation"> "文件名-库名"</param>
+        internal void SetPartLocation( string strPartLocation)
+        {
+			// Callers pass only the part's library file name, and the common-property control
+			// binds to that file.
+			this.ucCommonProperty1.GetFileNameSPB( strPartLocation );
+
+        }
+        public DummyCommonProperty( )
+        {
+            InitializeComponent( );
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace ZwUpdateHost
+{
+    public partial class App : Application
+    {
+    }
+}
