@@ -108,6 +108,7 @@ namespace ZwUpdateHost
 
             downloadControlViewModel.DownloadFailedEvent -= DownloadFailedEventHandler;
             downloadControlViewModel.DownloadFailedEvent += DownloadFailedEventHandler;
+            CheckingControl.RedetectEvent += () => Task.Run(() => CheckConnection());
 
             CheckingControl.Width = Width;
 

@@ -62,7 +62,7 @@ namespace ZwUpdateHost.Model
         public readonly string UpdateExeName = "ZwUpdHost";
 
         //"ZWCAD"ZWCAD程序名
-        public readonly string ZWCADExeName = "ZWCAD";
+        public readonly string ZALDELIXExeName = "ZWCAD";
 
         //"ProductVersion"产品版本
         public readonly string ProductVersion = "ProductVersion";

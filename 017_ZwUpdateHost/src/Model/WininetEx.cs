@@ -18,6 +18,7 @@ namespace ZwUpdateHost.Model
         public const Int32 INTERNET_OPEN_TYPE_DIRECT = 1;
         public const Int32 INTERNET_OPEN_TYPE_PROXY = 3;
         public const Int32 INTERNET_OPEN_TYPE_PRECONFIG_WITH_NO_AUTOPROXY = 4;
+        public const Int32 LOCAL_INTERNET_ACCESS = INTERNET_OPEN_TYPE_PRECONFIG; //按系统的网络设置访问
         /// <summary>
         /// HttpQueryInfo takes this level to return the Content-Length header as text in the
         /// StringBuilder.
