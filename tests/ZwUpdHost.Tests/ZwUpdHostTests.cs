@@ -1,0 +1,208 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Microsoft.Win32;
+using Xunit;
+using ZwUpdateHost.Model;
+
+namespace ZwUpdHost.Tests
+{
+    // Started by the tests as "mono ZwUpdHost.Tests.dll <keyword arguments>": LocalConfig reads the command line of
+    // this process, saves itself as for a restart and prints what it parsed.
+    public static class CommandLineHost
+    {
+        public static void Main()
+        {
+            LocalConfig c = LocalConfig.Instance;
+            c.Serialize();
+            Console.Write(string.Join("|", c.Company, c.Product, c.Language, c.Year, c.Platform, c.Version, c.Vernum, c.Mode, c.PlugIn, c.XmlSourceUrl));
+        }
+    }
+
+    public class ZwUpdHostTests
+    {
+        const string ProductKey = "SOFTWARE\\ZwUpdTest\\ZWCAD\\2024\\en-US";
+        static readonly string BinDir = Path.GetDirectoryName(typeof(Service).Assembly.Location);
+        static readonly string WorkDir = Path.Combine(Path.GetTempPath(), "ZwUpdHostTests");
+        static readonly string PlugInOutput, ProductOutput;
+
+        // The update program's own config beside it, then two command lines parsed in a second process; the last
+        // one's saved state is read back here as a restart run does, so this process holds that configuration.
+        static ZwUpdHostTests()
+        {
+            Directory.CreateDirectory(WorkDir);
+            File.WriteAllText(Path.Combine(BinDir, "ZwUpdateConfig.xml"),
+                "<ZwUpdateConfig><LocalConfigs sourceUrl=\"http://localhost:1/ZwUpdate/\" xmlName=\"ZwServerUpdateConfig.xml\"/>" +
+                "<PlugIn><ZwPlug version=\"1.0.0.1\" sourceUrl=\"http://localhost:1/plug/ZwPlugUpdateConfig.xml\"/></PlugIn></ZwUpdateConfig>");
+            PlugInOutput = RunCommandLine("language en-US platform x64 mode auto plugIn ZwPlug");
+            ProductOutput = RunCommandLine("company ZwUpdTest product ZWCAD language en-US year 2024 platform x86 version 24.0.1.0 vernum 2401_x64 mode hand");
+            Assert.True(LocalConfig.Instance.Deserialize());
+        }
+
+        static string RunCommandLine(string args)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + typeof(ZwUpdHostTests).Assembly.Location + "\" " + args);
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            using (Process process = Process.Start(info))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return output;
+            }
+        }
+
+        static string WriteManifest(string name, string body)
+        {
+            string path = Path.Combine(WorkDir, name);
+            File.WriteAllText(path, "<?xml version=\"1.0\"?><ZwServerUpdateConfig>" + body + "</ZwServerUpdateConfig>");
+            return path;
+        }
+
+        static void LoadOnly(string manifestPath)
+        {
+            UpdateConfig.Instance.UpdataInfoDictionary.Clear();
+            Assert.True(UpdateConfig.Instance.LoadUpdateConfig(manifestPath));
+        }
+
+        static RegistryKey OnlineUpdateKey()
+        {
+            Registry.CurrentUser.CreateSubKey(ProductKey).Close();
+            return Registry.CurrentUser.CreateSubKey(ProductKey + "\\Settings\\UserConfig\\OnlineUpdate");
+        }
+
+        [Fact]
+        public void CommandLineIsParsedIntoLocalConfig()
+        {
+            // vernum "2401_x64" gives the platform after its last '_'; the manifest address joins the config's
+            // sourceUrl, the year and xmlName.
+            Assert.Equal("ZwUpdTest|ZWCAD|en-US|2024|x64|24.0.1.0|2401|Hand||http://localhost:1/ZwUpdate/2024/ZwServerUpdateConfig.xml", ProductOutput);
+            // A plug-in run is always by hand; its version and manifest address come from its node in the config.
+            Assert.Equal("EVNOTEC|ZWCAD|en-US||x64|1.0.0.1||Hand|ZwPlug|http://localhost:1/plug/ZwPlugUpdateConfig.xml", PlugInOutput);
+        }
+
+        [Fact]
+        public void ManifestPicksThePackageForProductPlatformAndLanguage()
+        {
+            string manifest = WriteManifest("pick.xml",
+                "<ZWCAD><en-US version=\"9.9.9.9\" SourceUrl=\"http://localhost:1/x86.msp\"/></ZWCAD>" +
+                "<ZWCAD_X64><zh-CN version=\"8.8.8.8\" SourceUrl=\"http://localhost:1/zh.msp\"/>" +
+                "<en-US version=\"24.0.2.0\" vernum=\"2402\" content=\"^Fix A^Fix B\" baseVersion=\"24.0.1.0;24.0.0.0\"" +
+                " mspSourceUrl=\"http://localhost:1/old.msp\" SourceUrl=\"http://localhost:1/pkg/p2.msp\"/></ZWCAD_X64>");
+            LoadOnly(manifest);
+
+            UpdateInfo info = UpdateConfig.Instance.UpdataInfoDictionary["24.0.2.0"];
+            Assert.Single(UpdateConfig.Instance.UpdataInfoDictionary);
+            Assert.Equal("24.0.2.0", UpdateConfig.Instance.Version);
+            Assert.Equal("^Fix A^Fix B", info.Content);
+            Assert.Equal("http://localhost:1/pkg/p2.msp", info.SourceUrl);
+            Assert.Equal(new[] { "24.0.1.0", "24.0.0.0" }, info.BaseVersionArray);
+            Assert.Equal("ZWCAD_2024_en-US_X64_2402.msp", info.Name);
+            Assert.Equal(LocalConfig.Instance.GetSystemTempPath() + "\\" + info.Name, info.DestinationPath);
+
+            // A manifest that is no XML is refused and leaves the dictionary as it was.
+            Assert.False(UpdateConfig.Instance.LoadUpdateConfig(WriteManifest("broken.xml", "<ZWCAD_X64>")));
+            Assert.Single(UpdateConfig.Instance.UpdataInfoDictionary);
+        }
+
+        [Fact]
+        public void AutomaticCheckFollowsTheSavedFrequency()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(ProductKey + "\\Settings", false);
+            Registry.CurrentUser.CreateSubKey(ProductKey).Close();
+            SettingRegreditCfg settings = SettingRegreditCfg.Instance;
+
+            // First run: the defaults are written, daily and last checked long ago, so a check is due.
+            settings.LoadSettingRegreditCfg();
+            Assert.Equal(1, settings.AutoState);
+            Assert.True(Service.Instance.CheckAutoUpdate());
+            settings.SetLastCheckTime();
+            Assert.False(Service.Instance.CheckAutoUpdate());
+
+            // Weekly and monthly, from the settings dialog: due from the 7th and the 30th day on, across month and
+            // year ends.
+            settings.SetCheckFrequency(1, (int)SettingRegreditCfg.CheckFrequency.AutoCheckWeek);
+            Assert.False(DueAfter(6));
+            Assert.True(DueAfter(7));
+            settings.SetCheckFrequency(1, (int)SettingRegreditCfg.CheckFrequency.AutoCheckMonth);
+            Assert.False(DueAfter(29));
+            Assert.True(DueAfter(30));
+            Assert.True(DueAfter(400));
+            Assert.Equal((int)SettingRegreditCfg.CheckFrequency.AutoCheckMonth, settings.DayCheck);
+
+            // Automatic update switched off: never due.
+            settings.SetCheckFrequency(0, (int)SettingRegreditCfg.CheckFrequency.AutoCheckDay);
+            Assert.False(DueAfter(400));
+        }
+
+        static bool DueAfter(int days)
+        {
+            DateTime last = DateTime.Now.AddDays(-days);
+            using (RegistryKey key = OnlineUpdateKey())
+            {
+                key.SetValue("lastCheckYear", last.Year.ToString());
+                key.SetValue("lastCheckMonth", last.Month.ToString());
+                key.SetValue("lastCheckDay", last.Day.ToString());
+            }
+            SettingRegreditCfg.Instance.LoadSettingRegreditCfg();
+            return Service.Instance.CheckAutoUpdate();
+        }
+
+        [Fact]
+        public void IgnoredVersionsAreKeptAndSkipped()
+        {
+            using (RegistryKey key = OnlineUpdateKey())
+                key.SetValue("ignoreVersion", "");
+            SettingRegreditCfg settings = SettingRegreditCfg.Instance;
+            settings.LoadSettingRegreditCfg();
+            LoadOnly(WriteManifest("v2.xml", "<ZWCAD_X64><en-US version=\"24.0.2.0\" SourceUrl=\"http://localhost:1/p2.msp\"/></ZWCAD_X64>"));
+            Assert.False(Service.Instance.CheckIgnoreVersion());
+
+            settings.IgnoreUpdate();
+            settings.IgnoreUpdate();
+            LoadOnly(WriteManifest("v3.xml", "<ZWCAD_X64><en-US version=\"24.0.3.0\" SourceUrl=\"http://localhost:1/p3.msp\"/></ZWCAD_X64>"));
+            settings.LoadSettingRegreditCfg();
+            Assert.False(Service.Instance.CheckIgnoreVersion());
+            settings.IgnoreUpdate();
+
+            settings.LoadSettingRegreditCfg();
+            Assert.Equal("24.0.2.0;24.0.3.0", settings.IgnoreVersion);
+            Assert.True(Service.Instance.CheckIgnoreVersion());
+        }
+
+        [Fact]
+        public void StateIsSavedAndReadBackForRestart()
+        {
+            // The command line of the other process, read back from its saved state.
+            LocalConfig local = LocalConfig.Instance;
+            Assert.Equal(new[] { "ZwUpdTest", "ZWCAD", "en-US", "2024", "x64", "24.0.1.0", "2401" },
+                new[] { local.Company, local.Product, local.Language, local.Year, local.Platform, local.Version, local.Vernum });
+            Assert.Equal(ProductKey, local.ProductRegistryRootKey);
+
+            LoadOnly(WriteManifest("restart.xml", "<ZWCAD_X64><en-US version=\"24.0.2.0\" vernum=\"2402\" baseVersion=\"24.0.1.0\" SourceUrl=\"http://localhost:1/p2.msp\"/></ZWCAD_X64>"));
+            UpdateConfig.Instance.PackageDownloaded = 1234;
+            UpdateConfig.Instance.Serialize();
+            using (RegistryKey key = OnlineUpdateKey())
+                key.SetValue("ignoreVersion", "1.0");
+            SettingRegreditCfg.Instance.LoadSettingRegreditCfg();
+            SettingRegreditCfg.Instance.SetCheckFrequency(1, (int)SettingRegreditCfg.CheckFrequency.AutoCheckWeek);
+            SettingRegreditCfg.Instance.Serialize();
+
+            UpdateConfig.Instance.UpdataInfoDictionary.Clear();
+            UpdateConfig.Instance.PackageDownloaded = 0;
+            SettingRegreditCfg.Instance.SetCheckFrequency(0, (int)SettingRegreditCfg.CheckFrequency.AutoCheckDay);
+
+            Assert.True(UpdateConfig.Instance.Deserialize());
+            Assert.True(SettingRegreditCfg.Instance.Deserialize());
+            UpdateInfo info = UpdateConfig.Instance.UpdataInfoDictionary.Values.Single();
+            Assert.Equal(new[] { "24.0.2.0", "2402", "http://localhost:1/p2.msp", "ZWCAD_2024_en-US_X64_2402.msp" },
+                new[] { info.Version, info.Vernum, info.SourceUrl, info.Name });
+            Assert.Equal(new[] { "24.0.1.0" }, info.BaseVersionArray);
+            Assert.Equal(1234, UpdateConfig.Instance.PackageDownloaded);
+            Assert.Equal(1, SettingRegreditCfg.Instance.AutoState);
+            Assert.Equal((int)SettingRegreditCfg.CheckFrequency.AutoCheckWeek, SettingRegreditCfg.Instance.DayCheck);
+            Assert.Equal("1.0", SettingRegreditCfg.Instance.IgnoreVersion);
+        }
+    }
+}
