@@ -2,6 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using Microsoft.Win32;
 using Xunit;
 using ZwUpdateHost.Model;
@@ -25,19 +28,59 @@ namespace ZwUpdHost.Tests
         const string ProductKey = "SOFTWARE\\ZwUpdTest\\ZWCAD\\2024\\en-US";
         static readonly string BinDir = Path.GetDirectoryName(typeof(Service).Assembly.Location);
         static readonly string WorkDir = Path.Combine(Path.GetTempPath(), "ZwUpdHostTests");
-        static readonly string PlugInOutput, ProductOutput;
+        static readonly string WwwDir = Path.Combine(WorkDir, "www");
+        static readonly string PlugInOutput, ProductOutput, Server;
 
         // The update program's own config beside it, then two command lines parsed in a second process; the last
         // one's saved state is read back here as a restart run does, so this process holds that configuration.
         static ZwUpdHostTests()
         {
-            Directory.CreateDirectory(WorkDir);
+            Server = StartServer();
             File.WriteAllText(Path.Combine(BinDir, "ZwUpdateConfig.xml"),
-                "<ZwUpdateConfig><LocalConfigs sourceUrl=\"http://localhost:1/ZwUpdate/\" xmlName=\"ZwServerUpdateConfig.xml\"/>" +
+                "<ZwUpdateConfig><LocalConfigs sourceUrl=\"" + Server + "ZwUpdate/\" xmlName=\"ZwServerUpdateConfig.xml\"/>" +
                 "<PlugIn><ZwPlug version=\"1.0.0.1\" sourceUrl=\"http://localhost:1/plug/ZwPlugUpdateConfig.xml\"/></PlugIn></ZwUpdateConfig>");
             PlugInOutput = RunCommandLine("language en-US platform x64 mode auto plugIn ZwPlug");
             ProductOutput = RunCommandLine("company ZwUpdTest product ZWCAD language en-US year 2024 platform x86 version 24.0.1.0 vernum 2401_x64 mode hand");
             Assert.True(LocalConfig.Instance.Deserialize());
+        }
+
+        // The update server on this machine: serves the files the tests put under WwwDir.
+        static string StartServer()
+        {
+            Directory.CreateDirectory(WwwDir);
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string prefix = "http://localhost:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add(prefix);
+            listener.Start();
+            Task.Run(() =>
+            {
+                while (true)
+                {
+                    HttpListenerContext context = listener.GetContext();
+                    string file = Path.Combine(WwwDir, context.Request.Url.AbsolutePath.TrimStart('/'));
+                    byte[] body = File.Exists(file) ? File.ReadAllBytes(file) : new byte[0];
+                    context.Response.StatusCode = File.Exists(file) ? 200 : 404;
+                    context.Response.ContentLength64 = body.Length;
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            });
+            return prefix;
+        }
+
+        static void Serve(string name, string text)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(WwwDir, name)));
+            File.WriteAllText(Path.Combine(WwwDir, name), text);
+        }
+
+        static string Package(string version, string baseVersion, string file)
+        {
+            return "<?xml version=\"1.0\"?><ZwServerUpdateConfig><ZWCAD_X64><en-US version=\"" + version + "\" vernum=\"" +
+                version.Replace(".", "") + "\" baseVersion=\"" + baseVersion + "\" SourceUrl=\"" + Server + "pkg/" + file + "\"/></ZWCAD_X64></ZwServerUpdateConfig>";
         }
 
         static string RunCommandLine(string args)
@@ -77,9 +120,59 @@ namespace ZwUpdHost.Tests
         {
             // vernum "2401_x64" gives the platform after its last '_'; the manifest address joins the config's
             // sourceUrl, the year and xmlName.
-            Assert.Equal("ZwUpdTest|ZWCAD|en-US|2024|x64|24.0.1.0|2401|Hand||http://localhost:1/ZwUpdate/2024/ZwServerUpdateConfig.xml", ProductOutput);
+            Assert.Equal("ZwUpdTest|ZWCAD|en-US|2024|x64|24.0.1.0|2401|Hand||" + Server + "ZwUpdate/2024/ZwServerUpdateConfig.xml", ProductOutput);
             // A plug-in run is always by hand; its version and manifest address come from its node in the config.
             Assert.Equal("EVNOTEC|ZWCAD|en-US||x64|1.0.0.1||Hand|ZwPlug|http://localhost:1/plug/ZwPlugUpdateConfig.xml", PlugInOutput);
+        }
+
+        [Fact]
+        public void CheckFindsTheUpdateForTheInstalledVersion()
+        {
+            // Installed 24.0.1.0: the newest package (24.0.3.0) needs 24.0.2.0, whose own manifest takes 24.0.1.0.
+            Serve("pkg/p3.msp", new string('3', 3000));
+            Serve("pkg/p2.msp", new string('2', 2000));
+            Serve("ZwUpdate/2024/ZwServerUpdateConfig.xml", Package("24.0.3.0", "24.0.2.0", "p3.msp"));
+            Serve("ZwUpdate/2024/ZwServerUpdateConfig24020.xml", Package("24.0.2.0", "24.0.1.0;24.0.0.0", "p2.msp"));
+            UpdateConfig.Instance.UpdataInfoDictionary.Clear();
+            Assert.Equal(Service.CheckState.HasUpdate, Service.Instance.CheckConnection());
+            Assert.Equal(new[] { "24.0.3.0", "24.0.2.0" }, UpdateConfig.Instance.UpdataInfoDictionary.Keys);
+            Assert.Equal(5000, UpdateConfig.Instance.PackageSize);
+
+            // The server's newest version is the installed one, even where it lists that version as a base.
+            Serve("ZwUpdate/2024/ZwServerUpdateConfig.xml", Package("24.0.1.0", "24.0.0.0;24.0.1.0", "p2.msp"));
+            Assert.Equal(Service.CheckState.NoUpdate, Service.Instance.CheckConnection());
+
+            // The installed version is newer than every base version: no chain of packages reaches it.
+            Serve("ZwUpdate/2024/ZwServerUpdateConfig.xml", Package("24.0.3.0", "24.0.0.5", "p3.msp"));
+            Assert.Equal(Service.CheckState.NoUpdate, Service.Instance.CheckConnection());
+        }
+
+        [Fact]
+        public void UpdateDownloadsEveryPackageWithProgress()
+        {
+            Serve("pkg/d3.msp", new string('3', 3000));
+            Serve("pkg/d2.msp", new string('2', 2000));
+            Serve("ZwUpdate/2024/ZwServerUpdateConfig.xml", Package("24.0.3.0", "24.0.2.0", "d3.msp"));
+            Serve("ZwUpdate/2024/ZwServerUpdateConfig24020.xml", Package("24.0.2.0", "24.0.1.0", "d2.msp"));
+            UpdateConfig.Instance.UpdataInfoDictionary.Clear();
+            Assert.Equal(Service.CheckState.HasUpdate, Service.Instance.CheckConnection());
+            foreach (UpdateInfo info in UpdateConfig.Instance.UpdataInfoDictionary.Values)
+                File.Delete(info.DestinationPath);
+            Assert.False(Service.Instance.HasMSPDownload(null));
+
+            long reported = 0;
+            UpdateConfig.Instance.PackageDownloaded = 0;
+            Assert.Equal(Service.DownloadState.DownloadSucceed, Service.Instance.Update((size, done, speed, state) => reported = Math.Max(reported, done)));
+            Assert.Equal(3000, reported);
+            Assert.Equal(5000, UpdateConfig.Instance.PackageDownloaded);
+            Assert.Equal(new string('2', 2000), File.ReadAllText(UpdateConfig.Instance.UpdataInfoDictionary["24.0.2.0"].DestinationPath));
+
+            // Packages already downloaded whole are found again, and not downloaded a second time.
+            UpdateConfig.Instance.UpdataInfoDictionary.Clear();
+            Assert.Equal(Service.CheckState.HasUpdate, Service.Instance.CheckConnection());
+            File.Delete(Path.Combine(WwwDir, "pkg/d3.msp"));
+            Assert.True(Service.Instance.HasMSPDownload(null));
+            Assert.Equal(Service.DownloadState.DownloadSucceed, Service.Instance.Update(null));
         }
 
         [Fact]
