@@ -100,7 +100,9 @@ namespace ZwUpdateHost.View
                 localConfig.Serialize();
                 SettingRegreditCfg.Instance.Serialize();
                 updateConfig.Serialize();
-                ProcessStartInfo restartInfo = new ProcessStartInfo(Assembly.GetExecutingAssembly().Location, "mode restart");
+                // 插件名不在保存的状态中，随命令行传给重启的程序(在mode之前，否则plugIn将模式改为手动)
+                string sArgs = string.IsNullOrEmpty(localConfig.PlugIn) ? "mode restart" : "plugIn " + localConfig.PlugIn + " mode restart";
+                ProcessStartInfo restartInfo = new ProcessStartInfo(Assembly.GetExecutingAssembly().Location, sArgs);
                 restartInfo.Verb = "runas";
                 restartInfo.UseShellExecute = true;
                 Process.Start(restartInfo);
