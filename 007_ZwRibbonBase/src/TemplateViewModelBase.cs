@@ -13,7 +13,21 @@ namespace ZwRibbonBase
         kZWCAD_EDU,
         kZWCAD_DEV,
         kZWCAD_OEM,
-        kZWCAD_LIT
+        kZWCAD_LIT,
+
+        /// <summary>
+        /// The names the ribbon controls use for the same editions.
+        /// </summary>
+        PRODUCT_TYPE_UNDEFINED = kProdNone,
+        B_CAD = kProdNone,
+        TRIAL = kZWCAD_TRIAL,
+        TRI = kZWCAD_TRIAL,
+        STD = kZWCAD_STD,
+        PRO = kZWCAD_PRO,
+        EDU = kZWCAD_EDU,
+        DEV = kZWCAD_DEV,
+        OEM = kZWCAD_OEM,
+        LIT = kZWCAD_LIT
     }
 
     public enum RibbonContextTab
@@ -42,6 +56,31 @@ namespace ZwRibbonBase
         kHatchSelectedTab,
         kPointCloudExSelectedTab,
         kDgnReferenceTab,
-        kMtextEditorTab
+        kMtextEditorTab,
+
+        /// <summary>
+        /// The names the ribbon menu uses for the same tabs.
+        /// </summary>
+        EnumXrefMenuBrowser = XrefTab,
+        EnumTableCellMenubrowser = TableTab,
+        EnumRefEditMenuBrowser = RefEditTab,
+        EnumTextEditorMenuBrowser = MTextEditTab,
+        EnumBlockEditorMenuBrowser = BEditTab,
+        EnumPdfUnderlayMenuBrowser = kPdfReferenceTab,
+        EnumDwfUnderlayMenuBrowser = kDwfReferenceTab,
+        EnumDWGCompareMenuBrowser = kFileCompareTab,
+        EnumXRefCompareMenuBrowser = kXRefFileCompareTab,
+        EnumAssocArrayEditInProgress = kAssocArrayEditInProgressTab,
+        EnumRectangularAssocArraySel = kRectangularAssociativeArraySelectedTab,
+        EnumPathAssocArraySel = kPathAssociativeArraySelectedTab,
+        EnumPolarAssocArraySel = kPolarAssociativeArraySelectedTab,
+        EnumRectangularAssocArrayCreate = kRectangularAssociativeArrayCreationTab,
+        EnumPathAssocArrayCreate = kPathAssociativeArrayCreationTab,
+        EnumPolarAssocArrayCreate = kPolarAssociativeArrayCreationTab,
+        EnumCreateHatchGradient = kHatchCreationTab,
+        EnumHatchGradientSel = kHatchSelectedTab,
+        EnumPointCloudExSel = kPointCloudExSelectedTab,
+        EnumDgnUnderlayMenuBrowser = kDgnReferenceTab,
+        EnumMtextEditor = kMtextEditorTab
     }
 }

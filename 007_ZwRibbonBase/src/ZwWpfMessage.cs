@@ -6,7 +6,7 @@ namespace ZwRibbonBase
     /// In a default instance, wParam and lParam are null, so readers must handle a message with no
     /// payload.
     /// </summary>
-    public struct ZwWpfMessage
+    public class ZwWpfMessage
     {
         public MsgType type;
         public object wParam;
