@@ -5,13 +5,11 @@ using System.Windows.Media;
 using System.Windows.Controls;
 using ZwRibbonControls;
 using ZwRibbonBase;
-using ZwRibbonBase.Context;
 using ZwManaged.CAD;
 using ZwManaged;
 using System.Windows.Threading;
 using ZwRibbonControlsLibrary;
 using EvnoTec.Controls.ZwRibbon.Utilities;
-using static ZwRibbonBase.ZwRibbonEnums;
 using ZwManaged.VectorDraw;
 
 namespace RalreLix
