@@ -119,7 +119,7 @@ namespace RaltaRen
             ZwWpfHelp.m_MsgCenter.RegistObject(c, (int)MsgType.MESSAGE_CUINOTIFY, (int)MsgType.MESSAGE_DATAUPDATE);
             c.SetRegMessage((int)MsgType.MESSAGE_CUINOTIFY, (int)MsgType.MESSAGE_DATAUPDATE);
 
-            c.MessageProcudureEvent += new ZwRibbonBase.ComboBoxBase.MessageProcudureHandle(mtextFontstyle_MessageProcudureEvent);
+            c.MessageProcudureEvent += new ZwRibbonControls.ComboBoxBase.MessageProcudureHandle(mtextFontstyle_MessageProcudureEvent);
             c.DropDownOpened += new EventHandler(mtextfontstyle_DropDownOpened);
             c.DropDownClosed += new EventHandler(mtextfontstyle_DropDownClosed);
 
@@ -212,11 +212,11 @@ namespace RaltaRen
 
             ZwWpfHelp.m_MsgCenter.RegistObject(c, (int)MsgType.MESSAGE_CUINOTIFY, (int)MsgType.MESSAGE_DATAUPDATE);
 
-            c.MessageProcudureEvent += new ZwRibbonBase.ComboBoxBase.MessageProcudureHandle(mtextColor_MessageProcudureEvent);
+            c.MessageProcudureEvent += new ZwRibbonControls.ComboBoxBase.MessageProcudureHandle(mtextColor_MessageProcudureEvent);
             c.SelectionChanged += new SelectionChangedEventHandler(mtextColor_SelectionChanged);
             c.DropDownOpened += new EventHandler(color_DropDownOpened);
             c.DropDownClosed += new EventHandler(color_DropDownClosed);
-            c.DataUpdateEvent += new ZwRibbonBase.ComboBoxBase.DataUpdateHandle(mtextColor_DataUpdateEvent);
+            c.DataUpdateEvent += new ZwRibbonControls.ComboBoxBase.DataUpdateHandle(mtextColor_DataUpdateEvent);
             
             return comboBox.ZwGrid;
             
@@ -541,7 +541,7 @@ namespace RaltaRen
 
             c.SetRegMessage((int)MsgType.MESSAGE_CUINOTIFY, (int)MsgType.MESSAGE_DATAUPDATE);
 
-            c.MessageProcudureEvent += new ZwRibbonBase.ComboBoxBase.MessageProcudureHandle(mtextCaseMessageProcudureEvent);
+            c.MessageProcudureEvent += new ZwRibbonControls.ComboBoxBase.MessageProcudureHandle(mtextCaseMessageProcudureEvent);
             c.DropDownOpened += new EventHandler(mtextCase_DropDownOpened);
             c.DropDownClosed += new EventHandler(mtextCase_DropDownClosed);
 
@@ -738,7 +738,7 @@ namespace RaltaRen
 
             modeCombox.SetRegMessage((int)MsgType.MESSAGE_CUINOTIFY, (int)MsgType.MESSAGE_DATAUPDATE);
 
-            modeCombox.MessageProcudureEvent += new ZwRibbonBase.ComboBoxBase.MessageProcudureHandle(mtextHeightMode_MessageProcudureEvent);
+            modeCombox.MessageProcudureEvent += new ZwRibbonControls.ComboBoxBase.MessageProcudureHandle(mtextHeightMode_MessageProcudureEvent);
             modeCombox.DropDownOpened += new EventHandler(mtextHeightMode_DropDownOpened);
             modeCombox.DropDownClosed += new EventHandler(mtextHeightMode_DropDownClosed);
 
