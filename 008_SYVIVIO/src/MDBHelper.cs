@@ -44,8 +44,7 @@ namespace SYVIVIO
             string file = "Edpslib\\";
             string db = "Table.mdb";
 
-            Type type = Type.GetTypeFromCLSID(new Guid("6E396AC7-6FCD-4DEC-9625-BCD6BD2C296A"));
-            ZWPath pathService = (ZWPath)Activator.CreateInstance(type);
+            ZWPath pathService = new ZWPath();
             pathService.StyleDir = Standard;
             string path = pathService[file] + db;
 
@@ -84,9 +83,13 @@ namespace SYVIVIO
         /// </summary>
         /// <param name="sqlStr">执行的SQL语句</param>
         /// <returns>执行成功与否</returns>
-        public bool ExecuteNonQury(string sqlStr)
+        public bool ExecuteNonQury(string sqlStr, params object[] values)
         {
             OleDbCommand cmd = CreateCommand(sqlStr);
+            foreach (object value in values)
+            {
+                cmd.Parameters.AddWithValue("?", value);
+            }
 
             int r = cmd.ExecuteNonQuery();
             // A result of 0 or -1 is reported as failure, so statements that affect no rows (DDL
@@ -111,7 +114,7 @@ namespace SYVIVIO
         /// </summary>
         /// <param name="sqlStr">执行的SQL语句</param>
         /// <returns>数据表</returns>
-        public DataTable GetDataTable(string sqlStr)
+        public DataTable GetDataTable(string sqlStr, params object[] values)
         {
             DataTable dt = new DataTable();
             // This uses its own connection and leaves the shared one alone. It is closed before
@@ -121,6 +124,10 @@ namespace SYVIVIO
                 con.Open();
                 using (OleDbDataAdapter oda = new OleDbDataAdapter(sqlStr, con))
                 {
+                    foreach (object value in values)
+                    {
+                        oda.SelectCommand.Parameters.AddWithValue("?", value);
+                    }
                     oda.Fill(dt);
                 }
             }
@@ -159,8 +166,7 @@ namespace SYVIVIO
 
             // This must resolve the same path as Open, or the two access routes would read
             // different files.
-            Type type = Type.GetTypeFromCLSID(new Guid("6E396AC7-6FCD-4DEC-9625-BCD6BD2C296A"));
-            ZWPath pathService = (ZWPath)Activator.CreateInstance(type);
+            ZWPath pathService = new ZWPath();
             pathService.StyleDir = Standard;
             string path = pathService[file] + db;
             return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path;

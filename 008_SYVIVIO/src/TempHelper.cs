@@ -47,8 +47,7 @@ namespace SYVIVIO
         {
             string file = "Edpslib\\";
             string db = "temp.mdb";
-            Type type = Type.GetTypeFromCLSID(new Guid("6E396AC7-6FCD-4DEC-9625-BCD6BD2C296A"));
-            ZWPath pathService = (ZWPath)Activator.CreateInstance(type);
+            ZWPath pathService = new ZWPath();
             string path = pathService[file];
             pathService.StyleDir = Standard;
             path = path + db;
@@ -259,8 +258,7 @@ namespace SYVIVIO
         {
             string file = "Edpslib\\";
             string db = "temp.mdb";
-            Type type = Type.GetTypeFromCLSID(new Guid("6E396AC7-6FCD-4DEC-9625-BCD6BD2C296A"));
-            ZWPath pathService = (ZWPath)Activator.CreateInstance(type);
+            ZWPath pathService = new ZWPath();
             // The folder is read from the path service here in the same order as in Open, so both
             // access routes resolve the same temp.mdb.
             string path = pathService[file];

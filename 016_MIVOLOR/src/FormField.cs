@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using SYVIVIO;
 
 namespace MIVOLOR
 {
@@ -322,7 +323,7 @@ namespace MIVOLOR
                 {
                     if (this.txtData.Text.Trim() != "")
                     {
-                        string sql = "delete from InputTable where InRecName = '" + SqlText(this.txtData.Text.Trim()) + "'";
+                        string sql = "delete from InputTable where InRecName = '" + SqlText(this.txtData.Text.Trim()) + "' and TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "')";
                         mDBHelper.ExecuteNonQury(sql);
                         this.lstData.Items.Clear();
                         this.txtData.Clear();
@@ -352,7 +353,7 @@ namespace MIVOLOR
                 {
                     if (this.txtOut.Text.Trim() != "")
                     {
-                        string sql = "delete from OutputTable where OutRecName = '" + SqlText(this.txtOut.Text.Trim()) + "'";
+                        string sql = "delete from OutputTable where OutRecName = '" + SqlText(this.txtOut.Text.Trim()) + "' and TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "')";
                         mDBHelper.ExecuteNonQury(sql);
                         this.lstOut.Items.Clear();
                         this.txtOut.Clear();
@@ -462,6 +463,7 @@ namespace MIVOLOR
             // Lst tells FormInsert which field table to work on.
             Form3.Lst = "InputTable";
             Form3.Standard = this.standard;
+            Form3.SelectTemplate = this.selectTemplate;
             Form3.ShowDialog();
         }
         /// <summary>
@@ -471,6 +473,8 @@ namespace MIVOLOR
         {
             FormInsert Form3 = new FormInsert();
             Form3.Lst = "OutputTable";
+            Form3.Standard = this.standard;
+            Form3.SelectTemplate = this.selectTemplate;
             Form3.ShowDialog();
         }
         #endregion

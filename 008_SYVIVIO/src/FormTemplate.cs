@@ -1,0 +1,121 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using MIVOLOR;
+
+namespace SYVIVIO
+{
+    /// <summary>
+    /// 表格模板: lists the templates of table TabName and opens the field definition of the one chosen.
+    /// </summary>
+    public partial class FormTemplate : Form
+    {
+        private string standard = "";
+
+        /// <summary>
+        /// The template named by the second argument is selected when the list is loaded.
+        /// </summary>
+        private string text = "";
+
+        public FormTemplate(string standard, string text)
+        {
+            InitializeComponent();
+            this.standard = standard;
+            this.text = text;
+        }
+
+        /// <summary>
+        /// The name of the template in the current row, or null when the list is empty.
+        /// </summary>
+        private string SelectTemplate
+        {
+            get { return dgvTemplate.CurrentRow == null ? null : dgvTemplate.CurrentRow.Cells[0].Value.ToString(); }
+        }
+
+        private void LoadTemplates()
+        {
+            MDBHelper mdb = new MDBHelper(standard);
+            dgvTemplate.DataSource = mdb.GetDataTable("select TabName from TabName order by TableID");
+            dgvTemplate.Columns[0].HeaderText = "模板名称";
+            TableHelper.InitDataGridView(dgvTemplate);
+            foreach (DataGridViewRow row in dgvTemplate.Rows)
+            {
+                if (row.Cells[0].Value.ToString() == text)
+                {
+                    dgvTemplate.CurrentCell = row.Cells[0];
+                }
+            }
+        }
+
+        private void FormTemplate_Load(object sender, EventArgs e)
+        {
+            LoadTemplates();
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            string name = txtName.Text.Trim();
+            if (name == "")
+            {
+                return;
+            }
+            MDBHelper mdb = new MDBHelper(standard);
+            if (mdb.GetDataTable("select TableID from TabName where TabName = ?", name).Rows.Count > 0)
+            {
+                MessageBox.Show("名称重复", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            mdb.ExecuteNonQury("insert into TabName(TabName) values (?)", name);
+            txtName.Clear();
+            text = name;
+            LoadTemplates();
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            string name = SelectTemplate;
+            if (name == null || MessageBox.Show("删除后无法还原，是否删除", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                return;
+            }
+            // The template's fields go with it.
+            MDBHelper mdb = new MDBHelper(standard);
+            string where = " where TabID = (select TableID from TabName where TabName = ?)";
+            mdb.ExecuteNonQury("delete from InputTable" + where, name);
+            mdb.ExecuteNonQury("delete from OutputTable" + where, name);
+            mdb.ExecuteNonQury("delete from TabName where TabName = ?", name);
+            LoadTemplates();
+        }
+
+        private void btnField_Click(object sender, EventArgs e)
+        {
+            if (SelectTemplate == null)
+            {
+                return;
+            }
+            FormField field = new FormField();
+            field.Standard = standard;
+            field.SelectTemplate = SelectTemplate;
+            field.ShowDialog();
+        }
+
+        /// <summary>
+        /// 确定: hands the chosen template on through temp.mdb, as its row of TabName.
+        /// </summary>
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (SelectTemplate == null)
+            {
+                return;
+            }
+            DataTable dt = new MDBHelper(standard).GetDataTable("select * from TabName where TabName = ?", SelectTemplate);
+            new TempHelper(standard).TableToMdb(dt, "TabName");
+            Close();
+        }
+
+        private void btnExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
