@@ -8,3 +8,4 @@ CREATE TABLE InputTable (TabID INTEGER, InRecName TEXT, InRecIndex INTEGER, RecT
   Operator1 TEXT DEFAULT '0', Condition TEXT DEFAULT '0', Operator2 TEXT DEFAULT '0');
 CREATE TABLE OutputTable (TabID INTEGER, OutRecName TEXT, OutRecIndex INTEGER, RecType TEXT,
   ConditionDef TEXT DEFAULT '无关系', Expression TEXT DEFAULT '%N');
+INSERT INTO TabName (TabName) VALUES ('明细表');

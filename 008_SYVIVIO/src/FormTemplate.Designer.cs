@@ -25,9 +25,6 @@ namespace SYVIVIO
         {
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.dgvTemplate = new System.Windows.Forms.DataGridView();
-            this.txtName = new System.Windows.Forms.TextBox();
-            this.btnAdd = new System.Windows.Forms.Button();
-            this.btnDelete = new System.Windows.Forms.Button();
             this.btnField = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnExit = new System.Windows.Forms.Button();
@@ -63,43 +60,13 @@ namespace SYVIVIO
             this.dgvTemplate.Size = new System.Drawing.Size(304, 272);
             this.dgvTemplate.TabIndex = 0;
             // 
-            // txtName
-            // 
-            this.txtName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtName.Location = new System.Drawing.Point(344, 22);
-            this.txtName.Name = "txtName";
-            this.txtName.Size = new System.Drawing.Size(100, 25);
-            this.txtName.TabIndex = 1;
-            // 
-            // btnAdd
-            // 
-            this.btnAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnAdd.Location = new System.Drawing.Point(344, 56);
-            this.btnAdd.Name = "btnAdd";
-            this.btnAdd.Size = new System.Drawing.Size(100, 29);
-            this.btnAdd.TabIndex = 2;
-            this.btnAdd.Text = "新建";
-            this.btnAdd.UseVisualStyleBackColor = true;
-            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
-            // 
-            // btnDelete
-            // 
-            this.btnDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnDelete.Location = new System.Drawing.Point(344, 92);
-            this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Size = new System.Drawing.Size(100, 29);
-            this.btnDelete.TabIndex = 3;
-            this.btnDelete.Text = "删除";
-            this.btnDelete.UseVisualStyleBackColor = true;
-            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
-            // 
             // btnField
             // 
             this.btnField.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnField.Location = new System.Drawing.Point(344, 128);
+            this.btnField.Location = new System.Drawing.Point(344, 22);
             this.btnField.Name = "btnField";
             this.btnField.Size = new System.Drawing.Size(100, 29);
-            this.btnField.TabIndex = 4;
+            this.btnField.TabIndex = 1;
             this.btnField.Text = "字段定义";
             this.btnField.UseVisualStyleBackColor = true;
             this.btnField.Click += new System.EventHandler(this.btnField_Click);
@@ -107,10 +74,10 @@ namespace SYVIVIO
             // btnOK
             // 
             this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnOK.Location = new System.Drawing.Point(344, 164);
+            this.btnOK.Location = new System.Drawing.Point(344, 58);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(100, 29);
-            this.btnOK.TabIndex = 5;
+            this.btnOK.TabIndex = 2;
             this.btnOK.Text = "确定";
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
@@ -118,10 +85,10 @@ namespace SYVIVIO
             // btnExit
             // 
             this.btnExit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnExit.Location = new System.Drawing.Point(344, 200);
+            this.btnExit.Location = new System.Drawing.Point(344, 94);
             this.btnExit.Name = "btnExit";
             this.btnExit.Size = new System.Drawing.Size(100, 29);
-            this.btnExit.TabIndex = 6;
+            this.btnExit.TabIndex = 3;
             this.btnExit.Text = "退出";
             this.btnExit.UseVisualStyleBackColor = true;
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
@@ -134,9 +101,6 @@ namespace SYVIVIO
             this.Controls.Add(this.btnExit);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnField);
-            this.Controls.Add(this.btnDelete);
-            this.Controls.Add(this.btnAdd);
-            this.Controls.Add(this.txtName);
             this.Controls.Add(this.groupBox1);
             this.MinimumSize = new System.Drawing.Size(478, 380);
             this.Name = "FormTemplate";
@@ -154,9 +118,6 @@ namespace SYVIVIO
 
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.DataGridView dgvTemplate;
-        private System.Windows.Forms.TextBox txtName;
-        private System.Windows.Forms.Button btnAdd;
-        private System.Windows.Forms.Button btnDelete;
         private System.Windows.Forms.Button btnField;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnExit;

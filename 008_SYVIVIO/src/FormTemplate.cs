@@ -52,41 +52,6 @@ namespace SYVIVIO
             LoadTemplates();
         }
 
-        private void btnAdd_Click(object sender, EventArgs e)
-        {
-            string name = txtName.Text.Trim();
-            if (name == "")
-            {
-                return;
-            }
-            MDBHelper mdb = new MDBHelper(standard);
-            if (mdb.GetDataTable("select TableID from TabName where TabName = ?", name).Rows.Count > 0)
-            {
-                MessageBox.Show("名称重复", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                return;
-            }
-            mdb.ExecuteNonQury("insert into TabName(TabName) values (?)", name);
-            txtName.Clear();
-            text = name;
-            LoadTemplates();
-        }
-
-        private void btnDelete_Click(object sender, EventArgs e)
-        {
-            string name = SelectTemplate;
-            if (name == null || MessageBox.Show("删除后无法还原，是否删除", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-            {
-                return;
-            }
-            // The template's fields go with it.
-            MDBHelper mdb = new MDBHelper(standard);
-            string where = " where TabID = (select TableID from TabName where TabName = ?)";
-            mdb.ExecuteNonQury("delete from InputTable" + where, name);
-            mdb.ExecuteNonQury("delete from OutputTable" + where, name);
-            mdb.ExecuteNonQury("delete from TabName where TabName = ?", name);
-            LoadTemplates();
-        }
-
         private void btnField_Click(object sender, EventArgs e)
         {
             if (SelectTemplate == null)

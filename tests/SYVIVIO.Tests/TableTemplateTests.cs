@@ -23,7 +23,7 @@ namespace SYVIVIO.Tests
         {
             Environment.SetEnvironmentVariable("ZWPATH_STYLES", dir);
             Directory.CreateDirectory(Path.Combine(dir, "GB", "Edpslib"));
-            Exec(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(TableTemplateTests).Assembly.Location), "Table.sql")) +
+            Exec(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(TableTemplateTests).Assembly.Location), "Table.sql")) + "delete from TabName;" +
                 "insert into TabName(TableID,TabName,ClassKey1) values (1,'BOM','Mat'),(2,'Parts','*无*');" +
                 "insert into InputTable(TabID,InRecName,InRecIndex,RecType) values (1,'Name',0,'文本'),(1,'Qty',1,'数字'),(2,'Name',0,'文本'),(2,'Weight',1,'数字'),(2,'Qty',2,'数字');" +
                 "insert into OutputTable(TabID,OutRecName,OutRecIndex,RecType) values (1,'Name',0,'文本'),(1,'Qty',1,'数字'),(1,'Mat',2,'文本');");
@@ -63,23 +63,6 @@ namespace SYVIVIO.Tests
             Assert.Equal(1, temp.Rows.Count);
             Assert.Equal("Parts", temp.Rows[0]["TabName"]);
             Assert.Equal("*无*", temp.Rows[0]["Key1"]);
-        }
-
-        [Fact]
-        public void NewTemplateIsAddedOnceAndDeletedWithItsFields()
-        {
-            FormTemplate main = new FormTemplate("GB", "");
-            main.Show();
-            Field<TextBox>(main, "txtName").Text = "BOM";
-            Assert.Equal(1, OnModal(() => Click(main, "btnAdd"), f => f.DialogResult = DialogResult.OK));
-            Field<TextBox>(main, "txtName").Text = "Cable";
-            Click(main, "btnAdd");
-            Assert.Equal("*无*", Query("select Key1 from TabName where TabName = 'Cable'").Rows[0][0]);
-            Field<DataGridView>(main, "dgvTemplate").CurrentCell = Field<DataGridView>(main, "dgvTemplate").Rows[0].Cells[0];
-            OnModal(() => Click(main, "btnDelete"), f => f.DialogResult = DialogResult.Yes);
-            Assert.Equal(new[] { "Parts", "Cable" }, Names("select TabName from TabName order by TableID"));
-            Assert.Equal(new[] { "Name", "Weight", "Qty" }, Names("select InRecName from InputTable"));
-            Assert.Empty(Names("select OutRecName from OutputTable"));
         }
 
         [Fact]
