@@ -964,6 +964,15 @@ namespace EvnoTec.Windows.ToolBars
             return null;
         }
 
+        private void CopyCollection(RibbonItemCollection target, RibbonItemCollection source)
+        {
+            target.Clear();
+            foreach (RibbonItem item in source)
+            {
+                target.Add(item);
+            }
+        }
+
         private void CopyCollection(Dictionary<QuickAccessStandardCommands, RibbonItem> target, Dictionary<QuickAccessStandardCommands, RibbonItem> source)
         {
             target.Clear();

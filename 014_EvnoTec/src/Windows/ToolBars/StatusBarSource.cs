@@ -1,4 +1,3 @@
-using ComponentCore.Internal;
 using System.ComponentModel;
 using EvnoTec.Internal.Windows.ToolBars;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Interop;
-using ComponentCore.Internal;
 using EvnoTec.Private.Windows.ToolBars;
 
 #nullable disable

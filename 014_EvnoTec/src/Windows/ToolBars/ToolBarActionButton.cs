@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Threading;
-using EvnoTec.ComponentCore;
-using EvnoTec.ComponentCore.Logging;
 using EvnoTec.Windows;
 
 namespace EvnoTec.Windows.ToolBars;
