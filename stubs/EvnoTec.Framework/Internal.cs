@@ -130,10 +130,53 @@ namespace EvnoTec.Internal.Windows
 
     public class ToolBoxPanelFrame : RibbonPanelFrame { }
 
+    /// What the ribbon's own controls report to the framework: a picked item, an opened or closed
+    /// drop-down, a hovered button. FromInternal and FromInternalModified mark changes they make.
+    public static class RibbonControlManager
+    {
+        public static bool FromInternal { get; set; }
+        public static bool FromInternalModified { get; set; }
+
+        public static event EventHandler<RibbonItemEventArgs> ItemMouseEnter;
+        public static event EventHandler<RibbonItemEventArgs> ItemMouseLeave;
+        public static event EventHandler<RibbonItemEventArgs> ItemInitialized;
+
+        public static void ItemInitialize(RibbonItem item)
+        {
+            if (item != null) { ItemInitialized?.Invoke(null, new RibbonItemEventArgs(item, null, null)); }
+        }
+
+        public static void SetCurrentInternal(RibbonList list, object oldCurrent, object newCurrent)
+        {
+            if (list != null && list.Current == oldCurrent) { list.Current = newCurrent; }
+        }
+
+        public static void SetCurrentInternal(object listButton, object current)
+        {
+            if (listButton is RibbonListButton button) { button.Current = current as RibbonItem; }
+            else if (listButton is RibbonList list) { list.Current = current; }
+        }
+
+        public static void FireDropDownOpened(object item)
+        {
+            if (item is RibbonListButton button) { button.FireDropDownOpened(); }
+            else if (item is RibbonList list) { list.FireDropDownOpened(new DropDownOpenedEventArgs(null)); }
+        }
+
+        public static void FireDropDownClosed(object item)
+        {
+            if (item is RibbonListButton button) { button.FireDropDownClosed(); }
+            else if (item is RibbonList list) { list.FireDropDownClosed(); }
+        }
+
+        public static void RaiseMouseEnterEvent(RibbonItem item) { ItemMouseEnter?.Invoke(null, new RibbonItemEventArgs(item, null, null)); }
+        public static void RaiseMouseLeaveEvent(RibbonItem item) { ItemMouseLeave?.Invoke(null, new RibbonItemEventArgs(item, null, null)); }
+    }
+
     public class ToolboxControl : RibbonControl { }
 
     /// The framework's tooltip: shows a ribbon content source.
-    public class ToolTip : System.Windows.Controls.ToolTip
+    internal class ToolTip : System.Windows.Controls.ToolTip
     {
         public object ContentSource
         {

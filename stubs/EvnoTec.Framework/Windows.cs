@@ -20,6 +20,7 @@ namespace EvnoTec.Windows
         public string Id { get { return Str["Item_msId"]; } set { SetValue(Str, "Item_msId", value, "Id"); } }
         public string Name { get { return Str["Item_msName"]; } set { SetValue(Str, "Item_msName", value, "Name"); } }
         public string Text { get { return Str["Item_msText"]; } set { SetValue(Str, "Item_msText", value, "Text"); } }
+        public string Description { get { return Str["Item_msDescription"]; } set { SetValue(Str, "Item_msDescription", value, "Description"); } }
         public string KeyTip { get { return Str["Item_msKeyTip"]; } set { SetValue(Str, "Item_msKeyTip", value, "KeyTip"); } }
         public object Tag { get { return ValueForObject["Item_mTag"]; } set { SetValue(ValueForObject, "Item_mTag", value, "Tag"); } }
         public bool IsVisible { get { return !ValueForBoolean["Item_mbIsHidden"]; } set { SetValue(ValueForBoolean, "Item_mbIsHidden", !value, "IsVisible"); } }
@@ -39,7 +40,7 @@ namespace EvnoTec.Windows
 
         public virtual void CopyFrom(RibbonItem source)
         {
-            Id = source.Id; Name = source.Name; Text = source.Text; KeyTip = source.KeyTip; Tag = source.Tag;
+            Id = source.Id; Name = source.Name; Text = source.Text; Description = source.Description; KeyTip = source.KeyTip; Tag = source.Tag;
             IsVisible = source.IsVisible; IsEnabled = source.IsEnabled; Image = source.Image; LargeImage = source.LargeImage;
         }
 
@@ -75,8 +76,12 @@ namespace EvnoTec.Windows
         }
     }
     public class RibbonButton : RibbonCommandItem { }
-    public class RibbonToggleButton : RibbonButton { }
     public class RibbonMenuItem : RibbonCommandItem { }
+
+    public class RibbonToggleButton : RibbonButton
+    {
+        public bool CheckState { get { return IsChecked; } set { IsChecked = value; } }
+    }
     public class RibbonMenuButton : RibbonButton
     {
         public RibbonItemCollection Items => ValueForRibbonItemCollection["Menu_mItems"];
