@@ -1,4 +1,4 @@
-// Stand-in for the host ribbon framework's property-bag base (PanelDataMgd): typed bags keyed by name; a key never set reads as the default, a collection as a new empty one.
+// Stand-in for the host ribbon framework's property-bag base (PanelDataMgd): typed bags keyed by name; a key never set reads as the default, a collection or command item as a new one.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -58,7 +58,7 @@ namespace EvnoTec.Internal.Windows
         internal PropertyBag<TabTheme> ValueForTabTheme => Bag<TabTheme>();
         internal PropertyBag<RibbonControl> ValueForRibbonControl => Bag<RibbonControl>();
         internal PropertyBag<RibbonTab> ValueForRibbonTab => Bag<RibbonTab>();
-        internal PropertyBag<RibbonCommandItem> ValueForRibbonCommandItem => Bag<RibbonCommandItem>();
+        internal PropertyBag<RibbonCommandItem> ValueForRibbonCommandItem => Bag(() => new RibbonCommandItem());
         internal PropertyBag<IPersistentObjectSource> ValueForIPersistentObjectSource => Bag<IPersistentObjectSource>();
         internal PropertyBag<QuickAccessStandardCommands> ValueForQuickAccessStandardCommands => Bag<QuickAccessStandardCommands>();
         internal PropertyBag<ObservableCollection<object>> ValueForObservableCollectionObject => Bag(() => new ObservableCollection<object>());

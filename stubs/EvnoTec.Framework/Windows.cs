@@ -120,18 +120,30 @@ namespace EvnoTec.Windows
 
     public class RibbonGallery : RibbonCombo { }
 
+    /// A number with up and down steps; its text is the number as the current culture writes it.
     public class RibbonSpinner : RibbonItem
     {
-        public string TextValue { get { return Str["Spinner_msTextValue"]; } set { SetValue(Str, "Spinner_msTextValue", value, "TextValue"); } }
         public double Value { get; set; }
         public double Change { get; set; } = 1;
+
+        public string TextValue
+        {
+            get { return Value.ToString(System.Globalization.CultureInfo.CurrentCulture); }
+            set
+            {
+                double result;
+                if (double.TryParse(value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.CurrentCulture, out result)) { Value = result; }
+                NotifyPropertyChanged("TextValue");
+            }
+        }
 
         internal void Spin(bool up)
         {
             Value += up ? Change : -Change;
-            TextValue = Value.ToString(System.Globalization.CultureInfo.CurrentCulture);
+            NotifyPropertyChanged("TextValue");
         }
     }
+
     public class RibbonSeparator : RibbonItem { }
     public class RibbonRowPanel : RibbonItem
     {
@@ -324,7 +336,7 @@ namespace EvnoTec.Windows
         public string Title { get { return Str["PanelSource_msTitle"]; } set { Str["PanelSource_msTitle"] = value; } }
         public string Name { get { return Str["PanelSource_msName"]; } set { Str["PanelSource_msName"] = value; } }
         public RibbonItemCollection Items => ValueForRibbonItemCollection["PanelSource_mItems"];
-        public RibbonCommandItem DialogLauncher { get { return ValueForRibbonCommandItem["PanelSource_mDialogLauncher"]; } set { ValueForRibbonCommandItem["PanelSource_mDialogLauncher"] = value; } }
+        public RibbonCommandItem DialogLauncher { get; set; }
 
         /// The items of the panel and, depth first, of its row panels and menus.
         public IList<RibbonItem> ItemsRecursive
@@ -442,7 +454,7 @@ namespace EvnoTec.Windows
         private void Validate(EventHandler<ValidateItemEventArgs> handler, object item)
         {
             ValidateItemEventArgs e = new ValidateItemEventArgs(item);
-            if (item == null && handler != CanClearItems) { e.Error = new ArgumentNullException("item"); }
+            if (item == null) { e.Error = new ArgumentNullException("item"); }
             handler?.Invoke(this, e);
             e.ThrowException();
         }
