@@ -143,17 +143,14 @@ namespace EvnoTec.Private.Windows
 
     public static class InternalCommands
     {
-        /// Routes the ribbon items' commands through the command target the type implements.
-        public static void RegisterGenericCommandTarget(Type type)
-        {
-            CommandManager.RegisterClassCommandBinding(type, new CommandBinding(ApplicationCommands.NotACommand));
-        }
+        /// The framework's routed item commands are not here: items run their CommandHandler.
+        public static void RegisterGenericCommandTarget(Type type) { }
     }
 
     public static class UriResolver
     {
-        private static readonly Dictionary<Uri, ResourceDictionary> mMap = new Dictionary<Uri, ResourceDictionary>();
-        public static void ClearUriToResourceDictionaryMap() { mMap.Clear(); }
+        /// No resource dictionaries are cached by URI here.
+        public static void ClearUriToResourceDictionaryMap() { }
     }
 
     /// A native window a ribbon item hosts; the host program builds it.
