@@ -35,16 +35,16 @@ namespace Welmedor.PartBuilder.Main
             if ( part == null )
                 return;
             // File, library and root nodes have no effect; only part nodes drive the windows.
-            if ( part.nodeType == PartTreeNodeType.NOxAll )//1:文件
+            if ( part.nodeType == PartTreeNodeType.SPBRoot )//1:文件
             {
             }
-            else if ( part.nodeType == PartTreeNodeType.LibraryAll )//2=xx库节点
+            else if ( part.nodeType == PartTreeNodeType.Directory )//2=xx库节点
             {
             }
-            else if ( part.nodeType == PartTreeNodeType.NOxSelect )//0:点击根节点 忽略
+            else if ( part.nodeType == PartTreeNodeType.INIRoot )//0:点击根节点 忽略
             {
             }
-            else if ( part.nodeType == PartTreeNodeType.ParttreeSelect )
+            else if ( part.nodeType == PartTreeNodeType.Part )
             {
                 //根据条件显示右侧的表格
                 DummyPartMainForm.globalPartForm.Enabled = true;//enable

@@ -275,20 +275,16 @@ namespace Welmedor.PartBuilder.Main
             }
             else
             {
-                dockPanel.Skin = new DockPanelSkin();
+                dockPanel.Theme = new PlainTheme(dockPanel.Theme, new DockPanelSkin());
             }
         }
 
         #region	事件处理函数
         private void DummyPartMainForm_Load(object sender, EventArgs e)
         {
-            // Creates the path service object from its CLSID and uses it only to get a folder
-            // path. If the class is not registered, CreateInstance throws and Load stops before
-            // the explorer and part form are shown.
-            System.Type typePathObj = System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new System.Guid("6E396AC7-6FCD-4DEC-9625-BCD6BD2C296A"));
-            System.Object objCADVer = System.Activator.CreateInstance(typePathObj);
+            // Creates the path service object and uses it only to get a folder path.
             ZWPATHSERVICELib.ZWPath callPathObj;
-            callPathObj = (ZWPATHSERVICELib.ZWPath)objCADVer;
+            callPathObj = new ZWPATHSERVICELib.ZWPath();
             // The file name is appended by plain concatenation, so CurUserConfigDir must end with
             // a directory separator. This must produce the same path as in FormClosing.
             string strLayoutFile = callPathObj.CurUserConfigDir + "Welmedor.PartBuilder.Main.Config";
@@ -323,10 +319,8 @@ namespace Welmedor.PartBuilder.Main
             }
 
             // This path must match the one built in Load, or a saved layout is never read back.
-            System.Type typePathObj = System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new System.Guid("6E396AC7-6FCD-4DEC-9625-BCD6BD2C296A"));
-            System.Object objCADVer = System.Activator.CreateInstance(typePathObj);
             ZWPATHSERVICELib.ZWPath callPathObj;
-            callPathObj = (ZWPATHSERVICELib.ZWPath)objCADVer;
+            callPathObj = new ZWPATHSERVICELib.ZWPath();
             string strLayoutFile = callPathObj.CurUserConfigDir + "Welmedor.PartBuilder.Main.Config";
 
             if (m_bSaveLayout)
@@ -352,10 +346,8 @@ namespace Welmedor.PartBuilder.Main
             }
             //找不到上次保存的ini,就创建默认的ini
             {
-                System.Type typePathObj = System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new System.Guid("6E396AC7-6FCD-4DEC-9625-BCD6BD2C296A"));
-                System.Object objCADVer = System.Activator.CreateInstance(typePathObj);
                 ZWPATHSERVICELib.ZWPath callPathObj;
-                callPathObj = (ZWPATHSERVICELib.ZWPath)objCADVer;
+                callPathObj = new ZWPATHSERVICELib.ZWPath();
                 strIniPath = callPathObj.AllUserDocumentsFixedStyleDir + @"spblib\zwmpartbuilder.ini";
             }
 
@@ -398,10 +390,8 @@ namespace Welmedor.PartBuilder.Main
         private void menuItemOpenINI_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
-            System.Type typePathObj = System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new System.Guid("6E396AC7-6FCD-4DEC-9625-BCD6BD2C296A"));
-            System.Object objCADVer = System.Activator.CreateInstance(typePathObj);
             ZWPATHSERVICELib.ZWPath callPathObj;
-            callPathObj = (ZWPATHSERVICELib.ZWPath)objCADVer;
+            callPathObj = new ZWPATHSERVICELib.ZWPath();
             // This is the same spblib folder that OpenLastIni falls back to for the default index
             // file.
             openFileDialog1.InitialDirectory = callPathObj.AllUserDocumentsFixedStyleDir + @"spblib";
@@ -1928,7 +1918,7 @@ namespace Welmedor.PartBuilder.Main
             dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient7;
             dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
             dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-            dockPanel.Skin = dockPanelSkin1;
+            dockPanel.Theme = new PlainTheme(dockPanel.Theme, dockPanelSkin1);
             // 
             // DummyPartMainForm
             // 

@@ -87,7 +87,7 @@ namespace Welmedor.PartBuilder.Main.Forms
             {
                 var part = ((TreeNode)item).Tag as PartTreeNodeInfo;
 
-                if (part.nodeType == PartTreeNodeType.PART)
+                if (part.nodeType == PartTreeNodeType.SPBRoot)
                 {
                     PartBuilder.Data.Controller.SPBHelper.CheckPartsOption(part.fileNameSPB, 1, true);
                 }
@@ -104,7 +104,7 @@ namespace Welmedor.PartBuilder.Main.Forms
             {
                 var part = ((TreeNode)item).Tag as PartTreeNodeInfo;
 
-                if (part.nodeType == PartTreeNodeType.PART)
+                if (part.nodeType == PartTreeNodeType.SPBRoot)
                 {
                     PartBuilder.Data.Controller.SPBHelper.CheckPartsOption(part.fileNameSPB, 1, false);//取消
                 }
