@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ZWCAD;
 using Welmedor.PartBuilder.Data;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 
 namespace Welmedor.PartBuilder.Import
 {
@@ -121,7 +121,7 @@ namespace Welmedor.PartBuilder.Import
             {
                 try
                 {
-                    app = (CyvovelApplication)Marshal.GetActiveObject("ZWCAD.Application");
+                    app = CyvovelApplication.GetActiveObject("ZWCAD.Application");
                 }
                 catch (Exception)
                 {
@@ -131,8 +131,7 @@ namespace Welmedor.PartBuilder.Import
                     {
                         return;
                     }
-                    Type type = Marshal.GetTypeFromCLSID(new Guid("EC92313D-5A21-11E7-B72E-BC5FF42AC839"));
-                    app = (CyvovelApplication)Activator.CreateInstance(type);
+                    app = new CyvovelApplication();
                     app.ActiveDocument.Close();
                     app.Documents.Open(openFile.FileName, false);
                 }
