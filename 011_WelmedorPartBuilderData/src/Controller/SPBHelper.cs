@@ -1,6 +1,6 @@
 namespace Welmedor.PartBuilder.Data.Controller
 {
-    using DataSetModel;
+    using static Welmedor.PartBuilder.Data.DataSetModel;
     using DataSetModelTableAdapters;
     using Welmedor.PartBuilder.Data.Info;
     using System;
@@ -55,7 +55,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                 // row in the same table, or the indexer throws KeyNotFoundException.
                 if (kv.Value.directoryRow.FatherID != 0)
                 {
-                    partDict[kv.Value.directoryRow.FatherID].ListChildDir.Add(kv.Value);
+                    partDict[kv.Value.directoryRow.FatherID].listChildDir.Add(kv.Value);
                 }
                 else
                 {
@@ -84,7 +84,7 @@ namespace Welmedor.PartBuilder.Data.Controller
 
             foreach (var row in partTable.Rows)
             {
-                dictDir[((ZWPartsRow)row).DirectoryID].ListChildPart.Add(((ZWPartsRow)row));
+                dictDir[((ZWPartsRow)row).DirectoryID].listChildPart.Add(((ZWPartsRow)row));
             }
         }
 
