@@ -72,7 +72,7 @@ INSERT INTO [ZWLayer] VALUES (5, 'DIM_PARTBUILDER', 'Dimension');
 INSERT INTO [ZWLayer] VALUES (6, 'HATCH', 'Hatch');
 INSERT INTO [ZWLayer] VALUES (7, 'TEXT', 'Text');
 CREATE TABLE [ZWParaValue] ([PartID] INT, [ParaID] INT, [RowID] INT, [StrValue] TEXT, [RealValue] DOUBLE, PRIMARY KEY ([PartID], [ParaID], [RowID]));
-CREATE TABLE [ZWParaValueRestrict] ([PartID] INT, [RowID] INT, [ParaID] INT, [RestrictValueID] INT, [FatherParaID] INT, [FaRestrictValueID] INT, [ParaStrValue] TEXT, [ParaRealValue] DOUBLE, [Position] INT, PRIMARY KEY ([PartID], [RowID], [RestrictValueID]));
+CREATE TABLE [ZWParaValueRestrict] ([PartID] INT, [RowID] INT, [ParaID] INT, [RestrictValueID] INT, [FatherParaID] INT, [FaRestrictValueID] INT, [ParaStrValue] TEXT, [ParaRealValue] DOUBLE, [Position] INT, PRIMARY KEY ([PartID], [RowID], [ParaID], [FaRestrictValueID], [RestrictValueID]));
 CREATE TABLE [ZWPartDirectory] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [Name] TEXT, [FatherID] INT, [Position] INT, [TagStr] TEXT, [IsHide] INT);
 CREATE TABLE [ZWPartEntities] ([PartID] INT, [EntityID] INT, [Name] TEXT, [EntityType] INT, [Position] INT, [FilterExp] TEXT, [IsAssist] INT, [IsMatchProp] INT, [LayerID] INT, [Description] TEXT, [NodeID] INT, [EntityFlag] INT, PRIMARY KEY ([PartID], [EntityID]));
 CREATE TABLE [ZWPartEntitiesTree] ([PartID] INT, [NodeID] INT, [NodeName] TEXT, [FatherNodeID] INT, [Position] INT, PRIMARY KEY ([PartID], [NodeID]));

@@ -4350,13 +4350,13 @@ namespace Welmedor.PartBuilder.Data {
                 this.AddColumn("PartID", typeof(int));
                 this.AddColumn("RowID", typeof(int));
                 this.AddColumn("ParaID", typeof(int));
-                this.AddColumn("RestrictValueID", typeof(int), null, 1, 1);
+                this.AddColumn("RestrictValueID", typeof(int));
                 this.AddColumn("FatherParaID", typeof(int));
                 this.AddColumn("FaRestrictValueID", typeof(int));
                 this.AddColumn("ParaStrValue", typeof(string));
                 this.AddColumn("ParaRealValue", typeof(double));
                 this.AddColumn("Position", typeof(int));
-                this.SetKey("PartID", "RowID", "RestrictValueID");
+                this.SetKey("PartID", "RowID", "ParaID", "FaRestrictValueID", "RestrictValueID");
             }
 
             public ZWParaValueRestrictRow NewZWParaValueRestrictRow() {

@@ -206,6 +206,30 @@ namespace Welmedor.PartBuilder.Data.Tests
         }
 
         [Fact]
+        public void PartPropertiesAreReadWithTheNamesOfTheLibraryProperties()
+        {
+            string spb = Spb("lib");
+            var part = NewPart(spb, "Bolt");
+            var dt = new ZWPartPrptysDataTable();
+            foreach (var property in SPBHelper.GetPartProperties(spb))
+            {
+                var row = dt.NewZWPartPrptysRow();
+                row.PartID = part.PartID;
+                row.PropertyID = property.PropertyID;
+                row.Value = string.Empty;
+                row.IsExpression = 0;
+                dt.AddZWPartPrptysRow(row);
+            }
+            SPBHelper.UpdatePartPrptys(spb, dt);
+
+            dt = SPBHelper.GetPartPrptys(spb, part);
+            Assert.Equal(new[] { "Code", "Standard", "Material", "Weight", "Remark" }, dt.Select(p => p.PropertyName));
+            dt.Single(p => p.PropertyName == "Material").Value = "Steel";
+            SPBHelper.UpdatePartPrptys(spb, dt);
+            Assert.Equal("Steel", SPBHelper.GetPartPrptys(spb, part.PartID).Single(p => p.PropertyID == 2).Value);
+        }
+
+        [Fact]
         public void PartIdsComeFromTheGuidTableAndPositionsCountPerFolder()
         {
             string spb = Spb("lib");
