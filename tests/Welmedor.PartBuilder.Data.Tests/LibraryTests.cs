@@ -32,7 +32,6 @@ namespace Welmedor.PartBuilder.Data.Tests
 
         public void Dispose()
         {
-            SQLiteConnection.ClearAllPools();
             Directory.Delete(dir, true);
         }
 
