@@ -6,6 +6,7 @@ using System.Linq;
 
 using Welmedor.PartBuilder.Data;
 using Welmedor.PartBuilder.Data.Controller;
+using DataSetModelTableAdapters = Welmedor.PartBuilder.Data.DataSetModelTableAdapters;
 using static Welmedor.PartBuilder.Data.DataSetModel;
 
 namespace Welmedor.PartBuilder.Import
