@@ -105,10 +105,17 @@ namespace ZWCAD
             app.ActiveDocument = app.Documents.list.LastOrDefault();
         }
 
-        /// <summary>Runs a command line; the LISP expressions the importer sends are evaluated.</summary>
+        /// <summary>Runs a command line: a LISP expression is evaluated, an error goes to the command line.</summary>
         public void SendCommand(string Command)
         {
-            lisp.Run(Command);
+            try
+            {
+                lisp.Run(Command);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("; error: " + e.Message);
+            }
         }
 
         public double GetVariable(string Name)
