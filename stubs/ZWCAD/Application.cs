@@ -1,7 +1,7 @@
 // Stand-in for the CAD program's automation interface (COM, namespace ZWCAD, types Cyvovel*): the application,
 // its documents, selection sets, layers, user input and the LISP commands the Part Builder's importer sends.
 // There is no CAD program here. The running program is a drawing in a small text file that the environment
-// variable ZWCAD_DRAWING names; the file also answers the selection and base-point prompts. One item a line,
+// variable CAD_DRAWING names; the file also answers the selection and base-point prompts. One item a line,
 // '#' starts a comment, angles in degrees, points as x y z:
 //   line LAYER start end                      circle LAYER center radius
 //   arc LAYER center radius startAngle endAngle
@@ -27,7 +27,7 @@ namespace ZWCAD
 
     public class CyvovelApplication
     {
-        public const string DrawingVariable = "ZWCAD_DRAWING";
+        public const string DrawingVariable = "CAD_DRAWING";
 
         /// <summary>A newly started program holds one empty drawing.</summary>
         public CyvovelApplication()
@@ -36,7 +36,7 @@ namespace ZWCAD
             ActiveDocument = Documents.Add(null);
         }
 
-        /// <summary>The running program: the drawing ZWCAD_DRAWING names; none running when it names no file.</summary>
+        /// <summary>The running program: the drawing CAD_DRAWING names; none running when it names no file.</summary>
         public static CyvovelApplication GetActiveObject(string progID)
         {
             string file = Environment.GetEnvironmentVariable(DrawingVariable);

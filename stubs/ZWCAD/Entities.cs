@@ -1,4 +1,4 @@
-// Stand-in for the entity and dimension types of the CAD program's automation interface (ZWCAD, types Cyvovel*).
+// Stand-in for the entity and dimension types of the CAD program's automation interface (types Cyvovel*).
 // Each entity holds its geometry in world coordinates; Move translates it, and a dimension gives its definition
 // points to the LISP function entget under the drawing interchange group codes (10, 11, 13, 14, 15, 42, 50).
 using System;

@@ -8,7 +8,7 @@ using static Welmedor.PartBuilder.Data.DataSetModel;
 namespace Welmedor.PartBuilder.Import.Tests
 {
     /// <summary>
-    /// Imports drawings from the CAD program's stand-in, which holds the drawing that ZWCAD_DRAWING
+    /// Imports drawings from the CAD program's stand-in, which holds the drawing that CAD_DRAWING
     /// names, into a part of a new library, as the library tree's Import menu does.
     /// </summary>
     public class DwgImporterTests : IDisposable
@@ -48,7 +48,7 @@ basepoint 10 20 0
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("ZWCAD_DRAWING", null);
+            Environment.SetEnvironmentVariable("CAD_DRAWING", null);
             Directory.Delete(dir, true);
         }
 
@@ -56,7 +56,7 @@ basepoint 10 20 0
         {
             string file = Path.Combine(dir, "drawing.txt");
             File.WriteAllText(file, drawing);
-            Environment.SetEnvironmentVariable("ZWCAD_DRAWING", file);
+            Environment.SetEnvironmentVariable("CAD_DRAWING", file);
             var importer = new DwgImporter(spb, part);
             importer.AddPart();
             return importer;
