@@ -1,9 +1,6 @@
 using System.Windows.Forms;
-using Welmedor.PartBuilder.Data.SqliteSQL;
 using Welmedor.PartBuilder.Data.DataSetModelTableAdapters;
-using Welmedor.PartBuilder.Ctrl.OpSQL;
 using WeifenLuo.WinFormsUI.Docking;
-using Welmedor.PartBuilder.Data.SQLiteCf;
 using Welmedor.PartBuilder.Data;
 
 namespace Welmedor.PartBuilder.Main

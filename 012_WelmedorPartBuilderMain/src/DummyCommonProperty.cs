@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 using Welmedor.PartBuilder.Data.DataSetModelTableAdapters;
-using Welmedor.PartBuilder.Ctrl.OpSQL;
-using Welmedor.PartBuilder.Data.SqliteSQL;
-using Welmedor.PartBuilder.Data.SQLiteCf;
 using WeifenLuo.WinFormsUI.Docking;
 using Welmedor.PartBuilder.Data;
 

@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using Welmedor.PartBuilder.Ctrl;
-using Welmedor.PartBuilder.Data.SqliteSQL;
 using Welmedor.PartBuilder.Data.DataSetModelTableAdapters;
 using Welmedor.PartBuilder.Main.Properties;
 

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
 using System.Windows.Forms;
+using Welmedor.PartBuilder.CmCommon;
 using Welmedor.PartBuilder.Main.Forms;
 using Welmedor.PartBuilder.Main.Properties;
 using WeifenLuo.WinFormsUI.Docking;
@@ -685,7 +686,14 @@ namespace Welmedor.PartBuilder.Main
 
         private void menuItemHelp_VisitHomePage_Click(object sender, EventArgs e)
         {
-            Process.Start("IEXPLORE.EXE", "http://www.partvendor.example");
+            try
+            {
+                Process.Start("IEXPLORE.EXE", "http://www.partvendor.example");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
         #endregion
         #region	公共函数
