@@ -33,15 +33,19 @@ namespace Welmedor.PartBuilder.Main
             PartTreeNodeInfo part = e.Node.Tag as PartTreeNodeInfo;
             if ( part == null )
                 return;
-            // File, library and root nodes have no effect; only part nodes drive the windows.
+            // File, library and root nodes only set which commands are enabled; part nodes also
+            // drive the windows.
             if ( part.nodeType == PartTreeNodeType.SPBRoot )//1:文件
             {
+                Program.globalMainForm.SetSPBRootUI( );
             }
             else if ( part.nodeType == PartTreeNodeType.Directory )//2=xx库节点
             {
+                Program.globalMainForm.SetDirectoryUI( );
             }
-            else if ( part.nodeType == PartTreeNodeType.INIRoot )//0:点击根节点 忽略
+            else if ( part.nodeType == PartTreeNodeType.INIRoot )//0:点击根节点
             {
+                Program.globalMainForm.SetINIRootUI( );
             }
             else if ( part.nodeType == PartTreeNodeType.Part )
             {
