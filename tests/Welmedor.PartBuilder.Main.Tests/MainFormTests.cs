@@ -18,8 +18,8 @@ namespace Welmedor.PartBuilder.Main.Tests
 {
     /// <summary>
     /// Each test starts the main window as Program.Main joins it, on libraries it makes in a
-    /// folder of its own that the path service points at. The program copies its library template
-    /// from beside itself, here the runner, so the built template is put there too.
+    /// folder of its own that the path service points at. The program copies its empty library and
+    /// index from beside itself, here the runner, so the built ones are put there too.
     /// </summary>
     public class MainFormTests : IDisposable
     {
@@ -28,14 +28,14 @@ namespace Welmedor.PartBuilder.Main.Tests
 
         public MainFormTests()
         {
-            string built = Path.Combine(Path.GetDirectoryName(typeof(MainFormTests).Assembly.Location), "Template.tpl");
-            foreach (string culture in new[] { "", "en-US" })
+            foreach (string file in new[] { "Template.tpl", "en-US/Template.tpl", "zwmpartbuilder.ini" })
             {
-                string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, culture, "Template.tpl");
-                if (Path.GetFullPath(built) != Path.GetFullPath(template))
+                string built = Path.Combine(Path.GetDirectoryName(typeof(MainFormTests).Assembly.Location), file);
+                string beside = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file);
+                if (Path.GetFullPath(built) != Path.GetFullPath(beside))
                 {
-                    Directory.CreateDirectory(Path.GetDirectoryName(template));
-                    File.Copy(built, template, true);
+                    Directory.CreateDirectory(Path.GetDirectoryName(beside));
+                    File.Copy(built, beside, true);
                 }
             }
             foreach (string folder in new[] { "CONFIG", "DOCUMENTS", "TEMP" })
@@ -63,7 +63,7 @@ namespace Welmedor.PartBuilder.Main.Tests
             Start();
             string ini = Path.Combine(dir, "DOCUMENTS", "spblib", "zwmpartbuilder.ini");
             Assert.True(File.Exists(ini));
-            Assert.Equal(ini, Info(Tree.Nodes[0]).fileNameINI);
+            Assert.Equal(ini, Info(Tree.Nodes[0]).fileNameINI.Replace('\\', Path.DirectorySeparatorChar));
             Assert.Equal(DockState.DockLeft, Explorer.DockState);
             Assert.Equal(DockState.Document, DummyPartMainForm.globalPartForm.DockState);
             Assert.False(DummyPartMainForm.globalPartForm.Enabled);
@@ -95,17 +95,17 @@ namespace Welmedor.PartBuilder.Main.Tests
             string spb = Path.Combine(dir, "DOCUMENTS", "spblib", "Steel.spb");
             Tree.SelectedNode = Tree.Nodes[0];
             OnModal(() => Click("toolStripButtonNewPartDatabase"), f => Pick(f, spb));
-            EndEdit();
+            EndEdit(Tree.Nodes[0].LastNode);
             TreeNode library = Tree.Nodes[0].Nodes[0];
-            Assert.Equal("Steel", library.Text);
+            Assert.Equal("Steel1", library.Text);
             Assert.True(File.Exists(spb));
 
             Tree.SelectedNode = library;
             Click("toolStripButtonNewPartClass");
-            EndEdit();
+            EndEdit(library.LastNode);
             Tree.SelectedNode = library.Nodes[0];
             Click("MenuItemPartManager_AddPart");
-            EndEdit();
+            EndEdit(library.Nodes[0].LastNode);
             Assert.Single(SPBHelper.GetDirectory(spb)[0].listChildPart);
 
             Tree.SelectedNode = library.Nodes[0].Nodes[0];
@@ -296,12 +296,14 @@ namespace Welmedor.PartBuilder.Main.Tests
         }
 
         /// <summary>
-        /// Ends the label edit that a new library, folder or part is added with, keeping its name.
+        /// Ends the label edit that a new library, folder or part is added with, as a user who
+        /// types a name does.
         /// </summary>
-        private void EndEdit()
+        private void EndEdit(TreeNode node)
         {
             Application.DoEvents();
-            Tree.SelectedNode.EndEdit(false);
+            Tree.Controls.OfType<TextBox>().Single().Text += "1";
+            node.EndEdit(false);
             Application.DoEvents();
         }
 
