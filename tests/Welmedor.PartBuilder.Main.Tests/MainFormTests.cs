@@ -134,7 +134,25 @@ namespace Welmedor.PartBuilder.Main.Tests
             Assert.Contains(Info(part).fileNameSPB, Field<ToolStripTextBox>(main, "toolStripTextBox1").Text);
             Assert.True(Item("menuItemTools_BlockManager").Enabled);
             Assert.False(Item("toolStripButtonNewPartDatabase").Enabled);
-            Assert.Equal(Info(part).fileNameSPB, Ctrl.Properties.Settings.Default.strFileNameSPB);
+        }
+
+        [Fact]
+        public void BlockManagerAndCommonListsOpenOnTheSelectedPartsLibrary()
+        {
+            Settings.Default.IniPath = Library("Pipes", "Valves", "Gate");
+            Start();
+            Tree.SelectedNode = Tree.Nodes[0].Nodes[0].Nodes[0].Nodes[0];
+            List<string> shown = new List<string>();
+            Action<Form> read = f =>
+            {
+                Control control = f.Controls[0];
+                shown.Add(control.GetType().Name + " " + Field<TextBox>(control, "txtFileNameSPB").Text);
+                f.Close();
+            };
+            OnModal(() => Click("menuItemTools_BlockManager"), read);
+            OnModal(() => Click("menuItemTools_DatabaseCommonProperty"), read);
+            string spb = Info(Tree.SelectedNode).fileNameSPB;
+            Assert.Equal(new[] { "UCBlock " + spb, "UCCommonProperty " + spb }, shown);
         }
 
         [Fact]
@@ -195,14 +213,22 @@ namespace Welmedor.PartBuilder.Main.Tests
         }
 
         [Fact]
-        public void ClosePromptSavesThePartOnYes()
+        public void SaveButtonAndTheClosePromptSaveThePart()
         {
             Settings.Default.IniPath = Library("Pipes", "Valves", "Gate");
             Start();
             Tree.SelectedNode = Tree.Nodes[0].Nodes[0].Nodes[0].Nodes[0];
+            string spb = Info(Tree.SelectedNode).fileNameSPB;
+            UCOutOption option = Field<UCOutOption>(DummyPartMainForm.globalPartForm.ucPartProperty1, "ucOutOption1");
+            option.OutOption = 2;
+            Assert.Equal(0, OnModal(() => Click("toolStripButton14"), f => f.Close()));
+            Assert.Equal(2, OutOption(spb));
+
+            option.OutOption = 4;
             DummyPartMainForm.globalPartForm.SetPromptSaveCommand(true);
             Assert.Equal(1, OnModal(() => main.Close(), f => f.DialogResult = DialogResult.Yes));
             Assert.True(main.IsDisposed);
+            Assert.Equal(4, OutOption(spb));
         }
 
         [Fact]
