@@ -54,6 +54,9 @@ namespace Welmedor.PartBuilder.Main.Tests
                 DummyPartMainForm.globalPartForm.SetPromptSaveCommand(false);
                 main.Close();
             }
+            // The settings are the user's, shared with the other programs' tests.
+            Settings.Default.Reset();
+            Ctrl.Properties.Settings.Default.Reset();
             Directory.Delete(dir, true);
         }
 
@@ -121,7 +124,7 @@ namespace Welmedor.PartBuilder.Main.Tests
         }
 
         [Fact]
-        public void SelectingAPartShowsItAndPointsTheToolsAtItsLibrary()
+        public void SelectedNodeSetsTheCommandsAndAPartShowsInThePartForm()
         {
             Settings.Default.IniPath = Library("Pipes", "Valves", "Gate");
             Start();
@@ -131,6 +134,7 @@ namespace Welmedor.PartBuilder.Main.Tests
             Assert.False(Item("menuItemTools_BlockManager").Enabled);
             Tree.SelectedNode = part;
             Assert.True(DummyPartMainForm.globalPartForm.Enabled);
+            Assert.Equal(Info(part).partRow.PartID, DummyPartMainForm.globalPartForm.ucPartProperty1.PartId);
             Assert.Contains(Info(part).fileNameSPB, Field<ToolStripTextBox>(main, "toolStripTextBox1").Text);
             Assert.True(Item("menuItemTools_BlockManager").Enabled);
             Assert.False(Item("toolStripButtonNewPartDatabase").Enabled);
