@@ -6,8 +6,7 @@ using System.Drawing.Drawing2D;
 using System.ComponentModel;
 
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
-using Welmedor.PartBuilder.Ctrl.Class;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using Welmedor.PartBuilder.Ctrl.Properties;
 namespace Welmedor.PartBuilder.Ctrl
 {

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 using Welmedor.PartBuilder.Ctrl.Properties;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 
 namespace Welmedor.PartBuilder.Ctrl
 {

@@ -8,7 +8,7 @@ using Welmedor.PartBuilder.Ctrl.CommonValues;
 using Welmedor.PartBuilder.Data;
 using Welmedor.PartBuilder.Data.Controller;
 using Welmedor.PartBuilder.Data.DataSetMem;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using Welmedor.PartBuilder.Data.Info;
 using Welmedor.PartBuilder.Ctrl.Properties;
 
@@ -622,8 +622,10 @@ namespace Welmedor.PartBuilder.Ctrl
 
             try
             {
+#if DWGIMPORT
                 Welmedor.PartBuilder.Import.DwgImporter importer = new Import.DwgImporter(nodeInfo.fileNameSPB, nodeInfo.partRow);
                 importer.AddPart();
+#endif
             }
             catch (Exception c_err)
             {

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Welmedor.PartBuilder.Data.Controller;
 using Welmedor.PartBuilder.Data.DataSetMem;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using Welmedor.PartBuilder.Data.Info;
 
 namespace Welmedor.PartBuilder.Ctrl

@@ -1,5 +1,5 @@
 using Welmedor.PartBuilder.Data;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 
 namespace Welmedor.PartBuilder.Ctrl
 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Welmedor.PartBuilder.Data;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using Welmedor.PartBuilder.Data.Info;
 
 namespace Welmedor.PartBuilder.Ctrl

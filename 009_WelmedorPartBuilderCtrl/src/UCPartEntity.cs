@@ -4,7 +4,7 @@ using Welmedor.PartBuilder.Ctrl.CommonValues;
 using Welmedor.PartBuilder.Ctrl.Entity;
 using Welmedor.PartBuilder.Ctrl.Properties;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 
 namespace Welmedor.PartBuilder.Ctrl
 {
@@ -63,7 +63,7 @@ namespace Welmedor.PartBuilder.Ctrl
             // because it writes back the entity that was selected until now. On the first
             // selection entityNodeInfo is null, so nothing is saved. Non-entity nodes are never
             // saved.
-            if (entityNodeInfo != null && entityNodeInfo.nodeType == PropertyViewType.Entity)
+            if (entityNodeInfo != null && entityNodeInfo.nodeType == EntityTreeNodeType.Entity)
             {
                 // With prompting on, answering No skips both the save and the node rename, and the
                 // views are then refilled with the new selection.
@@ -88,7 +88,7 @@ namespace Welmedor.PartBuilder.Ctrl
             // next line uses the result without a null check.
             entityNodeInfo = e.Node.Tag as EntityTreeNodeInfo;
             entityNodeInfo.treeNodeInfo = treeNodeInfo;
-            if (entityNodeInfo.nodeType == PropertyViewType.Entity)
+            if (entityNodeInfo.nodeType == EntityTreeNodeType.Entity)
             {
                 ucAllEntity.Visible = true;
                 entityNodeInfo.fileNameINI = treeNodeInfo.fileNameINI;
@@ -113,7 +113,7 @@ namespace Welmedor.PartBuilder.Ctrl
         /// </summary>
         private void cmpEntityTree2_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            if (entityNodeInfo != null && entityNodeInfo.nodeType == PropertyViewType.Entity)
+            if (entityNodeInfo != null && entityNodeInfo.nodeType == EntityTreeNodeType.Entity)
             {
                 if (commonValues.GetPromptSaveCommand())
                 {
@@ -132,7 +132,7 @@ namespace Welmedor.PartBuilder.Ctrl
 
             entityNodeInfo = e.Node.Tag as EntityTreeNodeInfo;
             entityNodeInfo.treeNodeInfo = treeNodeInfo;
-            if (entityNodeInfo.nodeType == PropertyViewType.Entity)
+            if (entityNodeInfo.nodeType == EntityTreeNodeType.Entity)
             {
                 ucAllEntity.Visible = true;
                 entityNodeInfo.fileNameINI = treeNodeInfo.fileNameINI;
@@ -154,7 +154,7 @@ namespace Welmedor.PartBuilder.Ctrl
         /// </summary>
         private void cmpEntityTree3_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            if (entityNodeInfo != null && entityNodeInfo.nodeType == PropertyViewType.Entity)
+            if (entityNodeInfo != null && entityNodeInfo.nodeType == EntityTreeNodeType.Entity)
             {
                 if (commonValues.GetPromptSaveCommand())
                 {
@@ -173,7 +173,7 @@ namespace Welmedor.PartBuilder.Ctrl
 
             entityNodeInfo = e.Node.Tag as EntityTreeNodeInfo;
             entityNodeInfo.treeNodeInfo = treeNodeInfo;
-            if (entityNodeInfo.nodeType == PropertyViewType.Entity)
+            if (entityNodeInfo.nodeType == EntityTreeNodeType.Entity)
             {
                 ucAllEntity.Visible = true;
                 entityNodeInfo.fileNameINI = treeNodeInfo.fileNameINI;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using Welmedor.PartBuilder.Ctrl;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 
 namespace Welmedor.PartBuilder.Ctrl
 {

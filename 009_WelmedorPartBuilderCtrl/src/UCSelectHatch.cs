@@ -6,8 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
-using Welmedor.PartBuilder.Data.Model;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using Wintellect.PowerCollections;
 
 namespace Welmedor.PartBuilder.Ctrl

@@ -6,12 +6,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Welmedor.PartBuilder.Calculator;
-using Welmedor.PartBuilder.Ctrl.Extensions;
+using Extensions;
 using Welmedor.PartBuilder.Ctrl.FilterExp;
 using Welmedor.PartBuilder.Ctrl.Properties;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
-using Welmedor.PartBuilder.Import.Common;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 namespace Welmedor.PartBuilder.Ctrl
 {
     public partial class UCStructPara : UserControl

@@ -1,6 +1,6 @@
 using Welmedor.PartBuilder.Ctrl.Properties;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using System;
 using System.Collections;
 using System.Linq;

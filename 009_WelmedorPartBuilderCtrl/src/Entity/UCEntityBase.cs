@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using Welmedor.PartBuilder.Data.Controller;
 
 namespace Welmedor.PartBuilder.Ctrl.Entity

@@ -7,7 +7,7 @@ using Welmedor.PartBuilder.Ctrl;
 using Welmedor.PartBuilder.Ctrl.Properties;
 using Welmedor.PartBuilder.Data;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 
 using Welmedor.PartBuilder.Ctrl.FilterExp;
 

@@ -6,7 +6,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
     using System.Windows.Forms;
 
 	using Welmedor.PartBuilder.Data;
-	using Welmedor.PartBuilder.Data.DataSetModel;
+	using static Welmedor.PartBuilder.Data.DataSetModel;
 	using Welmedor.PartBuilder.Data.Controller;
 	using Welmedor.PartBuilder.Calculator;
     using Welmedor.PartBuilder.Ctrl;

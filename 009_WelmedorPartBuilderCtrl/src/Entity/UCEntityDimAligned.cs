@@ -5,7 +5,7 @@ using Welmedor.PartBuilder.Ctrl.FilterExp;
 using Welmedor.PartBuilder.Ctrl.Properties;
 using Welmedor.PartBuilder.Data;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using Welmedor.PartBuilder.Calculator;
 
 namespace Welmedor.PartBuilder.Ctrl.Entity

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using Welmedor.PartBuilder.Data.Controller;
 
 namespace Welmedor.PartBuilder.Ctrl.Entity

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Welmedor.PartBuilder.Ctrl.Properties;
 using Welmedor.PartBuilder.Data;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 
 namespace Welmedor.PartBuilder.Ctrl.Entity
 {
@@ -449,7 +449,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
             }
 
             //打开标注文字样式对话框
-            var frmDimStyleAndQueryTool = new Welmedor.PartBuilder.Ctrl.Entity.frmDimStyleAndQueryTool();
+            var frmDimStyleAndQueryTool = new Welmedor.PartBuilder.Ctrl.frmDimStyleAndQueryTool();
             frmDimStyleAndQueryTool.SPBFile = this.SPBFile;
             frmDimStyleAndQueryTool.PartId = this.PartId;
             frmDimStyleAndQueryTool.EntityId = this.EntityId;

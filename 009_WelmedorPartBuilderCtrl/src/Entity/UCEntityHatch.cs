@@ -7,7 +7,7 @@ using Welmedor.PartBuilder.Data.Controller;
 using Welmedor.PartBuilder.Ctrl;
 using Welmedor.PartBuilder.Ctrl.Properties;
 using Wintellect.PowerCollections;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 
 namespace Welmedor.PartBuilder.Ctrl.Entity
 {

@@ -32,8 +32,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UCEntityLine));
             this.lblEndPoint = new System.Windows.Forms.Label();
             this.lblStartPoint = new System.Windows.Forms.Label();
-            this.cboEndPoint = new Welmedor.PartBuilder.Ctrl.Entity.CompPointsTreeviewCombox(this.components);
-            this.cboStartPoint = new Welmedor.PartBuilder.Ctrl.Entity.CompPointsTreeviewCombox(this.components);
+            this.cboEndPoint = new Welmedor.PartBuilder.Ctrl.CompPointsTreeviewCombox(this.components);
+            this.cboStartPoint = new Welmedor.PartBuilder.Ctrl.CompPointsTreeviewCombox(this.components);
             this.SuspendLayout();
             // 
             // lblEndPoint

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using Welmedor.PartBuilder.Ctrl.FilterExp;
 using Welmedor.PartBuilder.Data;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using Welmedor.PartBuilder.Ctrl.Properties;
 
 namespace Welmedor.PartBuilder.Ctrl.Entity
@@ -41,18 +41,18 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
             this.tabParams = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.cboTextStyleName = new Welmedor.PartBuilder.Ctrl.Entity.CompTextStyleNameCombox(this.components);
-            this.cboTextRotation = new Welmedor.PartBuilder.Ctrl.Entity.CompStructureCombox(this.components);
+            this.cboTextStyleName = new Welmedor.PartBuilder.Ctrl.CompTextStyleNameCombox(this.components);
+            this.cboTextRotation = new Welmedor.PartBuilder.Ctrl.CompStructureCombox(this.components);
             this.lblRotation = new System.Windows.Forms.Label();
             this.lblTextStyleName = new System.Windows.Forms.Label();
-            this.cboTextHeight = new Welmedor.PartBuilder.Ctrl.Entity.CompStructureCombox(this.components);
+            this.cboTextHeight = new Welmedor.PartBuilder.Ctrl.CompStructureCombox(this.components);
             this.cboAttachmentPoint = new System.Windows.Forms.ComboBox();
             this.cboLineSpacingFactor = new System.Windows.Forms.ComboBox();
             this.lblTextHeight = new System.Windows.Forms.Label();
             this.lblAlignment = new System.Windows.Forms.Label();
             this.lblLineSpacing = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.cboInsertion = new Welmedor.PartBuilder.Ctrl.Entity.CompPointsTreeviewCombox(this.components);
+            this.cboInsertion = new Welmedor.PartBuilder.Ctrl.CompPointsTreeviewCombox(this.components);
             this.rtxtFilterExp = new System.Windows.Forms.RichTextBox();
             this.cboTextWidth = new System.Windows.Forms.ComboBox();
             this.lblContent = new System.Windows.Forms.Label();

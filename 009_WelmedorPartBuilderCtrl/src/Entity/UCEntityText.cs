@@ -6,8 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Welmedor.PartBuilder.Ctrl.FilterExp;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
-using Welmedor.PartBuilder.Data.Entity;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 
 namespace Welmedor.PartBuilder.Ctrl.Entity
 {

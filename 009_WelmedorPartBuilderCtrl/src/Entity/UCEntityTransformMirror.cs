@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Welmedor.PartBuilder.Data;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using Welmedor.PartBuilder.Ctrl.Properties;
 
 #endregion
@@ -389,7 +389,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
             this.cboToPoint = new Welmedor.PartBuilder.Ctrl.CompPointsTreeviewCombox(this.components);
             this.lsvtCanBeSelected = new Welmedor.PartBuilder.Ctrl.CompEntityTreeByOrder(this.components);
             this.cboFromPoint = new Welmedor.PartBuilder.Ctrl.CompPointsTreeviewCombox(this.components);
-            this.ucSelectEntity = new Welmedor.PartBuilder.Ctrl.Entity.UCSelectEntity();
+            this.ucSelectEntity = new Welmedor.PartBuilder.Ctrl.UCSelectEntity();
             this.SuspendLayout();
             // 
             // chkIsHide

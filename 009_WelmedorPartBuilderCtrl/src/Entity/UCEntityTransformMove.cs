@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Welmedor.PartBuilder.Data;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using Welmedor.PartBuilder.Ctrl.Properties;
 
 #endregion
@@ -325,7 +325,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
             this.lblFirstPoint = new System.Windows.Forms.Label();
             this.cboToPoint = new Welmedor.PartBuilder.Ctrl.CompPointsTreeviewCombox(this.components);
             this.cboFromPoint = new Welmedor.PartBuilder.Ctrl.CompPointsTreeviewCombox(this.components);
-            this.ucSelectEntity = new Welmedor.PartBuilder.Ctrl.Entity.UCSelectEntity();
+            this.ucSelectEntity = new Welmedor.PartBuilder.Ctrl.UCSelectEntity();
             this.lsvtCanBeSelected = new Welmedor.PartBuilder.Ctrl.CompEntityTreeByOrder(this.components);
             this.ucSelectEntity.SuspendLayout();
             this.SuspendLayout();

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using Welmedor.PartBuilder.Ctrl.Properties;
 
 namespace Welmedor.PartBuilder.Ctrl.Entity

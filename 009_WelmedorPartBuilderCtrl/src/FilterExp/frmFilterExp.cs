@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Welmedor.PartBuilder.Ctrl.Properties;
 using Welmedor.PartBuilder.Data;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using Welmedor.PartBuilder.Data.Controller;
 using Welmedor.PartBuilder.Calculator;
 

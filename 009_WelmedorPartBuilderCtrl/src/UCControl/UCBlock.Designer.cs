@@ -39,7 +39,7 @@ namespace Welmedor.PartBuilder.Ctrl.UCControl
             this.lstAllBlock = new System.Windows.Forms.ListBox();
             this.panel2 = new System.Windows.Forms.Panel();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
-            this.lstvPropFliterExp = new Welmedor.PartBuilder.Ctrl.UCControl.CompListViewExInsert();
+            this.lstvPropFliterExp = new Welmedor.PartBuilder.Ctrl.CompListViewExInsert();
             this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItemAddProperty = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemDeleteProperty = new System.Windows.Forms.ToolStripMenuItem();

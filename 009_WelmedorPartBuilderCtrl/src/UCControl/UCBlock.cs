@@ -7,7 +7,7 @@ using AxBelveTia;
 using Welmedor.PartBuilder.Ctrl.Forms;
 using Welmedor.PartBuilder.Ctrl.Properties;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 using ZWPATHSERVICELib;
 
 namespace Welmedor.PartBuilder.Ctrl.UCControl

@@ -1,6 +1,6 @@
 using System;
 using Welmedor.PartBuilder.Data.Controller;
-using Welmedor.PartBuilder.Data.DataSetModel;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 
 namespace Welmedor.PartBuilder.Ctrl.UCControl
 {
