@@ -19,6 +19,11 @@ namespace Welmedor.PartBuilder.Ctrl.Tests
             return null;
         }
 
+        private string[] PartNames()
+        {
+            return SPBHelper.GetDirectory(Spb("std"))[0].listChildPart.Select(p => p.Name).ToArray();
+        }
+
         [Fact]
         public void TheTreeListsTheIndexAndAddsRenamesCopiesAndDeletesParts()
         {
@@ -42,8 +47,32 @@ namespace Welmedor.PartBuilder.Ctrl.Tests
             TreeNode added = folder.Nodes[1];
             Call(tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(added, "Nut"));
             Call(tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(added, null));
-            var parts = SPBHelper.GetDirectory(Spb("std"))[0].listChildPart.Select(p => p.Name).ToList();
-            Assert.Contains("Nut", parts);
+            Assert.Equal(new[] { "Bolt", "Nut" }, PartNames());
+
+            // Rename: the committed label is written to the part.
+            TreeNode bolt = folder.Nodes[0];
+            tree.SelectedNode = bolt;
+            Click(tree, "toolStripMenuItemRenamePart_Click");
+            Call(tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(bolt, "Screw"));
+            Assert.Equal(new[] { "Nut", "Screw" }, PartNames().OrderBy(n => n));
+
+            // Copy and paste into the folder: a second part of the same name.
+            tree.SelectedNode = bolt;
+            Click(tree, "toolStripMenuItemCopy_Click");
+            tree.SelectedNode = folder;
+            Click(tree, "toolStripMenuItemPaste_Click");
+            Assert.Equal(new[] { "Nut", "Screw", "Screw" }, PartNames().OrderBy(n => n));
+            Assert.Equal(3, folder.Nodes.Count);
+
+            // Delete, after the prompt is answered.
+            tree.SelectedNode = folder.Nodes.Cast<TreeNode>().First(n => ((PartTreeNodeInfo)n.Tag).partRow.Name == "Nut");
+            explorer.MenuItemDeletePart();
+            Assert.Equal(new[] { "Screw", "Screw" }, PartNames());
+            Assert.Single(Messages);
+            Answer = DialogResult.No;
+            tree.SelectedNode = folder.Nodes[0];
+            explorer.MenuItemDeletePart();
+            Assert.Equal(2, PartNames().Length);
         }
     }
 }
