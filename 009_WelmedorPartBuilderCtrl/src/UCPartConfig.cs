@@ -246,7 +246,7 @@ namespace Welmedor.PartBuilder.Ctrl
             ucPartScript1.ShowPart(nodeInfo);
 
 
-            ucOutOption1.ShowOutOption(nodeInfo.partRow.OutOption);
+            ucOutOption1.OutOption = nodeInfo.partRow.OutOption;
 
 
 

@@ -66,7 +66,7 @@ namespace System.Data.OleDb
                     while (reader.Read())
                     {
                         object[] values = new object[reader.FieldCount];
-                        reader.GetValues(values);
+                        for (int c = 0; c < values.Length; c++) values[c] = reader.GetValue(c);
                         rows.Add(values);
                         width = Math.Max(width, values.Length);
                     }

@@ -1,0 +1,42 @@
+using System.Linq;
+using System.Windows.Forms;
+using Welmedor.PartBuilder.Data.Controller;
+using Xunit;
+using static Welmedor.PartBuilder.Data.DataSetModel;
+
+namespace Welmedor.PartBuilder.Ctrl.Tests
+{
+    public class StructParaTests : CtrlTestBase
+    {
+        [Fact]
+        public void ParametersAreAddedEditedAndSortedByWhatTheyUse()
+        {
+            PartTreeNodeInfo part = NewPart(Spb("lib"), "Bolt");
+            var para = Show(new UCStructPara());
+            Call(para, "ShowPart", part);
+            Click(para, "toolStripMenuItem_Add_Click");
+            Click(para, "toolStripMenuItem_Add_Click");
+            var stored = SPBHelper.GetPartStructPara(Spb("lib"), part.partRow.PartID);
+            Assert.Equal(new[] { "NewPara6", "NewPara7" }, stored.Skip(5).Select(r => r.Name));
+
+            // The first new parameter now uses the second, so sorting computes the second first.
+            var table = Field<ZWPartStructureParasDataTable>(para, "dtStructPara");
+            table.First(r => r.Name == "NewPara7").Expression = "2";
+            table.First(r => r.Name == "NewPara6").Expression = "S.NewPara7*2";
+            Click(para, "dataSetModel_ZWPartStructureParasDataTableBindingNavigatorSaveItem_Click");
+            Click(para, "ToolStripMenuItemSort_Click");
+            stored = SPBHelper.GetPartStructPara(Spb("lib"), part.partRow.PartID);
+            Assert.True(stored.First(r => r.Name == "NewPara7").CalculateSortID < stored.First(r => r.Name == "NewPara6").CalculateSortID);
+            Assert.Empty(Messages);
+
+            // A circle is refused and nothing is written.
+            table = Field<ZWPartStructureParasDataTable>(para, "dtStructPara");
+            table.First(r => r.Name == "NewPara7").Expression = "S.NewPara6";
+            Click(para, "dataSetModel_ZWPartStructureParasDataTableBindingNavigatorSaveItem_Click");
+            var before = SPBHelper.GetPartStructPara(Spb("lib"), part.partRow.PartID).Select(r => r.CalculateSortID).ToArray();
+            Click(para, "ToolStripMenuItemSort_Click");
+            Assert.Equal(new[] { Res("StringCircularReference") }, Messages);
+            Assert.Equal(before, SPBHelper.GetPartStructPara(Spb("lib"), part.partRow.PartID).Select(r => r.CalculateSortID));
+        }
+    }
+}
