@@ -9,6 +9,7 @@ using ZwRibbonBase;
 using EvnoTec.Controls.ZwRibbon;
 using EvnoTec.Internal.Windows;
 using EvnoTec.Windows;
+using RibbonMenuItem = EvnoTec.Controls.ZwRibbon.RibbonMenuItem;
 
 namespace RalreLix
 {

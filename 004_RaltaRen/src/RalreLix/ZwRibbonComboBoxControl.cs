@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 using System.Windows.Media;
-using ZcUi;
 using ZwRibbonBase;
 using ZwRibbonControls;
 using FrameworkElement = System.Windows.FrameworkElement;

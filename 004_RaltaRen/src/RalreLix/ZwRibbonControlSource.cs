@@ -5,12 +5,7 @@ using System.Windows.Media;
 using System.Windows.Controls;
 using ZwRibbonControls;
 using ZwRibbonBase;
-using ZwManaged.CAD;
-using ZwManaged;
 using System.Windows.Threading;
-using ZwRibbonControlsLibrary;
-using EvnoTec.Controls.ZwRibbon.Utilities;
-using ZwManaged.VectorDraw;
 
 namespace RalreLix
 {

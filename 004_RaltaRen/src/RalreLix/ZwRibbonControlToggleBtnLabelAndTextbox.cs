@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Controls;
 using System.Windows.Media;
-using ZcUi;
 using ZwRibbonBase;
 using ZwRibbonControls;
-using ZcuiProjectMgd;
 using ZwRibbonSupport;
 using FrameworkElement = System.Windows.FrameworkElement;
 using Grid = System.Windows.Controls.Grid;

@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using ZcuiProjectMgd;
 using ZwRibbonBase;
 using ZwRibbonControls;
 using FrameworkElement = System.Windows.FrameworkElement;

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
-using ZcUi;
 using ZwRibbonBase;
 using ZwRibbonControls;
 using FrameworkElement = System.Windows.FrameworkElement;

@@ -6,11 +6,6 @@ using System.Windows.Controls;
 using ZwRibbonControls;
 using RalreLix;
 using ZwRibbonBase;
-using Teigha.Runtime;
-using ZwDatabaseMgd;
-using ZdWindows;
-using Teigha.DatabaseServices;
-using ZwManaged;
 using ICommand = ZwRibbonBase.ICommand;
 
 using RaltaRen;

@@ -7,16 +7,11 @@ using System.Windows.Controls.Primitives;
 using System.Collections.Generic;
 
 using EvnoTec.ZaldeLix.Runtime;
-using EvnoTec.ZaldeLix.Windows;
 using EvnoTec.ZaldeLix.Colors;
 using EvnoTec.ZaldeLix.DatabaseServices;
-using EvnoTec.ZaldeLix.GraphicsInterface;
 
 
-using EvnoTec.ZaldeLix.Interop;
-using EvnoTec.ZaldeLix.Interop.Common;
 
-using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.Internal;
 
 using EvnoTec.Controls;

@@ -6,15 +6,12 @@ using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
 
-using EvnoTec.ZaldeLix.Windows;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
-using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.Windows;
 using EvnoTec.Internal.Windows;
 using System.Windows.Input;
 
-using EvnoTec.ZaldeLix.PlottingServices;
 using EvnoTec.ZaldeLix.ApplicationServices;
 
 using System.ComponentModel;

@@ -17,14 +17,12 @@ using EvnoTec.ZaldeLix.ApplicationServices;
 using EvnoTec.ZaldeLix.Runtime;
 using EvnoTec.Internal.Windows;
 using EvnoTec.Windows;
-using EvnoTec.ZaldeLix.Interop;
 
 using ZwRibbonBase;
 using ZwRibbonControls;
 using ZwRibbonSupport;
 
-using ZcuiData = ZcUi;
-using ZcRi = ZcRibbon;
+using ZcRi = RalreLix;
 using RibbonMenuItem = EvnoTec.Controls.ZwRibbon.RibbonMenuItem;
 
 namespace RaltaRen

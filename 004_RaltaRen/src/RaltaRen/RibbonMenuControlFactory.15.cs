@@ -6,10 +6,7 @@ using System.Linq;
 using EvnoTec.ZaldeLix.ApplicationServices;
 using EvnoTec.ZaldeLix.DatabaseServices;
 using EvnoTec.ZaldeLix.Colors;
-using EvnoTec.ZaldeLix.EditorInput;
-using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.Runtime;
-using EvnoTec.ZaldeLix.Windows;
 using ZwRibbonBase;
 using ZwRibbonSupport;
 using ZwRibbonControls;
@@ -363,7 +360,7 @@ namespace RaltaRen
         /// </summary>
         private void linetype_DropDownOpened(object sender, EventArgs e)
         {
-            Database db = ZwDocNet.CurDwg();
+            EvnoTec.ZaldeLix.DatabaseServices.Database db = ZwDocNet.CurDwg();
             if (db == null)
             {
                 return;

@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using ZwRibbonMenu;
 using ZwRibbonControls;
 using ZwRibbonBase;
 using System.Windows;
 using System.Windows.Controls;
 using EvnoTec.ZaldeLix.DatabaseServices;
-using EvnoTec.ZaldeLix.Geometry;
 using ZwRibbonSupport;
 using System.Windows.Controls.Primitives;
 

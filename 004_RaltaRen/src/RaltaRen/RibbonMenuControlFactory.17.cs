@@ -3,26 +3,19 @@ using System.Windows;
 using System.Windows.Controls;
 
 using EvnoTec.ZaldeLix.DatabaseServices;
-using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.ApplicationServices;
 using EvnoTec.ZaldeLix.Runtime;
 using System.Windows.Media;
-using RaltaRen.ribbonSupport;
 using ZwRibbonBase;
 using static RaltaRen.RibbonMenuControlFactory;
 using System.Windows.Documents;
-using EvnoTec.ZaldeLix.GraphicsInterface;
 using EvnoTec.ZaldeLix.Colors;
 using EvnoTec.Controls.ZwRibbon;
 using ZwRibbonControls;
 using ZwRibbonSupport;
 using System.Windows.Input;
-using ZwRibbonControls.Converter;
-using EvnoTec.ZaldeLix.Publishing;
 using RalreLix;
-using EvnoTec.ZaldeLix.EditorInput;
 using System.Collections.Generic;
-using UiCreator;
 using Application = EvnoTec.ZaldeLix.ApplicationServices.Application;
 
 namespace RaltaRen

@@ -4,10 +4,8 @@ using System.Windows.Controls;
 using System.Collections.Generic;
 using System.Text;
 using ZwRibbonBase;
-using ZwRibbonControlsLibrary;
 using ZwRibbonControls;
-using ZwRibbonControls.CuiRibbon;
-using ZwManagedWrapper;
+using static ZwRibbonControls.CuiRibbon;
 using RalreLix;
 
 namespace RaltaRen

@@ -4,18 +4,15 @@ using ZwRibbonBase;
 using ZwRibbonSupport;
 using ZwRibbonControls;
 using System.Windows;
-using ZwRibbonControlsLibrary;
 using System.Windows.Controls;
 using System.ComponentModel;
-using EVNOTEC.ZALDELIX.Internal;
-using EVNOTEC.ZALDELIX.CAD;
 using System.Windows.Input;
 using EvnoTec.Controls.ZwRibbon;
 using System.Windows.Controls.Primitives;
 
 namespace RaltaRen
 {
-    public class RibbonMenuControlFactory: IRibbonElementFactory
+    public partial class RibbonMenuControlFactory: IRibbonElementFactory
     {
         /// <summary>
         /// Builds a split button from RibbonSplitButton data. It returns null when the data is of

@@ -1,18 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Media;
-using ZcuiDb;
 using ZwRibbonBase;
 using ZwRibbonControls;
 using EvnoTec.ZaldeLix.DatabaseServices;
-using EvnoTec.ZaldeLix.Geometry;
 
 namespace RaltaRen
 {
     public partial class RibbonMenuControlFactory : IRibbonElementFactory
     {
         #region Hatch
-        private static ZwRibbonSupport.ZwLayerNet LayerNet = null;
 
         private void hatchSpinner_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<double> e)
         {

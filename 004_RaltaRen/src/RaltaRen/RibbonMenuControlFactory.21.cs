@@ -1,12 +1,10 @@
 using System;
 
 using ZwRb = ZwRibbonBase;
-using ZcRi = ZwRibbonControls;
-using ZcRiL = ZwRibbonControlsLibrary;
+using ZcRi = RalreLix;
 using System.Windows;
 using System.Windows.Input;
 using EvnoTec.ZaldeLix.DatabaseServices;
-using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.Runtime;
 using ZScg = EvnoTec.ZaldeLix.Colors;
 

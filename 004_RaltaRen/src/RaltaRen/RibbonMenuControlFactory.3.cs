@@ -8,19 +8,16 @@ using System.Windows.Controls;
 
 using ZwRibbonBase;
 using ZwRibbonControls;
-using ZcRi = ZwRibbonControls.CuiRibbon;
-using ZwRibbonSource;
-using Uicreator;
+using ZcRi = RalreLix;
 
 using System.Windows.Input;
 using System.Windows.Media;
 using EvnoTec.ZaldeLix.Colors;
-using PartskChecker;
 using ICommand = ZwRibbonBase.ICommand;
 
 namespace RaltaRen
 {
-	public class RibbonMenuControlFactory : IRibbonElementFactory
+	public partial class RibbonMenuControlFactory : IRibbonElementFactory
 	{
         ///////////////////////////////////////////////////////////DialogboxLauncher///////////////////////////////////////////////////////////
         #region DialogboxLauncher
@@ -364,31 +361,31 @@ namespace RaltaRen
                 // reach them after creation. Ids that match no slot are not stored.
                 if (strItemId == "AcDWG1On" || strItemId == "ZwDWG1On")
                 {
-                    ZcRi.m_ribbonButtonDWG1On = ribbonButton;
+                    CuiRibbon.m_ribbonButtonDWG1On = ribbonButton;
                 }
                 else if (strItemId == "AcDWG1Color" || strItemId == "ZwDWG1Color")
                 {
-                    ZcRi.m_ribbonButtonDWG1Color = ribbonButton;
+                    CuiRibbon.m_ribbonButtonDWG1Color = ribbonButton;
                 }
                 else if (strItemId == "AcDWG2On" || strItemId == "ZwDWG2On")
                 {
-                    ZcRi.m_ribbonButtonDWG2On = ribbonButton;
+                    CuiRibbon.m_ribbonButtonDWG2On = ribbonButton;
                 }
                 else if (strItemId == "AcDWG2Color" || strItemId == "ZwDWG2Color")
                 {
-                    ZcRi.m_ribbonButtonDWG2Color = ribbonButton;
+                    CuiRibbon.m_ribbonButtonDWG2Color = ribbonButton;
                 }
                 else if (strItemId == "AcCommonOn" || strItemId == "ZwCommonOn")
                 {
-                    ZcRi.m_ribbonButtonCommonOn = ribbonButton;
+                    CuiRibbon.m_ribbonButtonCommonOn = ribbonButton;
                 }
                 else if (strItemId == "AcCommonColor" || strItemId == "ZwCommonColor")
                 {
-                    ZcRi.m_ribbonButtonCommonColor = ribbonButton;
+                    CuiRibbon.m_ribbonButtonCommonColor = ribbonButton;
                 }
                 else if (strItemId == "ZwCompareCloudColorButton")
                 {
-                    ZcRi.m_ribbonButtonCompareCloudColor = ribbonButton;
+                    CuiRibbon.m_ribbonButtonCompareCloudColor = ribbonButton;
                 }
             }
             return control;
@@ -467,7 +464,7 @@ namespace RaltaRen
             // The combo box is enabled only when FCMPSHOWRC is exactly 1.
             zwComboBox.IsEnabled = Convert.ToInt32(ZwRibbonSupport.ZwDocNet.GetSysVar("FCMPSHOWRC")) == 1;
             //save interlayer cms
-            ZcRi.m_ribbonRCShapeCb = zwComboBox;
+            CuiRibbon.m_ribbonRCShapeCb = zwComboBox;
             return control;
         }
 
@@ -541,7 +538,7 @@ namespace RaltaRen
             // Like the shape combo box, the spinner is enabled only when FCMPSHOWRC is 1.
             zwNumeric.IsEnabled = Convert.ToInt32(ZwRibbonSupport.ZwDocNet.GetSysVar("FCMPSHOWRC")) == 1;
             //save interlayer cms
-            ZcRi.m_ribbonRCOffsetSpinner = zwNumeric;
+            CuiRibbon.m_ribbonRCOffsetSpinner = zwNumeric;
             return control;
         }
         #endregion
@@ -612,7 +609,7 @@ namespace RaltaRen
             zwTextBox._TextBox.TextChanged += new TextChangedEventHandler(textBox_TextChanged);
             zwTextBox._TextBox.IsKeyboardFocusWithinChanged += new DependencyPropertyChangedEventHandler(textBox_IsKeyboardFocusWithinChanged);
             //save interlayer cms
-            ZcRi.m_ribbonTextBox = zwTextBox;
+            CuiRibbon.m_ribbonTextBox = zwTextBox;
             return control;
         }
         #endregion

@@ -5,12 +5,8 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 using EvnoTec.Controls.ZwRibbon;
-using ZwInterop;
 using ZwRibbonControls;
-using ZwRibbonControlsLibrary;
 using ZwRibbonBase;
-using ZwDatabaseMgd;
-using ZcuiDatabase;
 using ZwRibbonSupport;
 using System.Windows.Input;
 

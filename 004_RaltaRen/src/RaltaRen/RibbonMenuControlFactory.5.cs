@@ -1,16 +1,12 @@
 using System;
 using System.Windows;
 using ZwRibbonBase;
-using ZcRi = RaltaRen.ZwRibbonBaseUserControl;
-using EvnoTec.CUI;
+using ZcRi = RalreLix;
 using ZwRibbonControls;
 using EvnoTec.ZaldeLix.DatabaseServices;
 using ZwRibbonSupport;
 using System.Windows.Controls;
-using EvnoTec.CUI.Internal;
-using ZwCSCAD;
 using System.Windows.Media.Media3D;
-using RaltaRen.ZwRibbonBaseUserControl;
 
 namespace RaltaRen
 {

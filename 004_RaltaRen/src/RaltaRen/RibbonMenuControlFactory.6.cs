@@ -10,7 +10,6 @@ using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using RalreLix;
-using EvnoTec.Controls.WPF;
 using EvnoTec.Controls.ZwRibbon;
 using ZwRibbonBase;
 using ZwRibbonControls;

@@ -7,11 +7,8 @@ using ZwRibbonBase;
 using RaltaRen;
 using RalreLix;
 using ZwRibbonSupport;
-using ZwManaged;
-using ZcUpDate;
 using System.Windows.Input;
 using System.Windows.Interop;
-using ZwManagedWrapper;
 
 namespace RaltaRen
 {

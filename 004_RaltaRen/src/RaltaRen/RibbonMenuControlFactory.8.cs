@@ -11,7 +11,6 @@ using EvnoTec.ZaldeLix.ApplicationServices;
 using ZwRibbonBase;
 using RalreLix;
 using ZwRibbonSupport;
-using ZwRibbonControls.CuiRibbon.Dialog.SymbolsDialog;
 
 namespace RaltaRen
 {

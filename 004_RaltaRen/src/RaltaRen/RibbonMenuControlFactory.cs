@@ -6,9 +6,7 @@ using System.Drawing.Design;
 using System.Windows.Media;
 using System.Windows;
 using System.Windows.Controls;
-using Zw.BumexBase.Ribbon;
 using ZwRibbonBase;
-using Zw.Windows;
 using RalreLix;
 namespace RaltaRen
 {

@@ -6,7 +6,6 @@ using EvnoTec.ZaldeLix.ApplicationServices;
 using ZwRibbonSupport;
 using System;
 using ZwRibbonBase;
-using ZwRibbonControlsLibrary;
 using EvnoTec.Controls.ZwRibbon;
 using ZwRibbonControls;
 using RalreLix;

@@ -8,8 +8,6 @@ using ZwRibbonBase;
 using ZwRibbonControls;
 using EvnoTec.Controls.ZwRibbon;
 using EvnoTec.Windows;
-using EvnoTec.Runtime;
-using ZwManaged;
 using EvnoTec.Windows.ToolBars;
 using RibbonTab = EvnoTec.Controls.ZwRibbon.RibbonTab;
 
@@ -229,7 +227,7 @@ namespace RaltaRen
                             }
                         }
 
-                        foreach (EvnoTec.Runtime.CuiObject cuiData in cuiSourceQa.QuickAccessToolbarStandardItemsForDisplay)
+                        foreach (CuiObject cuiData in cuiSourceQa.QuickAccessToolbarStandardItemsForDisplay)
                         {
                             if (null == cuiData)
                                 continue;
@@ -559,7 +557,7 @@ namespace RaltaRen
                 return CreateResult.Good;
             }
 
-            foreach (EvnoTec.Runtime.CuiObject cuiData in panelData.Children)
+            foreach (CuiObject cuiData in panelData.Children)
             {
                 if (null == cuiData)
                     continue;
@@ -716,7 +714,7 @@ namespace RaltaRen
         }
 
         //rowPanel
-        protected IWPFElement createStackPanel(EvnoTec.Runtime.CuiObject data, IWPFElement parentElm)
+        protected IWPFElement createStackPanel(CuiObject data, IWPFElement parentElm)
         {
             RalreLix.ZwStackPanel ret = null;
 
@@ -734,7 +732,7 @@ namespace RaltaRen
 
                 if ((data as RibbonRow).RibbonRowSubElements != null)
                 {
-                    foreach (EvnoTec.Runtime.CuiObject cuiData in (data as RibbonRow).RibbonRowSubElements)
+                    foreach (CuiObject cuiData in (data as RibbonRow).RibbonRowSubElements)
                     {
                         ItemCuiObject item = cuiData as ItemCuiObject;
                         if ((null == item) || (item.IsVisible))
@@ -764,7 +762,7 @@ namespace RaltaRen
 
                 if ((data as RibbonRowPanel).RibbonRows != null)
                 {
-                    foreach (EvnoTec.Runtime.CuiObject cuiData in (data as RibbonRowPanel).RibbonRows)
+                    foreach (CuiObject cuiData in (data as RibbonRowPanel).RibbonRows)
                     {
                         ItemCuiObject item = cuiData as ItemCuiObject;
                         if ((null == item) || (item.IsVisible))
@@ -795,7 +793,7 @@ namespace RaltaRen
                 {
                     // Fold panel children always go to the control factory, so nested rows inside
                     // a fold panel are not built as stack panels.
-                    foreach (EvnoTec.Runtime.CuiObject cuiData in (data as RibbonFoldPanel).RibboFoldPanelSubElements)
+                    foreach (CuiObject cuiData in (data as RibbonFoldPanel).RibboFoldPanelSubElements)
                     {
                         ItemCuiObject item = cuiData as ItemCuiObject;
                         if ((null == item) || (item.IsVisible))
@@ -822,7 +820,7 @@ namespace RaltaRen
             return ret;
         }
 
-        protected IWPFElement createRibbonElement(EvnoTec.Runtime.CuiObject data, IWPFElement parentElm)
+        protected IWPFElement createRibbonElement(CuiObject data, IWPFElement parentElm)
         {
             IWPFElement result = null;
 
@@ -863,7 +861,7 @@ namespace RaltaRen
 
                 if (null != rbCurTab.Tag)
                 {
-                    EvnoTec.Runtime.CuiObject rbTabData = rbCurTab.Tag as EvnoTec.Runtime.CuiObject;
+                    CuiObject rbTabData = rbCurTab.Tag as CuiObject;
                     if (null != rbTabData)
                     {
                         // The handle is the hash code of the tab's source object; zero means the

@@ -136,7 +136,7 @@ namespace RaltaRen
 		/// built-in icon library, then the placeholder. If it has an extension, only cuixDb is
 		/// asked before the placeholder. Null or empty sName returns null, never the placeholder.
 		/// </summary>
-		public static System.Windows.Media.ImageSource GetImageFromFile(EvnoTec.ZaldeLix.DatabaseServices.Database cuixDb,string strCuixFileName, string sName,System.Drawing.Size size)
+		public static System.Windows.Media.ImageSource GetImageFromFile(Database cuixDb,string strCuixFileName, string sName,System.Drawing.Size size)
 		{
             ImageSource imageSource1 = null;
             if (string.IsNullOrEmpty(sName))
