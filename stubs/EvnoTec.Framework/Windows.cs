@@ -566,6 +566,7 @@ namespace EvnoTec.Windows.ToolBars
         public virtual RibbonItemCollection CustomizeVisibilityItems => ValueForRibbonItemCollection["Toolbar_mCustomizeVisibilityItems"];
         public double Height { get; set; }
         public bool IsVisible { get; set; } = true;
+        public bool IsEnabled { get; set; } = true;
         public string CustomizeCaption { get; set; }
         public bool HasCustomizeCommand { get; set; } = true;
         public RibbonCommandItem CustomizeCommand { get; set; }

@@ -1433,7 +1433,7 @@ namespace RalreLix
                         {
                             if (rts.isContextTab)
                             {
-                                ContextualTabUtils.UpdateContextualTabElement(wpfElem, Data, tabHandle);
+                                ZwWpfHelp.m_MsgCenter.SendMessage(null, null, MsgType.UpdateContextualTabElement, null, null);
                             }
                         }
                     }

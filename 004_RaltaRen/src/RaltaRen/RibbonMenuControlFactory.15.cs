@@ -63,7 +63,7 @@ namespace RaltaRen
         private void lineweight_MessageProcudureEvent(object sender, ZwWpfEventArgs e)
         {
             ZwComboBox4LineWeight cb = sender as ZwComboBox4LineWeight;
-            MsgType msgType = e.Data.type;
+            MsgType msgType = ((ZwWpfMessage)e.Data).type;
             switch (msgType)
             {
                 case MsgType.OnInitializeFrame:
@@ -289,7 +289,7 @@ namespace RaltaRen
         private void linetype_MessageProcudureEvent(object sender, ZwWpfEventArgs e)
         {
             ZwComboBox4LineType cb = sender as ZwComboBox4LineType;
-            MsgType msgType = e.Data.type;
+            MsgType msgType = ((ZwWpfMessage)e.Data).type;
             switch (msgType)
             {
                 case MsgType.OnInitializeFrame:
@@ -468,7 +468,7 @@ namespace RaltaRen
         private void textstyle_MessageProcudureEvent(object sender, ZwWpfEventArgs e)
         {
             ZwComboBox4Font cb = sender as ZwComboBox4Font;
-            MsgType msgType = e.Data.type;
+            MsgType msgType = ((ZwWpfMessage)e.Data).type;
             switch (msgType)
             {
                 case MsgType.OnCbTextStyleNew:
@@ -614,7 +614,7 @@ namespace RaltaRen
         private void fontsize_MessageProcudureEvent(object sender, ZwWpfEventArgs e)
         {
             ZwComboBox cb = sender as ZwComboBox;
-            MsgType msgType = e.Data.type;
+            MsgType msgType = ((ZwWpfMessage)e.Data).type;
             switch (msgType)
             {
                 case MsgType.OnInitializeFrame:
@@ -671,7 +671,7 @@ namespace RaltaRen
         private void dimstyle_MessageProcudureEvent(object sender, ZwWpfEventArgs e)
         {
             ZwComboBox cb = sender as ZwComboBox;
-            MsgType msgType = e.Data.type;
+            MsgType msgType = ((ZwWpfMessage)e.Data).type;
             switch (msgType)
             {
                 case MsgType.OnInitializeFrame:

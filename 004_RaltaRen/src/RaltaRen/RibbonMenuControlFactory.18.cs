@@ -228,7 +228,7 @@ namespace RaltaRen
         private void tableCellStyleCombo_MessageProcudureEvent(object sender, ZwWpfEventArgs e)
         {
             ZwComboBox4TableCellStyle cbTableCellStyle = sender as ZwComboBox4TableCellStyle;
-            MsgType type = e.Data.type;
+            MsgType type = ((ZwWpfMessage)e.Data).type;
             if (type != MsgType.ID_RIBBON_TABLECELLSTYLEINFOUPDATE && type != MsgType.ID_RIBBON_MSG_APP_INIT_OK)
             {
                 return;
@@ -423,7 +423,7 @@ namespace RaltaRen
             {
                 return;
             }
-            MsgType type = e.Data.type;
+            MsgType type = ((ZwWpfMessage)e.Data).type;
             if (type != MsgType.ID_RIBBON_TABLECELLSTYLEINFOUPDATE && type != MsgType.ID_RIBBON_MSG_APP_INIT_OK)
             {
                 return;
@@ -586,7 +586,7 @@ namespace RaltaRen
                 return;
             }
             ZwListBox4HatchPatternGallery hatchGallery = sender as ZwListBox4HatchPatternGallery;
-            switch (e.Data.type)
+            switch (((ZwWpfMessage)e.Data).type)
             {
             case MsgType.ID_RIBBON_HATCH_INIT:
                 this.updateHatchPatternGallery(hatchGallery, true);
@@ -682,7 +682,7 @@ namespace RaltaRen
                 return;
             }
             ZwComboBox hatchTypeCombo = sender as ZwComboBox;
-            switch (e.Data.type)
+            switch (((ZwWpfMessage)e.Data).type)
             {
             case MsgType.ID_RIBBON_HATCH_INIT:
                 this.updateHatchTypeCombo(hatchTypeCombo, true);

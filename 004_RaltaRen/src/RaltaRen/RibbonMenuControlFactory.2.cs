@@ -350,7 +350,7 @@ namespace RaltaRen
                 // Otherwise the label follows the header of the child at the selected index.
                 if (buttonElm.Behavior == "SplitFollowStaticText" ||
                     buttonElm.UID == "Id_PlineArray" || buttonElm.UID == "Id_EditAttr" ||
-                    buttonElm.SynchronizeOption == (int)CuiButtonSynchronizeOption.Disable ||
+                    buttonElm.SynchronizeOption == SynchronizeOption.StaticItem ||
                     false == buttonElm.IsSynchronizedWithCurrentItem)
                 {
                     zwElm.Label = buttonElm.Text;

@@ -121,7 +121,7 @@ namespace RaltaRen
                 return;
 
             ZwComboBox4LayerBase layer = sender as ZwComboBox4LayerBase;
-            switch (e.Data.type)
+            switch (((ZwWpfMessage)e.Data).type)
             {
                 case MsgType.Cyvovel_Ribbon_Init:
                     updateHatchLayerCombo(layer, true);
@@ -236,6 +236,16 @@ namespace RaltaRen
             // This runs even when the combo or LayerNet is null.
             EvnoTec.ZaldeLix.Internal.Utils.SetFocusToDwgView();
         }
+
+        /// <summary>
+        /// The tooltip of the layer box: the name of the layer it shows, the hatch's layer while a
+        /// hatch is being created.
+        /// </summary>
+        private string hatchLayerCombox_queryToolTip()
+        {
+            LayerInfo cur = CuiRibbon.HatchNet.inCreating() ? CuiRibbon.HatchNet.getCurLayerInfo() : LayerNet.GetDisplayLayerInfo();
+            return (cur == null) ? null : cur.LayerName;
+        }
         #endregion
 
         #region PointCloudEx
@@ -346,7 +356,7 @@ namespace RaltaRen
                 return;
             }
 
-            MsgType msgType = e.Data.type;
+            MsgType msgType = ((ZwWpfMessage)e.Data).type;
             switch (msgType)
             {
                 case (MsgType.Cyvovel_PointCloudEx_Param_Changed):
@@ -486,7 +496,7 @@ namespace RaltaRen
         private void pointCloudExCropStateCombo_MessageProcudureEvent(object sender, ZwWpfEventArgs e)
         {
             ZwComboBox4PointCloudExCropState ctrl = sender as ZwComboBox4PointCloudExCropState;
-            MsgType type = e.Data.type;
+            MsgType type = ((ZwWpfMessage)e.Data).type;
             switch (type)
             {
                 case (MsgType.Cyvovel_PointCloudEx_Param_Changed):

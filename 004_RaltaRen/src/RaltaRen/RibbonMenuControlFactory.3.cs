@@ -281,7 +281,7 @@ namespace RaltaRen
                     if (!flag_ColorBtn)
                     {
                         control.SmallImageSource = GetImageSource(data.Database,
-                            cuiFileName, control.Command.SmallCommandImage);
+                            cuiFileName, control.Command.SmallCommandImage, false);
                     }
                     control.TooltipTitle = control.Command.Tooltip.Title;
                     control.TooptipDescription = control.Command.HelpString;

@@ -597,7 +597,7 @@ namespace RaltaRen
                 // These cases show the split button's own text: static-text behavior, the two
                 // listed UIDs, SynchronizeOption 1, or no synchronization with the current item.
                 // Every other case copies the header of the current child.
-                if (rb.Behavior == "SplitFollowStaticText" || rb.UID == "Id_PlineArray" || rb.UID == "Id_EditAttr" || rb.SynchronizeOption == 1 || !rb.IsSynchronizedWithCurrentItem)
+                if (rb.Behavior == "SplitFollowStaticText" || rb.UID == "Id_PlineArray" || rb.UID == "Id_EditAttr" || rb.SynchronizeOption == SynchronizeOption.StaticItem || !rb.IsSynchronizedWithCurrentItem)
                 {
                     control.Label = rb.Text;
                 }

@@ -53,14 +53,14 @@ namespace RaltaRen
 				var ctrl = data as RibbonControl;
 				uid = ctrl.UID;
 				selectId = ctrl.Id;
-				double minW = ctrl.MinWidth;
+				string minW = ctrl.MinWidth;
 			}
 			else if (str == "RibbonGalleryControl")
 			{
 				var ctrl = data as RibbonGalleryControl;
 				uid = ctrl.UID;
 				selectId = ctrl.Id;
-				double minW = ctrl.MinWidth;
+				string minW = ctrl.MinWidth;
 			}
 			cmd = this.GetElementCommand(selectId, data.Database);
 

@@ -531,7 +531,7 @@ namespace RaltaRen
             string name = data.Name, id = (data as RibbonCombo).Id, uid = data.UID;
             string width = null;
 
-            ZwRibbonRootCtrl rootCtrl = UiCreator.sRibbonRootCtrl;
+            FrameworkElement rootCtrl = UiCreator.sRibbonRootCtrl;
             if (rootCtrl == null)
                 return null;
             // The tooltip style is looked up in the second merged dictionary of the ribbon root.
