@@ -58,7 +58,7 @@ namespace RaltaRen
             // The current item is recorded on the split button before the close is reported, so
             // handlers of FireDropDownClosed see the item the user picked.
             RibbonControlManager.SetCurrentInternal(splitMenu.getTag(), (mWpfElement.Data as CuiObject).getTag());
-            RibbonListButton listItem = splitMenu.getTag() as RibbonListButton;
+            EvnoTec.Windows.RibbonListButton listItem = splitMenu.getTag() as EvnoTec.Windows.RibbonListButton;
             if (null == listItem)
             {
                 return;
