@@ -3,7 +3,6 @@ using System.Xml;
 using ZwRibbonBase;
 using System.Windows;
 using System.IO;
-using EvnoTec.CADNET;
 
 namespace ZwRibbonControls {
     /// <summary>

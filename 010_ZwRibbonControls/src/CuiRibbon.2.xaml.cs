@@ -5,9 +5,7 @@ using Microsoft.Win32;
 using System.Security.Cryptography;
 using System.Xml.XPath;
 using ZwRibbonBase;
-using ZwManaged.ZwExtension;
 using EvnoTec.ZaldeLix.DatabaseServices;
-using IrxManaged;
 using EvnoTec.Controls.ZwRibbon;
 
 namespace ZwRibbonControls

@@ -5,17 +5,8 @@ using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Forms;
 using ZwRibbonBase;
-using ZwManaged.CompilerServices;
 using CppInteropWrapper;
 using ZwRibbonSupport;
-using ZwManaged;
-using ZwDatabaseMgd;
-using EvnoTec.ZALDELIX.Internal;
-using EvnoTec.ZALDELIX.DatabaseServices;
-using ZcUI;
-using ZcuiDatabase;
-using ZwManagedWrapper;
-using EvnoTec.ZALDELIX.Runtime;
 using EvnoTec.Controls.ZwRibbon;
 
 namespace ZwRibbonControls

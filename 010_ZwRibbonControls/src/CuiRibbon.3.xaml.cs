@@ -9,15 +9,11 @@ using ZwRibbonBase;
 using ZwRibbonSupport;
 using System.Linq;
 using System.Drawing;
-using RaltaRen.UI.Ribbon;
-using ZwRibbonControlsLibrary;
-using ZwManaged;
 using System.Windows.Shapes;
 using Image = System.Drawing.Image;
 using Color = System.Windows.Media.Color;
 using EvnoTec.ZaldeLix.ApplicationServices;
 using EvnoTec.ZaldeLix.DatabaseServices;
-using EvnoTec.ZaldeLix.EditorInput;
 using System.Xml.Linq;
 using System.Windows.Interop;
 namespace ZwRibbonControls

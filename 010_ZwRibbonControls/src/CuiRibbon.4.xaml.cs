@@ -2,24 +2,15 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using RibbonPP;
-using EvnoTec.Controls;
 using EvnoTec.Controls.ZwRibbon;
 using EvnoTec.ZaldeLix.ApplicationServices;
-using EvnoTec.ZaldeLix.Runtime;
 
-using EvnoTec.ZaldeLix.LayerManager;
-using EvnoTec.ZaldeLix.PropertyPaletteSystem;
-using EvnoTec.ZaldeLix.ExtensionMaps;
 using EvnoTec.ZaldeLix.DatabaseServices;
-using EvnoTec.ZaldeLix.Geometry;
-using EvnoTec.ZaldeLix.EditorInput;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using ZwRibbonBase;
 using CppInteropWrapper;
 
-using UCWindow.WndHelper;
 using ZwRibbonSupport;
 
 namespace ZwRibbonControls

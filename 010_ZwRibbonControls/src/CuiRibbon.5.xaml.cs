@@ -6,11 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using ZwRibbonBase;
 using EvnoTec.Controls.ZwRibbon;
-using EvnoTec.ZaldeLix.Runtime;
 using EvnoTec.ZaldeLix.DatabaseServices;
-using EvnoTec.ZaldeLix.EditorInput;
-using EvnoTec.ZaldeLix.Geometry;
-using EvnoTec.ZaldeLix.detail;
 using System.Windows.Interop;
 using ZwRibbonSupport;
 using EvnoTec.ZaldeLix.ApplicationServices;
@@ -22,36 +18,6 @@ namespace ZwRibbonControls
     /// </summary>
     public partial class CuiRibbon : UserControl, IRibbonUI, IZwWpfMsg
     {
-        public static ZwHatchNet HatchNet;
-        public static RibbonButton m_ribbonHatchPickPointsButton;
-        public static RibbonButton m_ribbonHatchSelectObjectsButton;
-        public static RibbonButton m_ribbonHatchRemoveBoundariesButton;
-        public static RibbonButton m_ribbonHatchRecreateBoundariesButton;
-        public static RibbonToggleButton m_ribbonHatchGradientColorStateToggle1;
-        public static RibbonToggleButton m_ribbonHatchGradientColorStateToggle;
-        public static RibbonToggleButton m_ribbonHatchRelativeToPaperSpaceToggle;
-        public static RibbonToggleButton m_ribbonHatchUserDefinedDoubleToggle;
-        public static RibbonButton m_ribbonHatchRelativeToPaperSpaceButton;
-        public static RibbonButton m_ribbonHatchSetOriginButton;
-        public static RibbonToggleButton m_ribbonHatchGradientShiftToggle;
-        public static RibbonToggleButton m_ribbonHatchAssociativeToggle;
-        public static RibbonToggleButton m_ribbonHatchAnnotativeToggle;
-        public static RibbonToggleButton m_ribbonHatchSeparateToggle;
-        public static RibbonButton m_ribbonHatchSeparateButton;
-        public static RibbonSplitButton m_ribbonHatchTransparencyMethodSplitDropDown;
-        public static RibbonSplitButton m_ribbonHatchMatchPropertiesMenu;
-        public static RibbonSplitButton m_ribbonHatchIslandDetectionDropDown;
-        public static RibbonSplitButton m_ribbonHatchDrawOrderDropDown;
-        public static RibbonSplitButton m_ribbonAssocHatchEditDrawOrderDropDown;
-        public static RibbonSplitButton m_ribbonNoneAssocHatchEditDrawOrderDropDown;
-
-        public static ZwDgnNet DgnNet;
-        public static RibbonToggleButton m_ribbonDgnUnderlayMonochromeToggleButton;
-        public static RibbonToggleButton m_ribbonDgnUnderlayOnToggleButton;
-        public static RibbonToggleButton m_ribbonPdfUnderlayMonochromeToggleButton;
-        public static RibbonToggleButton m_ribbonDwfUnderlayMonochromeToggleButton;
-        public static ZwMtextNet MtextNet;
-
         private void UpdateHatchSplitButton() {
             int overallChecked = 0;
             bool perEntityValuesAreSame = false;

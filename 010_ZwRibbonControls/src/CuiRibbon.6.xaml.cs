@@ -4,7 +4,6 @@ using System.Windows.Media;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using EvnoTec.Controls.ZwRibbon;
-using Zcui;
 
 namespace ZwRibbonControls
 {

@@ -12,7 +12,6 @@ using ZwRibbonBase;
 using ZwStructure;
 using EvnoTec.ZaldeLix.ApplicationServices;
 using ZCUI;
-using EvnoTec.ZALDELIX.Windows;
 using System.Windows.Interop;
 using System.Windows.Markup;
 
@@ -702,7 +701,7 @@ namespace ZwRibbonControls
         /// </summary>
         public void UnInitialize()
         {
-
+            UnInitControls();
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using ZwRibbonBase;
-using EvnoTec.Controls;
 using EvnoTec.Controls.ZwRibbon;
 using System.Windows.Input;
 using System.Collections;
@@ -430,7 +429,7 @@ namespace ZwRibbonControls
                 item.ToolTipDescription = RibbonControlResUtil.GetString(m_priMenuConfig[nIndex, 5]);
                 item.ToolTipFooterTitle = RibbonControlResUtil.GetString(m_priMenuConfig[nIndex, 6]);
                 item.Click += new RoutedEventHandler(item_Click);
-                item.MouseRightButtonDown += new MouseButtonEventHandler(element_MouseRightButtonDown);
+                item.MouseRightButtonDown += new MouseButtonEventHandler(ZwUCHelp.Element_MouseRightButtonDown);
             }
         }
         #region TempWork
@@ -759,7 +758,7 @@ namespace ZwRibbonControls
         private void Element_Click(Object sender, RoutedEventArgs e)
         {
             // The Tag must be non-null. It is sent with -1 as the second argument.
-            this.wrapperObj.ExecuteCommand((sender as RibbonButton).Tag.ToString(), -1);
+            wrapperObj.ExecuteCommand((sender as RibbonButton).Tag.ToString(), -1);
             e.Handled = true;
 
         }

@@ -12,7 +12,6 @@ using EvnoTec.ZaldeLix.DatabaseServices;
 
 using ZwRibbonBase;
 using ZwRibbonSupport;
-using EvnoTec.ZaldeLix.Runtime;
 
 namespace ZwRibbonControls
 {

@@ -7,13 +7,19 @@ using System.Windows;
 namespace ZwRibbonControls
 {
     /// <summary>
-    /// Declared to turn a view list entry into a BitmapImage, but only ConvertBack is defined here.
+    /// Turns a view list entry into its image, looked up by the view name.
     /// </summary>
     [ValueConversion(typeof(ZwRibbonBase.ZwViewListInfo), typeof(BitmapImage))]
     public class ViewCoordConverter : IValueConverter
     {
         #region IValueConverter 成员
 
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            ZwRibbonBase.ZwViewListInfo info = value as ZwRibbonBase.ZwViewListInfo;
+            return info == null ? null : RibbonControlResUtil.GetImageSource(info.ViewName, EnumResourceType.ERT_IMAGE, 16);
+        }
+
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             return null;
@@ -23,14 +29,19 @@ namespace ZwRibbonControls
     }
 
     /// <summary>
-    /// Declared for a view list entry to text; like the class above, only ConvertBack is defined
-    /// here.
+    /// Turns a view list entry into its name.
     /// </summary>
     [ValueConversion(typeof(ZwRibbonBase.ZwViewListInfo), typeof(string))]
     public class ViewCoordTextConverter : IValueConverter
     {
         #region IValueConverter 成员
 
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            ZwRibbonBase.ZwViewListInfo info = value as ZwRibbonBase.ZwViewListInfo;
+            return info == null ? null : info.ViewName;
+        }
+
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             return null;
@@ -40,12 +51,18 @@ namespace ZwRibbonControls
     }
 
     /// <summary>
-    /// Point cloud crop info to text, with the same one-way shape.
+    /// Turns point cloud crop info into its name; one way, like the converters above.
     /// </summary>
     [ValueConversion(typeof(ZwRibbonBase.ZwPointCloudExCropInfo), typeof(string))]
     public class PointCloudExCropTextConverter : IValueConverter
     {
         #region IValueConverter 成员
+
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            ZwRibbonBase.ZwPointCloudExCropInfo info = value as ZwRibbonBase.ZwPointCloudExCropInfo;
+            return info == null ? null : info.CropName;
+        }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {

@@ -12,7 +12,7 @@ namespace ZwRibbonControls
 
     // </summary>
 
-    public partial class ZwComboBox : ZwRibbonBase.ComboBoxBase 
+    public partial class ZwComboBox : ComboBoxBase 
     {
         public ZwComboBox() 
         {

@@ -12,7 +12,7 @@ namespace ZwRibbonControls
 
     // </summary>
 
-    public partial class ZwComboBox2 : ZwRibbonBase.ComboBoxBase 
+    public partial class ZwComboBox2 : ComboBoxBase 
     {
         public ZwComboBox2() 
         {

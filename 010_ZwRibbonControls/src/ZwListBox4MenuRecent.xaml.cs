@@ -11,7 +11,6 @@ using System.Windows.Input;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 
-using EvnoTec.ZaldeLix.Runtime;
 using EvnoTec.ZaldeLix.DatabaseServices;
 using EvnoTec.ZaldeLix.ApplicationServices;
 using ZwRibbonBase;

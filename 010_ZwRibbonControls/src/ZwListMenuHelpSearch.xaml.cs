@@ -6,11 +6,7 @@ using System.Windows.Markup;
 using System.Windows.Controls;
 using EvnoTec.ZaldeLix.Colors;
 using EvnoTec.ZaldeLix.DatabaseServices;
-using EvnoTec.ZaldeLix.Geometry;
-using EvnoTec.ZaldeLix.Runtime;
 using HWND = System.IntPtr;
-using EvnoTec.ZaldeLix.GraphicsInterface;
-using Registry = EvnoTec.ZaldeLix.Runtime.Registry;
 using EvnoTec.ZaldeLix.Internal;
 using RaltaRen;
 

@@ -4,14 +4,13 @@ using System.Windows;
 using EvnoTec.Controls.ZwRibbon;
 using System.Windows.Controls;
 using ZwRibbonBase;
-using EvnoTec.CADNET;
 
 namespace ZwRibbonControls {
     /// <summary>
     /// CanExecute always returns true. CanExecuteChanged is never raised here, so bound controls
     /// stay enabled.
     /// </summary>
-    public class ZwSysCommand : ICommand {
+    public class ZwSysCommand : System.Windows.Input.ICommand {
         #region 各属性的定义
         public string CommandText {
             get {

@@ -190,7 +190,7 @@ namespace ZwRibbonControls
         /// </summary>
         public virtual void OnMessage(MsgType nId, Object wParam, Object lParam)
         {
-            ZwWpfMessage msg;
+            ZwWpfMessage msg = new ZwWpfMessage();
             msg.type = nId;
             msg.wParam = wParam;
             msg.lParam = lParam;

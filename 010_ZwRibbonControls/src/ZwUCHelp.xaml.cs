@@ -14,7 +14,7 @@ using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
 
 using CppInteropWrapper;
-using RaltaRen;
+using MenuMacro = RaltaRen.MenuMacro;
 using ZwRibbonBase;
 using ZwRibbonSupport;
 using EvnoTec.ZaldeLix.ApplicationServices;
@@ -22,7 +22,7 @@ using EvnoTec.Controls.ZwRibbon;
 
 namespace ZwRibbonControls
 {
-    public class ZwUCHelp : ResourceDictionary, IZwWpfMsg
+    public partial class ZwUCHelp : ResourceDictionary, IZwWpfMsg
     {
         public static Control m_pCollapsedBtn = null;
         public static RibbonButton m_pMaxButton = null;
