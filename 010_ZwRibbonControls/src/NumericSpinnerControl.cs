@@ -9,6 +9,9 @@ using System.Windows.Data;
 using System.Windows.Input;
 using ZwRibbonBase;
 
+// The default styles of the library's controls are in Themes/Generic.xaml.
+[assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]
+
 namespace ZwRibbonControls
 {
     /// <summary>

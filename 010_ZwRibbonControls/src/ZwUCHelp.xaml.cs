@@ -69,6 +69,11 @@ namespace ZwRibbonControls
 
         public static string[] tempStringRes = new string[] { TABCTRL_CUSTOM, TABCTRL_TRANS, STRING_BUTTONIMAGE, STRING_COMMANDLIST, STRING_COMMANDALL, STRING_COMMANDCONTROAL, STRING_GROUP, STRING_INFORMATION, STRING_PROPERTY, STRING_WORKSPACE };
 
+        public ZwUCHelp()
+        {
+            InitializeComponent();
+        }
+
 
         #region 图片更新处理部分
         private void ImageLoaded(object sender, RoutedEventArgs e)
