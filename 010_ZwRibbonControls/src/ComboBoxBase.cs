@@ -61,20 +61,9 @@ namespace ZwRibbonControls
             iMaxRegMessage = iMax;
         }
 
-        public void GetRegMessage(out int iMin, out int iMax)
-        {
-            iMin = iMinRegMessage;
-            iMax = iMaxRegMessage;
-        }
-
         public void AddSubMessage(MsgType msg)
         {
             m_subMessages.Add(msg);
-        }
-
-        public List<MsgType> SubMessages
-        {
-            get { return m_subMessages; }
         }
 
         public void UnRegMessage()
@@ -95,12 +84,7 @@ namespace ZwRibbonControls
             m_MsgCenter.RegistObject(this, iMinRegMessage, iMaxRegMessage);
         }
 
-        protected void SendMessage(MsgType nId)
-        {
-            SendMessage(nId, null);
-        }
-
-        protected void SendMessage(MsgType nId, Object wParam)
+        protected void SendMessage(MsgType nId, Object wParam = null)
         {
             SendMessage(this, null, nId, wParam, null);
         }

@@ -97,6 +97,8 @@ namespace ZwRibbonControls
             InitBackground();
             AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
             m_MsgCenter.SubscribeMsg(this, MsgType.RibbonVersionChanged);
+            // Commands the ribbon's parts run (ExecuteCmd) come here to be handed to the program.
+            m_MsgCenter.SubscribeMsg(this, MsgType.ExecuteCommand);
         }
 
         /// <summary>

@@ -32,20 +32,9 @@ namespace ZwRibbonControls
             iMaxRegMessage = iMax;
         }
 
-        public void GetRegMessage(out int iMin, out int iMax)
-        {
-            iMin = iMinRegMessage;
-            iMax = iMaxRegMessage;
-        }
-
         public void AddSubMessage(MsgType msg)
         {
             m_subMessages.Add(msg);
-        }
-
-        public List<MsgType> SubMessages
-        {
-            get { return m_subMessages; }
         }
 
         public void UnRegMessage()

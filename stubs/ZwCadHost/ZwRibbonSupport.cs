@@ -13,7 +13,7 @@ namespace ZwRibbonSupport
     /// </summary>
     public enum ArrayPropertity
     {
-        ARRAY_PATH_ALIGN = 1,
+        ARRAY_PATH_ALIGN = 101,
         ARRAY_PATH_Z_DIRECTION,
         ARRAY_PATH_UI_DIVIDE,
         ARRAY_PATH_ITEM_COUNT,
@@ -89,7 +89,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The active document: system variables, model or paper space, document reactors.
     /// </summary>
-    public class ZwDocNet : ZwNetBase
+    public class ZwDocNet
     {
         public static object GetSysVar(string sName)
         {
@@ -134,7 +134,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The selected table cells; the stand-in has none.
     /// </summary>
-    public class ZwTableCellNet : ZwNetBase
+    public class ZwTableCellNet
     {
         public enum TableCellDataFormat
         {
@@ -187,7 +187,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The hatch being created or the selected hatches; the stand-in has none.
     /// </summary>
-    public class ZwHatchNet : ZwNetBase
+    public class ZwHatchNet
     {
         public bool isDirty;
 
@@ -283,7 +283,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The selected point cloud; the stand-in has none.
     /// </summary>
-    public class ZwPointCloudExNet : ZwNetBase
+    public class ZwPointCloudExNet
     {
         public enum PointCloudBoundary
         {
@@ -326,7 +326,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The selected DGN, PDF or DWF underlay; the stand-in has none.
     /// </summary>
-    public class ZwDgnNet : ZwNetBase
+    public class ZwDgnNet
     {
         public bool getIsMonochrome()
         {
@@ -342,7 +342,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The multiline text being edited; the stand-in edits none.
     /// </summary>
-    public class ZwMtextNet : ZwNetBase
+    public class ZwMtextNet
     {
         public int textSizeIndex;
 
