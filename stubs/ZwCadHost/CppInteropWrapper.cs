@@ -17,7 +17,7 @@ namespace CppInteropWrapper
     /// nowhere, no document is open, the window is normal (state 1) and the licence is not
     /// granted.
     /// </summary>
-    public class CMCppWrapper
+    public partial class CMCppWrapper
     {
         public void ExecuteCommand(string sCommand, int nID)
         {

@@ -9,6 +9,33 @@ namespace RaltaRen
     /// </summary>
     public class CuiObject
     {
+        private object m_Tag;
+
+        public CuiObject()
+        {
+            Name = GetType().Name;
+        }
+
+        /// <summary>
+        /// The element name of the object in the file; its class name unless the file says otherwise.
+        /// </summary>
+        public string Name { get; set; }
+        public string UID { get; set; }
+        public Database Database { get; set; }
+        public bool IsEnabled { get; set; } = true;
+
+        /// <summary>
+        /// The ribbon framework object this object stands for, if any.
+        /// </summary>
+        public object getTag()
+        {
+            return m_Tag;
+        }
+
+        public void setTag(object tag)
+        {
+            m_Tag = tag;
+        }
     }
 
     /// <summary>
@@ -67,19 +94,78 @@ namespace RaltaRen
     {
         public MenuGroup MenuGroup { get; set; }
         public RibbonRoot RibbonRoot { get; set; }
+        public string CuixFilePathName { get; set; }
+        public IDatabaseSet DatabaseSetContext { get; set; }
+        public List<Workspace> Workspaces { get; } = new List<Workspace>();
+        public CuiObjectContainer WorkspaceConfigs { get; set; }
+        public QuickAccessToolbarRoot QuickAccessToolbarRoot { get; set; }
+
+        /// <summary>
+        /// The workspace named sName, ignoring case, or null.
+        /// </summary>
+        public Workspace GetWorkspace(string sName)
+        {
+            return Workspaces.Find(ws => string.Compare(ws.WorkspaceName.AbcText, sName, true) == 0);
+        }
+
+        /// <summary>
+        /// The workspace the system variable WSCURRENT names.
+        /// </summary>
+        public Workspace GetCurrentWorkSpace()
+        {
+            return GetWorkspace(EvnoTec.ZaldeLix.ApplicationServices.Application.GetSystemVariable("WSCURRENT") as string);
+        }
+
+        /// <summary>
+        /// The quick-access toolbar of the current workspace, looked up in its menu group.
+        /// </summary>
+        public QuickAccessToolbar GetCurrentQuickAccessToolbar()
+        {
+            Workspace ws = GetCurrentWorkSpace();
+            if (ws == null || ws.WSQuickAccessToolbarRoot == null || ws.WSQuickAccessToolbarRoot.WSQuickAccessToolbarReference == null)
+                return null;
+            WSQuickAccessToolbarReference r = ws.WSQuickAccessToolbarRoot.WSQuickAccessToolbarReference;
+            Database db = DatabaseSetContext == null ? this : DatabaseSetContext.getDatabaseByName(r.MenuGroup);
+            if (db == null || db.QuickAccessToolbarRoot == null)
+                return null;
+            return db.QuickAccessToolbarRoot.QuickAccessToolbars.Find(qat => qat.UID == r.ToolbarId);
+        }
+
+        /// <summary>
+        /// The panel source with that UID, or null.
+        /// </summary>
+        public RibbonPanelSource GetRibbonPanelSource(string sPanelId, object tag)
+        {
+            return RibbonRoot == null ? null : RibbonRoot.RibbonPanelSources.Find(p => p.UID == sPanelId);
+        }
+
+        /// <summary>
+        /// An image of the file itself; the stand-in's files hold none.
+        /// </summary>
+        public System.Windows.Media.ImageSource getImageSouce(string sName, System.Drawing.Size size)
+        {
+            return null;
+        }
     }
 
     public class MenuGroup : CuiObject
     {
-        public List<MenuMacro> MenuMacros { get; } = new List<MenuMacro>();
+        public CuiObjectContainer MacroGroups { get; } = new CuiObjectContainer();
 
         /// <summary>
-        /// The macros whose command name contains s, ignoring case.
+        /// The macros of all macro groups whose command name contains s, ignoring case.
         /// </summary>
         public List<MenuMacro> Search(string s)
         {
-            return MenuMacros.FindAll(mm => mm.Macro != null && mm.Macro.Command != null && mm.Macro.Command.NameText != null
-                && mm.Macro.Command.NameText.IndexOf(s, StringComparison.OrdinalIgnoreCase) >= 0);
+            List<MenuMacro> ret = new List<MenuMacro>();
+            foreach (CuiObject o in MacroGroups)
+            {
+                MacroGroup mg = o as MacroGroup;
+                if (mg != null)
+                    ret.AddRange(mg.MenuMacros.FindAll(mm => mm.Macro != null && mm.Macro.Command != null && mm.Macro.Command.NameText != null
+                        && mm.Macro.Command.NameText.IndexOf(s, StringComparison.OrdinalIgnoreCase) >= 0));
+            }
+            return ret;
         }
     }
 
@@ -91,6 +177,8 @@ namespace RaltaRen
     public class Macro
     {
         public MacroCommand Command { get; set; }
+        public LocalizedText MacroName { get; set; }
+        public LocalizedText HelpString { get; set; }
         public MacroLargeImage LargeImage { get; set; }
         public MacroSmallImage SmallImage { get; set; }
     }
@@ -110,9 +198,24 @@ namespace RaltaRen
         public string SmallImageName { get; set; }
     }
 
+    /// <summary>
+    /// The ribbon of a file (its tab and panel sources, contextual tab rules) or of a workspace
+    /// (its tab references).
+    /// </summary>
     public class RibbonRoot : CuiObject
     {
         public RibbonTabSelectors RibbonTabSelectors { get; set; }
+        public List<RibbonTabSource> RibbonTabSources { get; } = new List<RibbonTabSource>();
+        public List<RibbonPanelSource> RibbonPanelSources { get; } = new List<RibbonPanelSource>();
+        public List<WSRibbonTabSourceReference> WSRibbonTabSourceReferences { get; } = new List<WSRibbonTabSourceReference>();
+
+        /// <summary>
+        /// The tab source with that UID, or null.
+        /// </summary>
+        public RibbonTabSource GetTabSourceById(string sTabId, object tag)
+        {
+            return RibbonTabSources.Find(t => t.UID == sTabId);
+        }
     }
 
     public class RibbonTabSelectors : CuiObject
@@ -129,24 +232,65 @@ namespace RaltaRen
         public string Tabs { get; set; }
     }
 
-    public class RibbonTabSource : CuiObject
+    /// <summary>
+    /// A tab: its panel references, shown "Merged" or not.
+    /// </summary>
+    public class RibbonTabSource : ItemCuiObject
     {
-        public string UID { get; set; }
+        public string DisplayType { get; set; }
+        public bool IsActive { get; set; }
+        public bool IsPanelEnabled { get; set; } = true;
+        public CuiObjectContainer RibbonPanelSourceReferences { get; } = new CuiObjectContainer();
+
+        /// <summary>
+        /// Among the references to sPanelId, the index (from zero) of the one with UID sUID; -1
+        /// when there is none.
+        /// </summary>
+        public int FindPanelIdIndexFromZero(string sUID, string sPanelId)
+        {
+            int index = 0;
+            foreach (CuiObject o in RibbonPanelSourceReferences)
+            {
+                RibbonPanelSourceReference r = o as RibbonPanelSourceReference;
+                if (r == null || r.PanelId != sPanelId)
+                    continue;
+                if (r.UID == sUID)
+                    return index;
+                index++;
+            }
+            return -1;
+        }
     }
 
-    public class RibbonCommandButton : CuiObject
+    /// <summary>
+    /// A button that runs a menu macro (MenuMacroID) or the command of its Id.
+    /// </summary>
+    public class RibbonCommandButton : RibbonButton
     {
-        public string Id { get; set; }
+        public RibbonCommandButton(Database db = null) : base(db)
+        {
+        }
+
         public string MenuMacroID { get; set; }
     }
 
-    public class RibbonToggleButton : CuiObject
+    public class RibbonToggleButton : RibbonCommandButton
     {
-        public string Id { get; set; }
+        public RibbonToggleButton(Database db = null) : base(db)
+        {
+        }
+
+        public bool CheckState { get; set; }
+        public bool IsThreeState { get; set; }
     }
 
-    public class RibbonSplitButton : CuiObject
+    public class RibbonSplitButton : RibbonListButton
     {
-        public string Id { get; set; }
+        public RibbonSplitButton(Database db = null) : base(db)
+        {
+        }
+
+        public LocalizedText TooltipTitle { get; set; }
+        public LocalizedText Description { get; set; }
     }
 }

@@ -147,7 +147,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// Layers of the drawing: the stand-in's drawing has none, and the layer set current is kept.
     /// </summary>
-    public class ZwLayerNet : ZwNetBase
+    public class ZwLayerNet
     {
         private LayerInfo m_Current;
 
@@ -182,7 +182,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The colour of new objects (system variable CECOLOR); the colour lists are empty.
     /// </summary>
-    public class ZwColorNet : ZwNetBase
+    public class ZwColorNet
     {
         public bool NeedSetValue = true;
 
@@ -225,7 +225,7 @@ namespace ZwRibbonSupport
         }
     }
 
-    public class ZwLineWeightNet : ZwNetBase
+    public class ZwLineWeightNet
     {
         public bool NeedSetValue = true;
 
@@ -267,7 +267,7 @@ namespace ZwRibbonSupport
         }
     }
 
-    public class ZwLineTypeNet : ZwNetBase
+    public class ZwLineTypeNet
     {
         public bool NeedSetValue = true;
 
@@ -294,7 +294,7 @@ namespace ZwRibbonSupport
         }
     }
 
-    public class ZwTextStyleNet : ZwNetBase
+    public class ZwTextStyleNet
     {
         public static TextSizeManager textSizeManger = new TextSizeManager();
 
@@ -332,7 +332,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The text height of new text (system variable TEXTSIZE).
     /// </summary>
-    public class ZwFontSizeNet : ZwNetBase
+    public class ZwFontSizeNet
     {
         public string GetDisplayTextSize()
         {
@@ -346,7 +346,7 @@ namespace ZwRibbonSupport
         }
     }
 
-    public class ZwDimStyleNet : ZwNetBase
+    public class ZwDimStyleNet
     {
         public bool NeedSetValue = true;
         public bool ObjectIsNotDimSelected = true;
@@ -366,7 +366,7 @@ namespace ZwRibbonSupport
         }
     }
 
-    public class ZwMleaderStyleNet : ZwNetBase
+    public class ZwMleaderStyleNet
     {
         public Dictionary<object, string> GetAllMleaderStyle()
         {
@@ -388,7 +388,7 @@ namespace ZwRibbonSupport
         }
     }
 
-    public class zwTableStyleNet : ZwNetBase
+    public class zwTableStyleNet
     {
         public Dictionary<object, string> GetAllTableStyle()
         {
@@ -410,7 +410,7 @@ namespace ZwRibbonSupport
         }
     }
 
-    public class ZwUCSNet : ZwNetBase
+    public class ZwUCSNet
     {
         public List<UCSInfo> defaultList = new List<UCSInfo>();
 
@@ -439,7 +439,7 @@ namespace ZwRibbonSupport
         }
     }
 
-    public class ZwVisualStyleNet : ZwNetBase
+    public class ZwVisualStyleNet
     {
         public bool NeedSetCurVs = true;
 
@@ -457,7 +457,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The number of segments of circles and arcs on screen (system variable VIEWRES, 1000 by default).
     /// </summary>
-    public class ZwCirclSideNet : ZwNetBase
+    public class ZwCirclSideNet
     {
         public bool bResetValue;
 
@@ -468,7 +468,7 @@ namespace ZwRibbonSupport
         }
     }
 
-    public class ZwViewNet : ZwNetBase
+    public class ZwViewNet
     {
         public List<ZwViewListInfo> ViewListDef = new List<ZwViewListInfo>();
         public List<ZwViewListInfo> ViewListofMS = new List<ZwViewListInfo>();
@@ -497,7 +497,7 @@ namespace ZwRibbonSupport
         }
     }
 
-    public class ZwViewportNet : ZwNetBase
+    public class ZwViewportNet
     {
         public bool EnableofVpBox()
         {
@@ -513,7 +513,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The undo and redo history of the drawing; it is empty.
     /// </summary>
-    public class ZwRedoUndoNet : ZwNetBase
+    public class ZwRedoUndoNet
     {
         public List<MgdUndoCommandInfo> GetUndoHistory()
         {
@@ -537,7 +537,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The transparency of new objects (system variable CETRANSPARENCY).
     /// </summary>
-    public class ZwTransparencyNet : ZwNetBase
+    public class ZwTransparencyNet
     {
         public List<UCSInfo> defaultList = new List<UCSInfo>();
         public bool isUpdateEnt = true;

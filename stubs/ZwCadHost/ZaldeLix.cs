@@ -30,7 +30,7 @@ namespace EvnoTec.ZaldeLix.ApplicationServices
         }
     }
 
-    public class DocumentCollection
+    public partial class DocumentCollection
     {
         /// <summary>
         /// The active drawing; the stand-in has one, always open.
@@ -38,14 +38,14 @@ namespace EvnoTec.ZaldeLix.ApplicationServices
         public Document MdiActiveDocument { get; set; } = new Document();
     }
 
-    public class Document
+    public partial class Document
     {
     }
 
     /// <summary>
     /// Block editor visibility states of the block being edited.
     /// </summary>
-    public class BEditorVisibilityData
+    public class VisibilityStateInfo
     {
         public bool m_bHasVisibilityParameter;
         public List<string> m_listStates = new List<string>();
@@ -56,7 +56,7 @@ namespace EvnoTec.ZaldeLix.ApplicationServices
     /// Helpers of the CAD program. The stand-in has a ribbon workspace, no hatch being created,
     /// no block editor state and a white combo background.
     /// </summary>
-    public static class Utilities
+    public static partial class Utilities
     {
         /// <summary>
         /// The program's registry key under HKEY_CURRENT_USER.
@@ -76,9 +76,9 @@ namespace EvnoTec.ZaldeLix.ApplicationServices
             return false;
         }
 
-        public static BEditorVisibilityData GetBEditorVisibilityData()
+        public static VisibilityStateInfo GetBEditorVisibilityData()
         {
-            return new BEditorVisibilityData();
+            return new VisibilityStateInfo();
         }
 
         public static System.Drawing.Color GetComboBkgColor()
@@ -90,7 +90,7 @@ namespace EvnoTec.ZaldeLix.ApplicationServices
 
 namespace EvnoTec.ZaldeLix.Internal
 {
-    public static class Utils
+    public static partial class Utils
     {
         /// <summary>
         /// Hands the keyboard focus back to the drawing view; the stand-in has no view.
@@ -106,7 +106,7 @@ namespace EvnoTec.ZaldeLix.Colors
     /// <summary>
     /// A CAD colour.
     /// </summary>
-    public class Color
+    public partial class Color
     {
     }
 }

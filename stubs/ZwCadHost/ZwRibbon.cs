@@ -21,6 +21,10 @@ namespace EvnoTec.Controls.ZwRibbon
 
     public class RibbonTab : System.Windows.Controls.Ribbon.RibbonTab
     {
+        /// <summary>
+        /// Whether the user may switch to another tab while this one is shown.
+        /// </summary>
+        public bool IsTabSwitchingEnabled { get; set; } = true;
     }
 
     public class RibbonGroup : System.Windows.Controls.Ribbon.RibbonGroup
@@ -53,6 +57,14 @@ namespace EvnoTec.Controls.ZwRibbon
 
     public class RibbonToggleButton : System.Windows.Controls.Ribbon.RibbonToggleButton
     {
+        public RibbonToggleButton()
+        {
+            ToolTipEvents.Attach(this, () => ToolTipOpenedEvent, () => ToolTipClosedEvent, () => ToolTipLoadFooterInfoEvent);
+        }
+
+        public EventHandler ToolTipOpenedEvent { get; set; }
+        public EventHandler ToolTipClosedEvent { get; set; }
+        public EventHandler ToolTipLoadFooterInfoEvent { get; set; }
     }
 
     public class RibbonSplitButton : System.Windows.Controls.Ribbon.RibbonSplitButton

@@ -36,7 +36,7 @@ namespace ZwRibbonSupport
     /// Commands, system variables and images of the drawing. System variables are those of
     /// Application; the drawing has no colours or compared drawings.
     /// </summary>
-    public class ZwNetBase
+    public partial class ZwNetBase
     {
         public static void ExecuteCommand(string sCommand)
         {
@@ -54,7 +54,7 @@ namespace ZwRibbonSupport
 
         public static CadColor getZcCmColorFromSysVar(string sName)
         {
-            return null;
+            return Application.GetSystemVariable(sName) as CadColor;
         }
 
         public static CadColor getCompareRevCloudZcCmColor()
@@ -67,7 +67,7 @@ namespace ZwRibbonSupport
             return null;
         }
 
-        public static ImageSource getBitmapLargeImage(CadColor color, bool bMouseOver, bool bPressed)
+        public static ImageSource getBitmapLargeImage(CadColor color, bool bMouseOver = false, bool bPressed = false)
         {
             return null;
         }
@@ -89,7 +89,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The active document: system variables, model or paper space, document reactors.
     /// </summary>
-    public class ZwDocNet
+    public partial class ZwDocNet
     {
         public static object GetSysVar(string sName)
         {
@@ -134,7 +134,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The selected table cells; the stand-in has none.
     /// </summary>
-    public class ZwTableCellNet
+    public partial class ZwTableCellNet
     {
         public enum TableCellDataFormat
         {
@@ -187,7 +187,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The hatch being created or the selected hatches; the stand-in has none.
     /// </summary>
-    public class ZwHatchNet
+    public partial class ZwHatchNet
     {
         public bool isDirty;
 
@@ -283,13 +283,16 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The selected point cloud; the stand-in has none.
     /// </summary>
-    public class ZwPointCloudExNet
+    public partial class ZwPointCloudExNet
     {
         public enum PointCloudBoundary
         {
             PCBM_NONE,
             PCBM_CONVEXHULL,
             PCBM_OBB,
+            BOUND_NONE,
+            BOUND_MIDDLE,
+            BOUND_FRAME,
         }
 
         public bool findCurrentCrop()
@@ -326,7 +329,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The selected DGN, PDF or DWF underlay; the stand-in has none.
     /// </summary>
-    public class ZwDgnNet
+    public partial class ZwDgnNet
     {
         public bool getIsMonochrome()
         {
@@ -342,7 +345,7 @@ namespace ZwRibbonSupport
     /// <summary>
     /// The multiline text being edited; the stand-in edits none.
     /// </summary>
-    public class ZwMtextNet
+    public partial class ZwMtextNet
     {
         public int textSizeIndex;
 
