@@ -180,10 +180,12 @@ namespace ZwRibbonSupport
     }
 
     /// <summary>
-    /// The colour of new objects (system variable CECOLOR); the colour lists are empty.
+    /// The colour of new objects; the colour lists are empty.
     /// </summary>
     public class ZwColorNet
     {
+        private LayerMetaInfo m_Current;
+
         public bool NeedSetValue = true;
 
         public List<LayerMetaInfo> GetInitColorInfoList()
@@ -193,7 +195,7 @@ namespace ZwRibbonSupport
 
         public LayerMetaInfo GetDisplayColorInfo()
         {
-            return Application.GetSystemVariable("CECOLOR") as LayerMetaInfo;
+            return m_Current;
         }
 
         public LayerMetaInfo GetByLayerColorInfo()
@@ -203,7 +205,7 @@ namespace ZwRibbonSupport
 
         public void SetColor(LayerMetaInfo info)
         {
-            Application.SetSystemVariable("CECOLOR", info);
+            m_Current = info;
         }
 
         public void SetColorFromColorDialog()
@@ -535,10 +537,12 @@ namespace ZwRibbonSupport
     }
 
     /// <summary>
-    /// The transparency of new objects (system variable CETRANSPARENCY).
+    /// The transparency of new objects.
     /// </summary>
     public class ZwTransparencyNet
     {
+        private Transparency m_Current;
+
         public List<UCSInfo> defaultList = new List<UCSInfo>();
         public bool isUpdateEnt = true;
 
@@ -547,14 +551,13 @@ namespace ZwRibbonSupport
         /// </summary>
         public int GetDisplayTransparencyInfo(out int nValue)
         {
-            Transparency t = Application.GetSystemVariable("CETRANSPARENCY") as Transparency;
-            nValue = t == null ? 0 : t.Alpha;
-            return t == null ? -1 : (int)t.Method;
+            nValue = m_Current == null ? 0 : m_Current.Alpha;
+            return m_Current == null ? -1 : (int)m_Current.Method;
         }
 
         public void SetTransparency(Transparency transparency)
         {
-            Application.SetSystemVariable("CETRANSPARENCY", transparency);
+            m_Current = transparency;
         }
     }
 
