@@ -14,7 +14,7 @@ using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
 
 using CppInteropWrapper;
-using RaltaRen;
+using MenuMacro = RaltaRen.MenuMacro;
 using ZwRibbonBase;
 using ZwRibbonSupport;
 using EvnoTec.ZaldeLix.ApplicationServices;
@@ -22,7 +22,7 @@ using EvnoTec.Controls.ZwRibbon;
 
 namespace ZwRibbonControls
 {
-    public class ZwUCHelp : ResourceDictionary, IZwWpfMsg
+    public partial class ZwUCHelp : ResourceDictionary, IZwWpfMsg
     {
         public static Control m_pCollapsedBtn = null;
         public static RibbonButton m_pMaxButton = null;
@@ -68,6 +68,11 @@ namespace ZwRibbonControls
         public const string STRING_RIBBONCONTROL = @"RIBBONCONTROL";
 
         public static string[] tempStringRes = new string[] { TABCTRL_CUSTOM, TABCTRL_TRANS, STRING_BUTTONIMAGE, STRING_COMMANDLIST, STRING_COMMANDALL, STRING_COMMANDCONTROAL, STRING_GROUP, STRING_INFORMATION, STRING_PROPERTY, STRING_WORKSPACE };
+
+        public ZwUCHelp()
+        {
+            InitializeComponent();
+        }
 
 
         #region 图片更新处理部分

@@ -17,14 +17,12 @@ using EvnoTec.ZaldeLix.ApplicationServices;
 using EvnoTec.ZaldeLix.Runtime;
 using EvnoTec.Internal.Windows;
 using EvnoTec.Windows;
-using EvnoTec.ZaldeLix.Interop;
 
 using ZwRibbonBase;
 using ZwRibbonControls;
 using ZwRibbonSupport;
 
-using ZcuiData = ZcUi;
-using ZcRi = ZcRibbon;
+using ZcRi = RalreLix;
 using RibbonMenuItem = EvnoTec.Controls.ZwRibbon.RibbonMenuItem;
 
 namespace RaltaRen
@@ -60,7 +58,7 @@ namespace RaltaRen
             // The current item is recorded on the split button before the close is reported, so
             // handlers of FireDropDownClosed see the item the user picked.
             RibbonControlManager.SetCurrentInternal(splitMenu.getTag(), (mWpfElement.Data as CuiObject).getTag());
-            RibbonListButton listItem = splitMenu.getTag() as RibbonListButton;
+            EvnoTec.Windows.RibbonListButton listItem = splitMenu.getTag() as EvnoTec.Windows.RibbonListButton;
             if (null == listItem)
             {
                 return;
