@@ -622,10 +622,8 @@ namespace Welmedor.PartBuilder.Ctrl
 
             try
             {
-#if DWGIMPORT
                 Welmedor.PartBuilder.Import.DwgImporter importer = new Import.DwgImporter(nodeInfo.fileNameSPB, nodeInfo.partRow);
                 importer.AddPart();
-#endif
             }
             catch (Exception c_err)
             {
