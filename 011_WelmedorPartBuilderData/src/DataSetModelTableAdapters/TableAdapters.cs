@@ -724,7 +724,7 @@ namespace Welmedor.PartBuilder.Data.DataSetModelTableAdapters {
         }
 
         public virtual DataSetModel.ZWPartEntitiesDataTable GetDataByPosition(int? PartID, int? Position) {
-            return this.GetDataBy("SELECT * FROM ZWPartEntities WHERE PartID = ? AND Position = ?", PartID, Position);
+            return this.GetDataBy("SELECT * FROM ZWPartEntities WHERE PartID = ? AND Position <= ? ORDER BY Position", PartID, Position);
         }
 
         public virtual int UpdatePartEntitiesPosition(int? Position, int? PartID, int? EntityID) {
