@@ -6,10 +6,7 @@ using System.Linq;
 using EvnoTec.ZaldeLix.ApplicationServices;
 using EvnoTec.ZaldeLix.DatabaseServices;
 using EvnoTec.ZaldeLix.Colors;
-using EvnoTec.ZaldeLix.EditorInput;
-using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.Runtime;
-using EvnoTec.ZaldeLix.Windows;
 using ZwRibbonBase;
 using ZwRibbonSupport;
 using ZwRibbonControls;
@@ -66,7 +63,7 @@ namespace RaltaRen
         private void lineweight_MessageProcudureEvent(object sender, ZwWpfEventArgs e)
         {
             ZwComboBox4LineWeight cb = sender as ZwComboBox4LineWeight;
-            MsgType msgType = e.Data.type;
+            MsgType msgType = ((ZwWpfMessage)e.Data).type;
             switch (msgType)
             {
                 case MsgType.OnInitializeFrame:
@@ -292,7 +289,7 @@ namespace RaltaRen
         private void linetype_MessageProcudureEvent(object sender, ZwWpfEventArgs e)
         {
             ZwComboBox4LineType cb = sender as ZwComboBox4LineType;
-            MsgType msgType = e.Data.type;
+            MsgType msgType = ((ZwWpfMessage)e.Data).type;
             switch (msgType)
             {
                 case MsgType.OnInitializeFrame:
@@ -363,7 +360,7 @@ namespace RaltaRen
         /// </summary>
         private void linetype_DropDownOpened(object sender, EventArgs e)
         {
-            Database db = ZwDocNet.CurDwg();
+            EvnoTec.ZaldeLix.DatabaseServices.Database db = ZwDocNet.CurDwg();
             if (db == null)
             {
                 return;
@@ -471,7 +468,7 @@ namespace RaltaRen
         private void textstyle_MessageProcudureEvent(object sender, ZwWpfEventArgs e)
         {
             ZwComboBox4Font cb = sender as ZwComboBox4Font;
-            MsgType msgType = e.Data.type;
+            MsgType msgType = ((ZwWpfMessage)e.Data).type;
             switch (msgType)
             {
                 case MsgType.OnCbTextStyleNew:
@@ -617,7 +614,7 @@ namespace RaltaRen
         private void fontsize_MessageProcudureEvent(object sender, ZwWpfEventArgs e)
         {
             ZwComboBox cb = sender as ZwComboBox;
-            MsgType msgType = e.Data.type;
+            MsgType msgType = ((ZwWpfMessage)e.Data).type;
             switch (msgType)
             {
                 case MsgType.OnInitializeFrame:
@@ -674,7 +671,7 @@ namespace RaltaRen
         private void dimstyle_MessageProcudureEvent(object sender, ZwWpfEventArgs e)
         {
             ZwComboBox cb = sender as ZwComboBox;
-            MsgType msgType = e.Data.type;
+            MsgType msgType = ((ZwWpfMessage)e.Data).type;
             switch (msgType)
             {
                 case MsgType.OnInitializeFrame:

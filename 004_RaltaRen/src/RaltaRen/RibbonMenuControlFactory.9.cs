@@ -9,22 +9,12 @@ using System.Windows.Media.Effects;
 using System.Windows.Threading;
 using System.Xml.XPath;
 using RalreLix;
-using ZcRi.FormBorder;
 using RaltaRen;
-using ZcUi;
-using ZWManagedWrapper;
-using ZwManaged;
 using ZwRibbonBase;
-using EvnoTec.CADNETWrapper;
 using EvnoTec.Controls.ZwRibbon;
-using EvnoTec.Controls.ZwRibbon.Primitives;
 using ZwRibbonControls;
-using EvnoTec.ApplicationServices;
 using EvnoTec.ZaldeLix.DatabaseServices;
-using EvnoTec.ZaldeLix.EditorInput;
-using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.Internal;
-using EvnoTec.ZaldeLix.RibbonEx;
 using EvnoTec.ZaldeLix.Runtime;
 using Application = System.Windows.Application;
 
@@ -63,14 +53,14 @@ namespace RaltaRen
 				var ctrl = data as RibbonControl;
 				uid = ctrl.UID;
 				selectId = ctrl.Id;
-				double minW = ctrl.MinWidth;
+				string minW = ctrl.MinWidth;
 			}
 			else if (str == "RibbonGalleryControl")
 			{
 				var ctrl = data as RibbonGalleryControl;
 				uid = ctrl.UID;
 				selectId = ctrl.Id;
-				double minW = ctrl.MinWidth;
+				string minW = ctrl.MinWidth;
 			}
 			cmd = this.GetElementCommand(selectId, data.Database);
 

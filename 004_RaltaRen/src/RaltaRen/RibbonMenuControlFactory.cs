@@ -6,9 +6,7 @@ using System.Drawing.Design;
 using System.Windows.Media;
 using System.Windows;
 using System.Windows.Controls;
-using Zw.BumexBase.Ribbon;
 using ZwRibbonBase;
-using Zw.Windows;
 using RalreLix;
 namespace RaltaRen
 {
@@ -533,7 +531,7 @@ namespace RaltaRen
             string name = data.Name, id = (data as RibbonCombo).Id, uid = data.UID;
             string width = null;
 
-            ZwRibbonRootCtrl rootCtrl = UiCreator.sRibbonRootCtrl;
+            FrameworkElement rootCtrl = UiCreator.sRibbonRootCtrl;
             if (rootCtrl == null)
                 return null;
             // The tooltip style is looked up in the second merged dictionary of the ribbon root.
