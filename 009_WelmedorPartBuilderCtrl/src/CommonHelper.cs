@@ -52,6 +52,9 @@ namespace Welmedor.PartBuilder.Ctrl
             // by one. A single pass from row 0 follows.
             grid.isSetRowNum = false;
             bindSource.DataSource = dtSource;
+            // Mono's grid binds its columns only when its own DataSource is set, so it is set again.
+            grid.DataSource = null;
+            grid.DataSource = bindSource;
             grid.isSetRowNum = true;
             grid.SetRowNum(0);
         }
