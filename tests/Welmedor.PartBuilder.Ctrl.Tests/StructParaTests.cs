@@ -18,6 +18,7 @@ namespace Welmedor.PartBuilder.Ctrl.Tests
             Click(para, "toolStripMenuItem_Add_Click");
             var stored = SPBHelper.GetPartStructPara(Spb("lib"), part.partRow.PartID);
             Assert.Equal(new[] { "NewPara6", "NewPara7" }, stored.Skip(5).Select(r => r.Name));
+            Assert.Equal(stored.First().Name, Field<DataGridView>(para, "dataSetModel_ZWPartStructureParasDataTableDataGridView").Rows[0].Cells[0].Value);
 
             // The first new parameter now uses the second, so sorting computes the second first.
             var table = Field<ZWPartStructureParasDataTable>(para, "dtStructPara");
