@@ -310,7 +310,7 @@ namespace Welmedor.PartBuilder.Ctrl
             var info1 = (PartTreeNodeInfo)tn.Tag;
             if (info1 != null && info1.partRow != null)
             {
-                treeView.Nodes.Remove(tn);
+                tn.Remove();
             }
         }
         /// <summary>
@@ -342,7 +342,7 @@ namespace Welmedor.PartBuilder.Ctrl
                 var info = treeNode.Tag as PartTreeNodeInfo;
                 if (info.nodeType != PartTreeNodeType.Part)
                 {
-                    treeView.Nodes.Remove(treeNode);
+                    treeNode.Remove();
                 }
             }
         }

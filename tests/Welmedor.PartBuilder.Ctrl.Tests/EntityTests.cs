@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Welmedor.PartBuilder.Ctrl.Entity;
@@ -23,7 +24,12 @@ namespace Welmedor.PartBuilder.Ctrl.Tests
 
         public EntityTests()
         {
-            spb = Spb("lib");
+            // The library is listed in an index, and named by the path the index gives, as the program does.
+            string ini = Path.Combine(dir, "index.ini");
+            File.WriteAllText(ini, "[Common]\r\nNodeCount=0\r\n");
+            INIHelper.OpenINI(ini);
+            INIHelper.CreateSPB("Standard", Spb("lib"));
+            spb = INIHelper.OpenINI(ini)[0].DcNodeFullPath;
             part = NewPart(spb, "Bolt");
             var points = SPBHelper.GetPartPoints(spb, part.partRow);
             var row = points.NewZWPartPointsRow();
@@ -144,6 +150,42 @@ namespace Welmedor.PartBuilder.Ctrl.Tests
             var stored = SPBHelper.GetEntityTrans_Move(spb, entity).Single();
             Assert.Equal(new[] { p1, p2 }, new[] { stored.FromPoint, stored.ToPoint });
             Assert.Equal(new[] { line.EntityID }, SPBHelper.GetPartEntityIdList(spb, part.partRow.PartID, entity.EntityID).Select(r => r.RefEntityIDs));
+        }
+
+        [Fact]
+        public void AChildPartIsSavedWithThePartItPlacesAndItsParameterMapping()
+        {
+            var nut = NewPart(spb, "Nut");
+            var inputs = SPBHelper.GetPartInputPara(spb, nut.partRow);
+            var para = inputs.NewZWPartInputParasRow();
+            para.PartID = nut.partRow.PartID;
+            para.ParaName = "D";
+            para.RealValue = para.Position = 1;
+            para.ParaType = para.Visible = para.IsKey = para.FatherParaID = 0;
+            inputs.AddZWPartInputParasRow(para);
+            SPBHelper.UpdateInputParas(spb, inputs);
+            var entity = Add(EntityTypeEnum.ChildPart);
+            var child = Editor<UCEntityChildPart>("ucEntityChildPart1");
+            // No child part chosen yet: the save is refused.
+            entities.SaveEntity();
+            Assert.Equal(new[] { Res("String97") }, Messages);
+            Messages.Clear();
+
+            // The drop-down tree lists the library without the part itself; the user picks the nut.
+            var parts = Field<CompPartTreeCombox>(child, "cboPartTree").TreeView;
+            parts.SelectedNode = parts.Nodes[0].Nodes[0].Nodes[0].Nodes[0];
+            Assert.Equal("Nut", parts.SelectedNode.Text);
+            var props = Field<CompListViewExChildProperty>(child, "lstvChildPartProp");
+            Assert.Equal("D", props.Items[3].SubItems[1].Text);
+            props.StartEdit(props.Items[3], 2);
+            ((ComboBox)props.Controls[0]).SelectedIndex = 1; // the part's second structure parameter, id 2
+            Application.DoEvents();
+            entities.SaveEntity();
+            Assert.Empty(Messages);
+            var stored = SPBHelper.GetEntityBasePart(spb, entity).Single();
+            Assert.Equal(nut.partRow.PartID, stored.RefPartID);
+            var mapped = SPBHelper.GetEntityBasePartInputPara(spb, entity).Single();
+            Assert.Equal(new[] { inputs[0].ParaID, 2 }, new[] { mapped.ParaID, mapped.ParaValue });
         }
     }
 }
