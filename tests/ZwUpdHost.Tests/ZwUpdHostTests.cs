@@ -25,7 +25,7 @@ namespace ZwUpdHost.Tests
 
     public class ZwUpdHostTests
     {
-        const string ProductKey = "SOFTWARE\\ZwUpdTest\\ZWCAD\\2024\\en-US";
+        const string ProductKey = "SOFTWARE\\ZwUpdTest\\CadApp\\2024\\en-US";
         static readonly string BinDir = Path.GetDirectoryName(typeof(Service).Assembly.Location);
         static readonly string WorkDir = Path.Combine(Path.GetTempPath(), "ZwUpdHostTests");
         static readonly string WwwDir = Path.Combine(WorkDir, "www");
@@ -40,7 +40,7 @@ namespace ZwUpdHost.Tests
                 "<ZwUpdateConfig><LocalConfigs sourceUrl=\"" + Server + "ZwUpdate/\" xmlName=\"ZwServerUpdateConfig.xml\"/>" +
                 "<PlugIn><ZwPlug version=\"1.0.0.1\" sourceUrl=\"http://localhost:1/plug/ZwPlugUpdateConfig.xml\"/></PlugIn></ZwUpdateConfig>");
             PlugInOutput = RunCommandLine("language en-US platform x64 mode auto plugIn ZwPlug");
-            ProductOutput = RunCommandLine("company ZwUpdTest product ZWCAD language en-US year 2024 platform x86 version 24.0.1.0 vernum 2401_x64 mode hand");
+            ProductOutput = RunCommandLine("company ZwUpdTest product CadApp language en-US year 2024 platform x86 version 24.0.1.0 vernum 2401_x64 mode hand");
             Assert.True(LocalConfig.Instance.Deserialize());
         }
 
@@ -79,8 +79,8 @@ namespace ZwUpdHost.Tests
 
         static string Package(string version, string baseVersion, string file)
         {
-            return "<?xml version=\"1.0\"?><ZwServerUpdateConfig><ZWCAD_X64><en-US version=\"" + version + "\" vernum=\"" +
-                version.Replace(".", "") + "\" baseVersion=\"" + baseVersion + "\" SourceUrl=\"" + Server + "pkg/" + file + "\"/></ZWCAD_X64></ZwServerUpdateConfig>";
+            return "<?xml version=\"1.0\"?><ZwServerUpdateConfig><CadApp_X64><en-US version=\"" + version + "\" vernum=\"" +
+                version.Replace(".", "") + "\" baseVersion=\"" + baseVersion + "\" SourceUrl=\"" + Server + "pkg/" + file + "\"/></CadApp_X64></ZwServerUpdateConfig>";
         }
 
         static string RunCommandLine(string args)
@@ -120,7 +120,7 @@ namespace ZwUpdHost.Tests
         {
             // vernum "2401_x64" gives the platform after its last '_'; the manifest address joins the config's
             // sourceUrl, the year and xmlName.
-            Assert.Equal("ZwUpdTest|ZWCAD|en-US|2024|x64|24.0.1.0|2401|Hand||" + Server + "ZwUpdate/2024/ZwServerUpdateConfig.xml", ProductOutput);
+            Assert.Equal("ZwUpdTest|CadApp|en-US|2024|x64|24.0.1.0|2401|Hand||" + Server + "ZwUpdate/2024/ZwServerUpdateConfig.xml", ProductOutput);
             // A plug-in run is always by hand; its version and manifest address come from its node in the config.
             Assert.Equal("EVNOTEC|ZWCAD|en-US||x64|1.0.0.1||Hand|ZwPlug|http://localhost:1/plug/ZwPlugUpdateConfig.xml", PlugInOutput);
         }
@@ -179,10 +179,10 @@ namespace ZwUpdHost.Tests
         public void ManifestPicksThePackageForProductPlatformAndLanguage()
         {
             string manifest = WriteManifest("pick.xml",
-                "<ZWCAD><en-US version=\"9.9.9.9\" SourceUrl=\"http://localhost:1/x86.msp\"/></ZWCAD>" +
-                "<ZWCAD_X64><zh-CN version=\"8.8.8.8\" SourceUrl=\"http://localhost:1/zh.msp\"/>" +
+                "<CadApp><en-US version=\"9.9.9.9\" SourceUrl=\"http://localhost:1/x86.msp\"/></CadApp>" +
+                "<CadApp_X64><zh-CN version=\"8.8.8.8\" SourceUrl=\"http://localhost:1/zh.msp\"/>" +
                 "<en-US version=\"24.0.2.0\" vernum=\"2402\" content=\"^Fix A^Fix B\" baseVersion=\"24.0.1.0;24.0.0.0\"" +
-                " mspSourceUrl=\"http://localhost:1/old.msp\" SourceUrl=\"http://localhost:1/pkg/p2.msp\"/></ZWCAD_X64>");
+                " mspSourceUrl=\"http://localhost:1/old.msp\" SourceUrl=\"http://localhost:1/pkg/p2.msp\"/></CadApp_X64>");
             LoadOnly(manifest);
 
             UpdateInfo info = UpdateConfig.Instance.UpdataInfoDictionary["24.0.2.0"];
@@ -191,11 +191,11 @@ namespace ZwUpdHost.Tests
             Assert.Equal("^Fix A^Fix B", info.Content);
             Assert.Equal("http://localhost:1/pkg/p2.msp", info.SourceUrl);
             Assert.Equal(new[] { "24.0.1.0", "24.0.0.0" }, info.BaseVersionArray);
-            Assert.Equal("ZWCAD_2024_en-US_X64_2402.msp", info.Name);
+            Assert.Equal("CadApp_2024_en-US_X64_2402.msp", info.Name);
             Assert.Equal(LocalConfig.Instance.GetSystemTempPath() + "\\" + info.Name, info.DestinationPath);
 
             // A manifest that is no XML is refused and leaves the dictionary as it was.
-            Assert.False(UpdateConfig.Instance.LoadUpdateConfig(WriteManifest("broken.xml", "<ZWCAD_X64>")));
+            Assert.False(UpdateConfig.Instance.LoadUpdateConfig(WriteManifest("broken.xml", "<CadApp_X64>")));
             Assert.Single(UpdateConfig.Instance.UpdataInfoDictionary);
         }
 
@@ -249,12 +249,12 @@ namespace ZwUpdHost.Tests
                 key.SetValue("ignoreVersion", "");
             SettingRegreditCfg settings = SettingRegreditCfg.Instance;
             settings.LoadSettingRegreditCfg();
-            LoadOnly(WriteManifest("v2.xml", "<ZWCAD_X64><en-US version=\"24.0.2.0\" SourceUrl=\"http://localhost:1/p2.msp\"/></ZWCAD_X64>"));
+            LoadOnly(WriteManifest("v2.xml", "<CadApp_X64><en-US version=\"24.0.2.0\" SourceUrl=\"http://localhost:1/p2.msp\"/></CadApp_X64>"));
             Assert.False(Service.Instance.CheckIgnoreVersion());
 
             settings.IgnoreUpdate();
             settings.IgnoreUpdate();
-            LoadOnly(WriteManifest("v3.xml", "<ZWCAD_X64><en-US version=\"24.0.3.0\" SourceUrl=\"http://localhost:1/p3.msp\"/></ZWCAD_X64>"));
+            LoadOnly(WriteManifest("v3.xml", "<CadApp_X64><en-US version=\"24.0.3.0\" SourceUrl=\"http://localhost:1/p3.msp\"/></CadApp_X64>"));
             settings.LoadSettingRegreditCfg();
             Assert.False(Service.Instance.CheckIgnoreVersion());
             settings.IgnoreUpdate();
@@ -269,11 +269,11 @@ namespace ZwUpdHost.Tests
         {
             // The command line of the other process, read back from its saved state.
             LocalConfig local = LocalConfig.Instance;
-            Assert.Equal(new[] { "ZwUpdTest", "ZWCAD", "en-US", "2024", "x64", "24.0.1.0", "2401" },
+            Assert.Equal(new[] { "ZwUpdTest", "CadApp", "en-US", "2024", "x64", "24.0.1.0", "2401" },
                 new[] { local.Company, local.Product, local.Language, local.Year, local.Platform, local.Version, local.Vernum });
             Assert.Equal(ProductKey, local.ProductRegistryRootKey);
 
-            LoadOnly(WriteManifest("restart.xml", "<ZWCAD_X64><en-US version=\"24.0.2.0\" vernum=\"2402\" baseVersion=\"24.0.1.0\" SourceUrl=\"http://localhost:1/p2.msp\"/></ZWCAD_X64>"));
+            LoadOnly(WriteManifest("restart.xml", "<CadApp_X64><en-US version=\"24.0.2.0\" vernum=\"2402\" baseVersion=\"24.0.1.0\" SourceUrl=\"http://localhost:1/p2.msp\"/></CadApp_X64>"));
             UpdateConfig.Instance.PackageDownloaded = 1234;
             UpdateConfig.Instance.Serialize();
             using (RegistryKey key = OnlineUpdateKey())
@@ -289,7 +289,7 @@ namespace ZwUpdHost.Tests
             Assert.True(UpdateConfig.Instance.Deserialize());
             Assert.True(SettingRegreditCfg.Instance.Deserialize());
             UpdateInfo info = UpdateConfig.Instance.UpdataInfoDictionary.Values.Single();
-            Assert.Equal(new[] { "24.0.2.0", "2402", "http://localhost:1/p2.msp", "ZWCAD_2024_en-US_X64_2402.msp" },
+            Assert.Equal(new[] { "24.0.2.0", "2402", "http://localhost:1/p2.msp", "CadApp_2024_en-US_X64_2402.msp" },
                 new[] { info.Version, info.Vernum, info.SourceUrl, info.Name });
             Assert.Equal(new[] { "24.0.1.0" }, info.BaseVersionArray);
             Assert.Equal(1234, UpdateConfig.Instance.PackageDownloaded);
