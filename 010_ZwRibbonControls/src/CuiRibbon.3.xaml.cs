@@ -99,9 +99,10 @@ namespace ZwRibbonControls
                     wrapperObj.ReturnFocusToMainframe();
                     break;
                 case MsgType.ShowOrHiddenRibbon:
+                case MsgType.ZWCAD_BDI_AUTOHIDE:
                     // Toggles between minimized and expanded. The dialog bar size and
                     // ZWRIBBONTABHIDE are then written from the new state, so the host and the
-                    // saved setting match what is shown.
+                    // saved setting match what is shown, and the collapse button is told it.
                     Ribbon.IsMinimized = !Ribbon.IsMinimized;
                     setRibbonDialogBarSize(Ribbon.IsMinimized ? 1 : 0);
                     if (Ribbon.IsMinimized)
@@ -112,6 +113,10 @@ namespace ZwRibbonControls
                     {
                         ZwNetBase.SetSysVarValue("ZWRIBBONTABHIDE", 0);
                     }
+                    m_MsgCenter.SendMessage(this, null, MsgType.MSG_COLLAPSEDSTATUSCHANGE, Ribbon.IsMinimized, null);
+                    break;
+                case MsgType.MSG_QUERYCOLLAPSEDSTATUS:
+                    m_MsgCenter.SendMessage(this, null, MsgType.MSG_COLLAPSEDSTATUSCHANGE, Ribbon.IsMinimized, null);
                     break;
                 case MsgType.ShowRibbon://显示ribbon
                     //这里如果最小化了功能区需要还原回去
@@ -557,6 +562,7 @@ namespace ZwRibbonControls
                         }
                     }
                     break;
+                case MsgType.ZCRXDEmbed_ExecuteCommand:
                 case MsgType.ExecuteCommand:
                     // Non-empty strings are run with lParam as the id, except "CUI" in any case,
                     // which is ignored. For anything else, lParam must be a boxed int. An id of -1

@@ -97,8 +97,11 @@ namespace ZwRibbonControls
             InitBackground();
             AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
             m_MsgCenter.SubscribeMsg(this, MsgType.RibbonVersionChanged);
-            // Commands the ribbon's parts run (ExecuteCmd) come here to be handed to the program.
+            // Commands the ribbon's parts run (ExecuteCmd) or the command search picks come here to
+            // be handed to the program; the collapse button's click comes here to collapse or expand.
             m_MsgCenter.SubscribeMsg(this, MsgType.ExecuteCommand);
+            m_MsgCenter.SubscribeMsg(this, MsgType.ZCRXDEmbed_ExecuteCommand);
+            m_MsgCenter.SubscribeMsg(this, MsgType.ZWCAD_BDI_AUTOHIDE);
         }
 
         /// <summary>

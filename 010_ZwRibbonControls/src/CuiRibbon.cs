@@ -702,6 +702,10 @@ namespace ZwRibbonControls
         public void UnInitialize()
         {
             UnInitControls();
+            // All the ribbon's subscriptions go with it, so a ribbon made again does not run each
+            // command twice. UnRegMessage keeps them: it also runs while the ribbon is hidden for
+            // want of a drawing, when the quick-access New and Open still send ExecuteCommand.
+            m_MsgCenter.UnRegist(this);
         }
 
         /// <summary>

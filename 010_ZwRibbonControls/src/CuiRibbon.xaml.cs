@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
+using System.Windows.Media.Imaging;
 using ZwRibbonBase;
 using EvnoTec.Controls.ZwRibbon;
 using System.Windows.Input;
@@ -398,16 +399,23 @@ namespace ZwRibbonControls
             return RibbonControlResUtil.GetImageSource(sID, type, n);
         }
 
+        /// <summary>
+        /// The frame of the given size of the icon sName.ico; null when the file or such a frame
+        /// is missing.
+        /// </summary>
         private ImageSource GetImageFromFile2(String sName, System.Drawing.Size size)
         {
             String strIconFile = String.Concat(sName, ".ico");
-            return null;
+            if (!System.IO.File.Exists(strIconFile))
+                return null;
+            return new IconBitmapDecoder(new Uri(strIconFile, UriKind.Absolute), BitmapCreateOptions.IgnoreImageCache, BitmapCacheOption.OnLoad).Frames
+                .FirstOrDefault(f => f.Width == size.Width && f.Height == size.Height);
         }
 
         private ImageSource GetImageFromFile(String sName)
         {
             String strIconFile = String.Concat(sName, ".bmp");
-            return null;
+            return System.IO.File.Exists(strIconFile) ? new BitmapImage(new Uri(strIconFile, UriKind.Absolute)) : null;
         }
 
         #endregion

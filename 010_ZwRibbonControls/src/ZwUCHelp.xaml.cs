@@ -585,6 +585,7 @@ namespace ZwRibbonControls
 
         public void SetZWCADSkin(int SkinValue, object Sender)
         {
+            (CuiRibbon.cuiRibbon as CuiRibbon).SETRibbonSkin(SkinValue);
         }
         #endregion
 
@@ -949,7 +950,7 @@ namespace ZwRibbonControls
                 	// handled when nothing runs.
                 	if (data != null && data.Macro != null && data.Macro.Command != null && !string.IsNullOrEmpty(data.Macro.Command.NameText))
                 	{
-			            ZwWpfHelp.m_MsgCenter.SendMessage(null, null, MsgType.ZCRXDEmbed_ExecuteCommand, data.Macro.Command.NameText, null);
+			            ZwWpfHelp.m_MsgCenter.SendMessage(null, null, MsgType.ZCRXDEmbed_ExecuteCommand, data.Macro.Command.NameText, -1);
                 	}	
                 }
                 e.Handle = true;

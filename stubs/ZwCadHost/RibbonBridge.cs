@@ -1,4 +1,4 @@
-// Stand-in for the CAD program's ribbon bridge (ZwRibbonSupport), the members the ribbon builder calls: the property lists of the drawing (layers, colours, line types, styles, views) and the editors of the selected objects. The stand-in's drawing is empty and nothing is selected or edited; values the ribbon sets are kept where a later call reads them back.
+// Stand-in for the CAD program's ribbon bridge (ZwRibbonSupport), the members the ribbon builder calls: the property lists of the drawing (layers, colours, line types, styles, views) and the editors of the selected objects. The stand-in's drawing is empty, so only the colours and line weights, which need no drawing, are listed, and nothing is selected or edited; values the ribbon sets are kept where a later call reads them back.
 using System;
 using System.Collections.Generic;
 using EvnoTec.ZaldeLix.ApplicationServices;
@@ -180,7 +180,7 @@ namespace ZwRibbonSupport
     }
 
     /// <summary>
-    /// The colour of new objects; the colour lists are empty.
+    /// The colour of new objects, chosen from ByLayer, ByBlock and the index colours.
     /// </summary>
     public class ZwColorNet
     {
@@ -188,9 +188,15 @@ namespace ZwRibbonSupport
 
         public bool NeedSetValue = true;
 
+        /// <summary>
+        /// ByLayer, ByBlock and the seven standard colours; other index colours are added as used.
+        /// </summary>
         public List<LayerMetaInfo> GetInitColorInfoList()
         {
-            return new List<LayerMetaInfo>();
+            List<LayerMetaInfo> list = new List<LayerMetaInfo> { GetColorInfoFromIndex(256), GetColorInfoFromIndex(0) };
+            for (int i = 1; i <= 7; i++)
+                list.Add(GetColorInfoFromIndex(i));
+            return list;
         }
 
         public LayerMetaInfo GetDisplayColorInfo()
@@ -218,12 +224,41 @@ namespace ZwRibbonSupport
         public static LayerMetaInfo GetColorInfoFromIndex(int nIndex)
         {
             string name = nIndex == 0 ? "ByBlock" : nIndex == 256 ? "ByLayer" : "Color " + nIndex;
-            return new LayerMetaInfo { ColorIndex = nIndex, ColorName = name };
+            return new LayerMetaInfo { ColorIndex = nIndex, ColorName = name, LayerColor = GetIndexColor(nIndex) };
         }
 
         public static LayerMetaInfo GetColorInfoFromCyvovelColor(CadColor color)
         {
-            return null;
+            return color == null ? null : GetColorInfoFromIndex(color.ColorIndex);
+        }
+
+        /// <summary>
+        /// The screen colour of an index: 1 to 9 the standard colours, 10 to 249 24 hues 15
+        /// degrees apart in five shades, each full and pale, 250 to 255 greys. ByLayer and ByBlock
+        /// show white, the colour of layer 0.
+        /// </summary>
+        private static System.Windows.Media.Color GetIndexColor(int nIndex)
+        {
+            if (nIndex < 1 || nIndex > 255)
+                return System.Windows.Media.Colors.White;
+            if (nIndex < 10)
+            {
+                int rgb = new[] { 0xFF0000, 0xFFFF00, 0x00FF00, 0x00FFFF, 0x0000FF, 0xFF00FF, 0xFFFFFF, 0x808080, 0xC0C0C0 }[nIndex - 1];
+                return System.Windows.Media.Color.FromRgb((byte)(rgb >> 16), (byte)(rgb >> 8), (byte)rgb);
+            }
+            if (nIndex >= 250)
+            {
+                byte grey = (byte)(51 + (nIndex - 250) * 204 / 5);
+                return System.Windows.Media.Color.FromRgb(grey, grey, grey);
+            }
+            int n = nIndex - 10;
+            double high = new[] { 255, 165, 127, 76, 38 }[n % 10 / 2];
+            double low = n % 2 == 0 ? 0 : high / 2;
+            double hue = n / 10 / 4.0;
+            int sector = (int)hue;
+            double rising = low + (high - low) * (hue - sector), falling = high + low - rising;
+            double[] rgbs = { high, rising, low, falling, high, low, low, high, rising, low, falling, high, rising, low, high, high, low, falling };
+            return System.Windows.Media.Color.FromRgb((byte)rgbs[sector * 3], (byte)rgbs[sector * 3 + 1], (byte)rgbs[sector * 3 + 2]);
         }
     }
 
@@ -231,9 +266,16 @@ namespace ZwRibbonSupport
     {
         public bool NeedSetValue = true;
 
+        /// <summary>
+        /// ByLayer (-1), ByBlock (-2), Default (-3) and the standard line weights, in hundredths
+        /// of a millimetre.
+        /// </summary>
         public List<LineWeightInfo> GetAllLineWeights()
         {
-            return new List<LineWeightInfo>();
+            List<LineWeightInfo> list = new List<LineWeightInfo>();
+            foreach (int nValue in new[] { -1, -2, -3, 0, 5, 9, 13, 15, 18, 20, 25, 30, 35, 40, 50, 53, 60, 70, 80, 90, 100, 106, 120, 140, 158, 200, 211 })
+                list.Add(new LineWeightInfo { LWValue = nValue });
+            return list;
         }
 
         public IntPtr GetByLayerLWBitmap()
@@ -793,5 +835,16 @@ namespace ZwRibbonSupport
         public void textCopy() { }
         public void textCut() { }
         public void textOK() { }
+    }
+}
+
+namespace EvnoTec.ZaldeLix.Colors
+{
+    public partial class Color
+    {
+        /// <summary>
+        /// The colour's index: 0 ByBlock, 256 ByLayer, 1 to 255 an index colour.
+        /// </summary>
+        public short ColorIndex { get; set; }
     }
 }

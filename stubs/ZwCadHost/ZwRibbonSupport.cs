@@ -1,6 +1,7 @@
 // Stand-in for the CAD program's ribbon bridge (ZwRibbonSupport): the Zw...Net classes through which the ribbon reads and sets the drawing's state.
 using System.Collections.Generic;
 using System.Windows.Media;
+using System.Windows.Media.Imaging;
 using EvnoTec.ZaldeLix.ApplicationServices;
 using EvnoTec.ZaldeLix.DatabaseServices;
 using ZwRibbonBase;
@@ -64,12 +65,28 @@ namespace ZwRibbonSupport
 
         public static ImageSource getBitmapImage(CadColor color)
         {
-            return null;
+            return DrawSwatch(color, 16, Colors.Gray);
         }
 
         public static ImageSource getBitmapLargeImage(CadColor color, bool bMouseOver = false, bool bPressed = false)
         {
-            return null;
+            return DrawSwatch(color, 32, bMouseOver || bPressed ? Colors.Black : Colors.Gray);
+        }
+
+        /// <summary>
+        /// A square of the colour's screen colour in a one-pixel frame.
+        /// </summary>
+        private static ImageSource DrawSwatch(CadColor color, int nSize, Color frame)
+        {
+            Color fill = ZwColorNet.GetColorInfoFromCyvovelColor(color).LayerColor;
+            int[] pixels = new int[nSize * nSize];
+            for (int i = 0; i < pixels.Length; i++)
+            {
+                int x = i % nSize, y = i / nSize;
+                Color c = x == 0 || y == 0 || x == nSize - 1 || y == nSize - 1 ? frame : fill;
+                pixels[i] = c.R << 16 | c.G << 8 | c.B;
+            }
+            return BitmapSource.Create(nSize, nSize, 96, 96, PixelFormats.Bgr32, null, pixels, nSize * 4);
         }
 
         public static ImageSource getBitmapImageForDrawOrder(bool bMouseOver)
