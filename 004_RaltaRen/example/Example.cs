@@ -13,9 +13,11 @@ static class Example
         databases.Add("Main", db);
         db.DatabaseSetContext = databases;
 
-        // A tab "Home" with a panel "Draw" holding one command button.
+        // A tab "Home" with a panel "Draw" holding one command button in a row.
         RibbonPanelSource draw = new RibbonPanelSource { UID = "ID_PanelDraw", Text = "Draw", Database = db };
-        draw.Children.Add(new RibbonCommandButton(db) { UID = "ID_Line", Id = "ID_Line", Text = "Line", ButtonStyle = "LargeWithText" });
+        RibbonRow row = new RibbonRow { UID = "ID_RowDraw" };
+        row.RibbonRowSubElements.Add(new RibbonCommandButton(db) { UID = "ID_Line", Id = "ID_Line", Text = "Line", ButtonStyle = "LargeWithText" });
+        draw.Children.Add(row);
         RibbonTabSource home = new RibbonTabSource { UID = "ID_TabHome", Text = "Home", Database = db };
         home.RibbonPanelSourceReferences.Add(new RibbonPanelSourceReference { UID = "ID_RefDraw", PanelId = "ID_PanelDraw" });
         db.RibbonRoot.RibbonPanelSources.Add(draw);
@@ -27,6 +29,8 @@ static class Example
         drafting.RibbonRoot.WSRibbonTabSourceReferences.Add(new WSRibbonTabSourceReference { MenuGroup = "Main", TabId = "ID_TabHome" });
         db.Workspaces.Add(drafting);
 
+        // The CAD program hands the ribbon framework its services before it builds the ribbon.
+        EvnoTec.Windows.ComponentManager.HostService = new EvnoTec.ZaldeLix.ApplicationServices.RibbonHostService();
         UiCreator creator = new UiCreator(databases) { ControlFactory = new RibbonMenuControlFactory() };
         RalreLix.ZwCUIWorkSpace workspace = new RalreLix.ZwCUIWorkSpace();
         CreateResult result = creator.createWorkspace("Drafting", workspace);

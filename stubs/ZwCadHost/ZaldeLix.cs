@@ -5,12 +5,12 @@ using System.Collections.Generic;
 namespace EvnoTec.ZaldeLix.ApplicationServices
 {
     /// <summary>
-    /// The CAD application: its system variables (kept in memory, unset ones read as null) and
-    /// its document manager.
+    /// The CAD application: its system variables (kept in memory; MENUBAR starts at 0, no menu
+    /// bar; unset ones read as null) and its document manager.
     /// </summary>
     public static class Application
     {
-        internal static readonly Dictionary<string, object> SystemVariables = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        internal static readonly Dictionary<string, object> SystemVariables = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { { "MENUBAR", (short)0 } };
         private static readonly DocumentCollection m_Documents = new DocumentCollection();
 
         public static DocumentCollection DocumentManager

@@ -1433,7 +1433,7 @@ namespace RalreLix
                         {
                             if (rts.isContextTab)
                             {
-                                ZwWpfHelp.m_MsgCenter.SendMessage(null, null, MsgType.UpdateContextualTabElement, null, null);
+                                ZwWpfHelp.m_MsgCenter.SendMessage(null, _ribbon, MsgType.UpdateContextualTabElement, null, null);
                             }
                         }
                     }
