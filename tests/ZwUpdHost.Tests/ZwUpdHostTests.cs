@@ -128,15 +128,18 @@ namespace ZwUpdHost.Tests
         [Fact]
         public void CheckFindsTheUpdateForTheInstalledVersion()
         {
-            // Installed 24.0.1.0: the newest package (24.0.3.0) needs 24.0.2.0, whose own manifest takes 24.0.1.0.
+            // Installed 24.0.1.0: the newest package (24.0.4.0) needs 24.0.3.0, which needs 24.0.2.0, whose own
+            // manifest takes 24.0.1.0; each older manifest is named after its version.
+            Serve("pkg/p4.msp", new string('4', 4000));
             Serve("pkg/p3.msp", new string('3', 3000));
             Serve("pkg/p2.msp", new string('2', 2000));
-            Serve("ZwUpdate/2024/ZwServerUpdateConfig.xml", Package("24.0.3.0", "24.0.2.0", "p3.msp"));
+            Serve("ZwUpdate/2024/ZwServerUpdateConfig.xml", Package("24.0.4.0", "24.0.3.0", "p4.msp"));
+            Serve("ZwUpdate/2024/ZwServerUpdateConfig24030.xml", Package("24.0.3.0", "24.0.2.0", "p3.msp"));
             Serve("ZwUpdate/2024/ZwServerUpdateConfig24020.xml", Package("24.0.2.0", "24.0.1.0;24.0.0.0", "p2.msp"));
             UpdateConfig.Instance.UpdataInfoDictionary.Clear();
             Assert.Equal(Service.CheckState.HasUpdate, Service.Instance.CheckConnection());
-            Assert.Equal(new[] { "24.0.3.0", "24.0.2.0" }, UpdateConfig.Instance.UpdataInfoDictionary.Keys);
-            Assert.Equal(5000, UpdateConfig.Instance.PackageSize);
+            Assert.Equal(new[] { "24.0.4.0", "24.0.3.0", "24.0.2.0" }, UpdateConfig.Instance.UpdataInfoDictionary.Keys);
+            Assert.Equal(9000, UpdateConfig.Instance.PackageSize);
 
             // The server's newest version is the installed one, even where it lists that version as a base.
             Serve("ZwUpdate/2024/ZwServerUpdateConfig.xml", Package("24.0.1.0", "24.0.0.0;24.0.1.0", "p2.msp"));

@@ -204,7 +204,7 @@ namespace ZwUpdateHost.Model
                     strMiddleVersion = strMiddleVersion.Replace(".", ""); //去除".",方便拼接
                 }
 
-                sSouceUrl = sSouceUrl.Replace(".xml", strMiddleVersion + ".xml");    //文件名字符串替换
+                sSouceUrl = LocalConfig.Instance.XmlSourceUrl.Replace(".xml", strMiddleVersion + ".xml");    //文件名字符串替换
 
             } while (!StringExtensions.VersionCompare(LocalConfig.Instance.Version,       //本地版本不大于中间版本时继续
                     strMiddleVersion));
