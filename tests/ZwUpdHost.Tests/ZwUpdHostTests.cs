@@ -8,18 +8,22 @@ using System.Threading.Tasks;
 using Microsoft.Win32;
 using Xunit;
 using ZwUpdateHost.Model;
+using ZwUpdateHost.View;
 
 namespace ZwUpdHost.Tests
 {
     // Started by the tests as "mono ZwUpdHost.Tests.dll <keyword arguments>": LocalConfig reads the command line of
-    // this process, saves itself as for a restart and prints what it parsed.
+    // this process, a plug-in run checks its manifest as its window does, the state is saved as the download view
+    // model saves it for a restart, and what was parsed is printed with the restart's arguments.
     public static class CommandLineHost
     {
         public static void Main()
         {
             LocalConfig c = LocalConfig.Instance;
-            c.Serialize();
-            Console.Write(string.Join("|", c.Company, c.Product, c.Language, c.Year, c.Platform, c.Version, c.Vernum, c.Mode, c.PlugIn, c.XmlSourceUrl));
+            if (!string.IsNullOrEmpty(c.PlugIn))
+                Service.Instance.CheckConnection();
+            string restart = DownloadControlViewModel.SaveRestartState();
+            Console.Write(string.Join("|", c.Company, c.Product, c.Language, c.Year, c.Platform, c.Version, c.Vernum, c.Mode, c.PlugIn, c.XmlSourceUrl, restart));
         }
     }
 
@@ -38,16 +42,17 @@ namespace ZwUpdHost.Tests
             Server = StartServer();
             File.WriteAllText(Path.Combine(BinDir, "ZwUpdateConfig.xml"),
                 "<ZwUpdateConfig><LocalConfigs sourceUrl=\"" + Server + "ZwUpdate/\" xmlName=\"ZwServerUpdateConfig.xml\"/>" +
-                "<PlugIn><ZwPlug version=\"1.0.0.1\" sourceUrl=\"http://localhost:1/plug/ZwPlugUpdateConfig.xml\"/></PlugIn></ZwUpdateConfig>");
+                "<PlugIn><ZwPlug version=\"1.0.0.1\" sourceUrl=\"" + Server + "plug/ZwPlugUpdateConfig.xml\"/></PlugIn></ZwUpdateConfig>");
             PlugInOutput = RunCommandLine("language en-US platform x64 mode auto plugIn ZwPlug");
             ProductOutput = RunCommandLine("company ZwUpdTest product CadApp language en-US year 2024 platform x86 version 24.0.1.0 vernum 2401_x64 mode hand");
             Assert.True(LocalConfig.Instance.Deserialize());
         }
 
-        // The update server on this machine: serves the files the tests put under WwwDir.
+        // The update server on this machine: serves the files the tests put under WwwDir (held in a local, as the
+        // static constructor's plug-in run asks this server while the class is still being initialised).
         static string StartServer()
         {
-            Directory.CreateDirectory(WwwDir);
+            string www = Directory.CreateDirectory(WwwDir).FullName;
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             string prefix = "http://localhost:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
@@ -60,7 +65,7 @@ namespace ZwUpdHost.Tests
                 while (true)
                 {
                     HttpListenerContext context = listener.GetContext();
-                    string file = Path.Combine(WwwDir, context.Request.Url.AbsolutePath.TrimStart('/'));
+                    string file = Path.Combine(www, context.Request.Url.AbsolutePath.TrimStart('/'));
                     byte[] body = File.Exists(file) ? File.ReadAllBytes(file) : new byte[0];
                     context.Response.StatusCode = File.Exists(file) ? 200 : 404;
                     context.Response.ContentLength64 = body.Length;
@@ -120,9 +125,9 @@ namespace ZwUpdHost.Tests
         {
             // vernum "2401_x64" gives the platform after its last '_'; the manifest address joins the config's
             // sourceUrl, the year and xmlName.
-            Assert.Equal("ZwUpdTest|CadApp|en-US|2024|x64|24.0.1.0|2401|Hand||" + Server + "ZwUpdate/2024/ZwServerUpdateConfig.xml", ProductOutput);
+            Assert.Equal("ZwUpdTest|CadApp|en-US|2024|x64|24.0.1.0|2401|Hand||" + Server + "ZwUpdate/2024/ZwServerUpdateConfig.xml|mode restart", ProductOutput);
             // A plug-in run is always by hand; its version and manifest address come from its node in the config.
-            Assert.Equal("EVNOTEC|ZWCAD|en-US||x64|1.0.0.1||Hand|ZwPlug|http://localhost:1/plug/ZwPlugUpdateConfig.xml", PlugInOutput);
+            Assert.Equal("EVNOTEC|ZWCAD|en-US||x64|1.0.0.1||Hand|ZwPlug|" + Server + "plug/ZwPlugUpdateConfig.xml|plugIn ZwPlug mode restart", PlugInOutput);
         }
 
         [Fact]
@@ -176,6 +181,18 @@ namespace ZwUpdHost.Tests
             File.Delete(Path.Combine(WwwDir, "pkg/d3.msp"));
             Assert.True(Service.Instance.HasMSPDownload(null));
             Assert.Equal(Service.DownloadState.DownloadSucceed, Service.Instance.Update(null));
+        }
+
+        [Fact]
+        public void PlugInInstallSavesItsUpdateForTheRestart()
+        {
+            // A plug-in run has no product settings; its install still saves the state its restart reads back.
+            Serve("pkg/plug.zip", "plug");
+            Serve("plug/ZwPlugUpdateConfig.xml", Package("1.0.0.2", "1.0.0.1", "plug.zip").Replace("CadApp", "ZwPlug"));
+            Assert.EndsWith("|plugIn ZwPlug mode restart", RunCommandLine("language en-US platform x64 plugIn ZwPlug"));
+            UpdateConfig.Instance.UpdataInfoDictionary.Clear();
+            Assert.True(SettingRegreditCfg.Instance.Deserialize() && UpdateConfig.Instance.Deserialize());
+            Assert.Equal("1.0.0.2", UpdateConfig.Instance.UpdataInfoDictionary.Values.Single().Version);
         }
 
         [Fact]

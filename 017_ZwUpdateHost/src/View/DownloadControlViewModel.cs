@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using System.Windows;
 using ZwUpdateHost.Model;
@@ -97,12 +98,7 @@ namespace ZwUpdateHost.View
 
             if (!localConfig.IsRestart)
             {
-                localConfig.Serialize();
-                SettingRegreditCfg.Instance.Serialize();
-                updateConfig.Serialize();
-                // 插件名不在保存的状态中，随命令行传给重启的程序(在mode之前，否则plugIn将模式改为手动)
-                string sArgs = string.IsNullOrEmpty(localConfig.PlugIn) ? "mode restart" : "plugIn " + localConfig.PlugIn + " mode restart";
-                ProcessStartInfo restartInfo = new ProcessStartInfo(Assembly.GetExecutingAssembly().Location, sArgs);
+                ProcessStartInfo restartInfo = new ProcessStartInfo(Assembly.GetExecutingAssembly().Location, SaveRestartState());
                 restartInfo.Verb = "runas";
                 restartInfo.UseShellExecute = true;
                 Process.Start(restartInfo);
@@ -128,6 +124,22 @@ namespace ZwUpdateHost.View
             }
             ShowMessage(ZwUpdateResourceManager.GetLanguageResource("ID_Info_InstallSucceeded"));
             Shutdown();
+        }
+
+        /// <summary>
+        /// 保存重启的程序安装所需的状态，返回重启的命令行参数
+        /// </summary>
+        internal static string SaveRestartState()
+        {
+            LocalConfig localConfig = LocalConfig.Instance;
+            localConfig.Serialize();
+            // 插件没有产品的注册表设置(SettingRegreditCfg.Instance从注册表加载时出错)，保存未加载的设置供重启读取
+            SettingRegreditCfg settings = string.IsNullOrEmpty(localConfig.PlugIn) ? SettingRegreditCfg.Instance
+                : (SettingRegreditCfg)FormatterServices.GetUninitializedObject(typeof(SettingRegreditCfg));
+            settings.Serialize();
+            UpdateConfig.Instance.Serialize();
+            // 插件名不在保存的状态中，随命令行传给重启的程序(在mode之前，否则plugIn将模式改为手动)
+            return string.IsNullOrEmpty(localConfig.PlugIn) ? "mode restart" : "plugIn " + localConfig.PlugIn + " mode restart";
         }
 
         private void ShowMessage(string text)
