@@ -20,17 +20,17 @@ namespace Welmedor.PartBuilder.CmCommon
             {
                 return;
             }
-            ManualResetEvent created = new ManualResetEvent(false);
+            ManualResetEvent shown = new ManualResetEvent(false);
             m_SplashThread = new Thread(() =>
             {
                 m_SplashForm = (Form)Activator.CreateInstance(splashFormType);
-                m_SplashForm.HandleCreated += (sender, e) => created.Set();
+                m_SplashForm.Shown += (sender, e) => shown.Set();
                 Application.Run(m_SplashForm);
             });
             m_SplashThread.IsBackground = true;
             m_SplashThread.SetApartmentState(ApartmentState.STA);
             m_SplashThread.Start();
-            created.WaitOne();
+            shown.WaitOne();
         }
 
         public static string Status
