@@ -98,6 +98,18 @@ namespace Welmedor.PartBuilder.Data.Tests
         }
 
         [Fact]
+        public void ALibraryIsFoundInTheIndexUnderThePathASaveDialogGives()
+        {
+            string ini = Path.Combine(dir, "index.ini");
+            File.WriteAllText(ini, "[Common]\r\nNodeCount=0\r\n");
+            INIHelper.OpenINI(ini);
+            INIHelper.CreateSPB("First", Spb("a"));
+            INIHelper.CreateSPB("Second", Spb("b"));
+            // The index joins its folder and file with '\'; the dialog's path here is joined with '/'.
+            Assert.Equal(2, INIHelper.OpenINI(ini, Spb("b")).Single().dcSectionNum);
+        }
+
+        [Fact]
         public void AnIndexWithoutAReadableCountListsNothingAndTakesNoLibrary()
         {
             string ini = Path.Combine(dir, "index.ini");

@@ -79,8 +79,8 @@ namespace Welmedor.PartBuilder.Data.Controller
 
         /// <summary>
         /// Same parsing as the first overload, but the only rows kept are those whose resolved path
-        /// equals spbFile exactly, letter case included; dcSectionNum still gives the entry's
-        /// position in the whole file.
+        /// names the same file as spbFile, written with '\' or '/', letter case included;
+        /// dcSectionNum still gives the entry's position in the whole file.
         /// </summary>
         public static Welmedor.PartBuilder.Data.DataSetMem.DtININodeDataTable OpenINI(string fileName, string spbFile)
         {
@@ -116,7 +116,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         string iniDir = Path.GetDirectoryName(fileName);
                         iniDir += "\\";
                         rootNodeDB = rootNodeDB.Replace(".\\", iniDir);
-                        if (rootNodeDB == spbFile)
+                        if (Path.GetFullPath(rootNodeDB.Replace('\\', '/')) == Path.GetFullPath(spbFile.Replace('\\', '/')))
                         {
                             var row = table.NewDtININodeRow();
                             row.DcNodeText = rootNodeText;
