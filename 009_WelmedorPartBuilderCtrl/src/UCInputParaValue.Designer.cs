@@ -100,6 +100,7 @@ namespace Welmedor.PartBuilder.Ctrl {
             this.dataGridViewParaValue.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewParaValue_CellEndEdit);
             this.dataGridViewParaValue.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewParaValue_CellValueChanged);
             this.dataGridViewParaValue.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridViewParaValue_DataError);
+            this.dataGridViewParaValue.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dataGridViewParaValue_DataBindingComplete);
             this.dataGridViewParaValue.SelectionChanged += new System.EventHandler(this.dataGridViewParaValue_SelectionChanged);
             this.dataGridViewParaValue.MouseClick += new System.Windows.Forms.MouseEventHandler(this.dataGridViewParaValue_MouseClick);
             // 

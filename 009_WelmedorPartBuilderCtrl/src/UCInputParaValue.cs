@@ -223,10 +223,6 @@ namespace Welmedor.PartBuilder.Ctrl {
 
                 CommonHelper.SetDataSource(this.dataGridViewParaValue, inputTable);
 
-                // RowID stays in the bound row so handlers can read it from the DataRowView,
-                // whatever the grid order.
-                this.dataGridViewParaValue.Columns["RowID"].Visible = false;
-
                 // 如果是可以展示限制值信息
                 if(isShowRestrictValue) {
                     // 参数来源变为comboBox，显示限制值
@@ -238,12 +234,9 @@ namespace Welmedor.PartBuilder.Ctrl {
                     var cmbCol = new DataGridViewCmbColumn();
                     cmbCol.Name = oldCol.Name;
                     cmbCol.DataPropertyName = oldCol.DataPropertyName;
+                    cmbCol.HeaderText = oldCol.HeaderText;
+                    cmbCol.SortMode = oldCol.SortMode;
                     this.dataGridViewParaValue.Columns.Insert(0, cmbCol);
-                }
-
-                foreach (DataGridViewColumn cell in this.dataGridViewParaValue.Columns) {
-                    cell.HeaderText = inputTable.Columns[cell.Name].Caption;
-                    cell.SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
 
                 // Count > 1 is needed because the RowID column is always there. Cell 0 must be a
@@ -259,6 +252,22 @@ namespace Welmedor.PartBuilder.Ctrl {
             }
         }
 
+
+        /// <summary>
+        /// Runs after every binding. Mono makes the columns again when the grid first shows on its
+        /// tab, so the header texts (the parameter names) and the hidden RowID are set here.
+        /// </summary>
+        private void dataGridViewParaValue_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e) {
+            var inputTable = (DataTable)this.dataGridViewParaValue.DataSource;
+            // RowID stays in the bound row so handlers can read it from the DataRowView,
+            // whatever the grid order.
+            this.dataGridViewParaValue.Columns["RowID"].Visible = false;
+
+            foreach (DataGridViewColumn cell in this.dataGridViewParaValue.Columns) {
+                cell.HeaderText = inputTable.Columns[cell.Name].Caption;
+                cell.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+        }
 
         private void dataGridViewParaValue_SelectionChanged(object sender, EventArgs e) {
             this.ShowParaRestrictValue();
@@ -773,8 +782,8 @@ namespace Welmedor.PartBuilder.Ctrl {
                 importForm.FileName = diag.FileName;
                 if (importForm.SetExcelParams() && importForm.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                     var dgv = importForm.ImportDataGridView;
-                    // 检查需要添加的行数，补足行数
-                    int rowOffset = dgv.RowCount - this.dataGridViewParaValue.RowCount;
+                    // 检查需要添加的行数，补足行数 (the import grid's empty new row is not counted)
+                    int rowOffset = dgv.Rows.Cast<DataGridViewRow>().Count(row => !row.IsNewRow) - this.dataGridViewParaValue.RowCount;
                     if (rowOffset > 0) {
                         for (int i = 0; i < rowOffset; i++) {
                             SPBHelper.AddPartInputParaValueRow(m_nextRowID++, m_dtInputPara, m_dtParaValue);

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Welmedor.PartBuilder.Data.Controller;
 using Welmedor.PartBuilder.Ctrl.Forms;
 using Xunit;
+using static Welmedor.PartBuilder.Data.DataSetModel;
 
 namespace Welmedor.PartBuilder.Ctrl.Tests
 {
@@ -14,24 +15,7 @@ namespace Welmedor.PartBuilder.Ctrl.Tests
         {
             string spb = Spb("lib");
             PartTreeNodeInfo part = NewPart(spb, "Bolt");
-            var dtInput = SPBHelper.GetPartInputPara(spb, part.partRow);
-            foreach (var name in new[] { "L", "D" })
-            {
-                var row = dtInput.NewZWPartInputParasRow();
-                row.PartID = part.partRow.PartID;
-                row.ParaName = name;
-                row.Position = row.ParaID;
-                row.RealValue = 10;
-                row.ParaType = 0;
-                row.Visible = 1;
-                row.IsKey = 0;
-                row.FatherParaID = 0;
-                dtInput.AddZWPartInputParasRow(row);
-            }
-            SPBHelper.UpdateInputParas(spb, dtInput);
-            dtInput = SPBHelper.GetPartInputPara(spb, part.partRow);
-            SPBHelper.AddPartInputParaDefaultValueRow(spb, dtInput[0]);
-            SPBHelper.AddPartInputParaDefaultValueRow(spb, dtInput[1]);
+            var dtInput = InputParas(spb, part, "L", "D");
 
             var grid = Show(new UCInputParaValue());
             grid.ShowParaValue(part, dtInput);
@@ -53,16 +37,52 @@ namespace Welmedor.PartBuilder.Ctrl.Tests
             Click(grid, "ToolStripMenuItemClear_Click");
             Assert.Equal(0, SPBHelper.GetParaValueByPartId(spb, part.partRow.PartID).Count);
 
-            // Import: the file is read into the dialog's grid, whose rows (its empty new row too)
-            // make the value rows; the cells fill them by position.
+            // Import: the file is read into the dialog's grid, whose rows holding data (not its
+            // empty new row) make the value rows; the cells fill them by position.
             File.WriteAllText(csv, "\"L\",\"D\"\r\n\"12\",\"3\"\r\n\"14\",\"4\"\r\n");
             Files.Enqueue(csv);
             Dialogs["frmImportOriginalParams"] = f => Call(f, "btnImport_Click", null, System.EventArgs.Empty);
             Click(grid, "toolStripMenuItemImport_Click");
-            Assert.Equal(3, view.Rows.Count);
+            Assert.Equal(2, view.Rows.Count);
             var values = SPBHelper.GetParaValueByPartId(spb, part.partRow.PartID);
-            Assert.Equal(6, values.Count);
-            Assert.Equal(new[] { 12.0, 3.0, 14.0, 4.0 }, values.OrderBy(v => v.RowID).ThenBy(v => v.ParaID).Take(4).Select(v => v.RealValue));
+            Assert.Equal(new[] { 12.0, 3.0, 14.0, 4.0 }, values.OrderBy(v => v.RowID).ThenBy(v => v.ParaID).Select(v => v.RealValue));
+        }
+
+        [Fact]
+        public void TheValueGridShowsTheParameterNamesWhenItsTabShowsAfterThePartWasChosen()
+        {
+            string spb = Spb("lib");
+            PartTreeNodeInfo part = NewPart(spb, "Plate");
+            var define = Show(new UCPartDefine());
+            define.ucInputParaValue1.ShowParaValue(part, InputParas(spb, part, "W", "H", "R"));
+            Field<TabControl>(define, "tabControl1").SelectedIndex = 1;
+            Application.DoEvents();
+            var view = Field<DataGridView>(define.ucInputParaValue1, "dataGridViewParaValue");
+            Assert.Equal(new[] { "W", "H", "R" }, view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+        }
+
+        /// <summary>Gives the part double input parameters of these names and one value row.</summary>
+        private static ZWPartInputParasDataTable InputParas(string spb, PartTreeNodeInfo part, params string[] names)
+        {
+            var dtInput = SPBHelper.GetPartInputPara(spb, part.partRow);
+            foreach (var name in names)
+            {
+                var row = dtInput.NewZWPartInputParasRow();
+                row.PartID = part.partRow.PartID;
+                row.ParaName = name;
+                row.Position = row.ParaID;
+                row.RealValue = 10;
+                row.ParaType = 0;
+                row.Visible = 1;
+                row.IsKey = 0;
+                row.FatherParaID = 0;
+                dtInput.AddZWPartInputParasRow(row);
+            }
+            SPBHelper.UpdateInputParas(spb, dtInput);
+            dtInput = SPBHelper.GetPartInputPara(spb, part.partRow);
+            foreach (var row in dtInput)
+                SPBHelper.AddPartInputParaDefaultValueRow(spb, row);
+            return dtInput;
         }
 
         [Fact]
