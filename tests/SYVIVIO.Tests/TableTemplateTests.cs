@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using MIVOLOR;
 using Xunit;
+using static Tests.Common.ModalForms;
 
 namespace SYVIVIO.Tests
 {
@@ -193,28 +194,6 @@ namespace SYVIVIO.Tests
         private static void Click(object form, string button)
         {
             Field<Button>(form, button).PerformClick();
-        }
-
-        /// <summary>
-        /// Runs action and hands each modal window that it opens (a dialog or a message box) to answer,
-        /// which closes it. Returns how many there were.
-        /// </summary>
-        private static int OnModal(Action action, Action<Form> answer)
-        {
-            HashSet<Form> seen = new HashSet<Form>();
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && seen.Add(f)).ToList())
-                    {
-                        answer(f);
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return seen.Count;
         }
 
         private string Db

@@ -12,7 +12,7 @@ using Welmedor.PartBuilder.Data.Controller;
 using Welmedor.PartBuilder.Main.Forms;
 using Welmedor.PartBuilder.Main.Properties;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
+using static Tests.Common.ModalForms;
 
 namespace Welmedor.PartBuilder.Main.Tests
 {
@@ -370,28 +370,6 @@ namespace Welmedor.PartBuilder.Main.Tests
             }
             all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
             all.OfType<Button>().First(b => b == dialog.AcceptButton).PerformClick();
-        }
-
-        /// <summary>
-        /// Runs action and hands each modal window that it opens (a dialog or a message box) to
-        /// answer, which closes it. Returns how many there were.
-        /// </summary>
-        private static int OnModal(Action action, Action<Form> answer)
-        {
-            HashSet<Form> seen = new HashSet<Form>();
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && seen.Add(f)).ToList())
-                    {
-                        answer(f);
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return seen.Count;
         }
     }
 }
