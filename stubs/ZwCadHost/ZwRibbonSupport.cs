@@ -74,10 +74,12 @@ namespace ZwRibbonSupport
         }
 
         /// <summary>
-        /// A square of the colour's screen colour in a one-pixel frame.
+        /// A square of the colour's screen colour in a one-pixel frame; null for no colour.
         /// </summary>
         private static ImageSource DrawSwatch(CadColor color, int nSize, Color frame)
         {
+            if (color == null)
+                return null;
             Color fill = ZwColorNet.GetColorInfoFromCyvovelColor(color).LayerColor;
             int[] pixels = new int[nSize * nSize];
             for (int i = 0; i < pixels.Length; i++)
