@@ -414,8 +414,11 @@ namespace Welmedor.PartBuilder.Import
             (double x, double y) startVector = (start[0] - center[0], start[1] - center[1]);
             (double x, double y) endVector = (end[0] - center[0], end[1] - center[1]);
             (double x, double y) old = ((startVector.x + endVector.x) / 2, (startVector.y + endVector.y) / 2);
+            double oldLength = Math.Sqrt(old.x * old.x + old.y * old.y);
+            if (oldLength == 0)
+                return new double[] { center[0] - startVector.y, center[1] + startVector.x, 0 };
             double ratio = Math.Sqrt(startVector.x * startVector.x + startVector.y * startVector.y) 
-                / Math.Sqrt(old.x * old.x + old.y * old.y);
+                / oldLength;
             if (CheckArcAngle(angle))
                 ratio *= -1;
             old.x *= ratio;
