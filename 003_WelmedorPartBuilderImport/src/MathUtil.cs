@@ -33,8 +33,8 @@ namespace Welmedor.PartBuilder.Import
         /// <returns></returns>
         public static (double, double) Simplified(double left, double right)
         {
-            left *= Math.Pow(10, 4);
-            right *= Math.Pow(10, 4);
+            left = Math.Round(left * Math.Pow(10, 4));
+            right = Math.Round(right * Math.Pow(10, 4));
             var gc = (int)GCD((int)left, (int)right);
             left /= gc;
             right /= gc;
