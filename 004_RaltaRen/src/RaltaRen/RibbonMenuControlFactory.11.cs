@@ -841,7 +841,7 @@ namespace RaltaRen
             ZwNumericSpinnerControl.AddSubMessage(MsgType.COMBOCLICK);
             ZwNumericSpinnerControl.AddSubMessage(MsgType.COMBORIGHTBTNCLICK);
 
-            ZwNumericSpinnerControl.SetRegMessage(2013000, 2013005);
+            ZwNumericSpinnerControl.SetRegMessage(2017000, 2017005);
             ZwNumericSpinnerControl.UpArrowClickEvent += combo_TransUpArrowClickEvent;
             ZwNumericSpinnerControl.DownArrowClickEvent += combo_TransDownArrowClickEvent;
             ZwNumericSpinnerControl.MessageProcudureEvent += combo_TransMessageProcudureEvent;
