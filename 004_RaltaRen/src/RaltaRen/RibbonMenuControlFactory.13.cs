@@ -858,7 +858,8 @@ namespace RaltaRen
             }
 
             // execute the command
-            zwCommand.Execute();
+            if (zwCommand != null)
+                zwCommand.Execute();
             e.Handled = true;
         }
 
