@@ -404,11 +404,12 @@ namespace RaltaRen
             }
 
             // The HBITMAP is copied into a System.Drawing.Bitmap and encoded as BMP into a memory
-            // stream, so WPF can decode it without keeping the native handle. The stream is not
-            // rewound here.
+            // stream, so WPF can decode it without keeping the native handle. The stream is
+            // rewound before decoding.
             System.Drawing.Bitmap bitmap = System.Drawing.Bitmap.FromHbitmap(snapshotPtr);
             Stream stream = new MemoryStream();
             bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
+            stream.Position = 0;
             bitmapImage.BeginInit();
             bitmapImage.StreamSource = stream;
             bitmapImage.EndInit();
