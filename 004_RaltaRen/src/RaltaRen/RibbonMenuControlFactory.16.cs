@@ -438,7 +438,7 @@ namespace RaltaRen
 			{
 				int i = UCScombo.Items.Add(UcsInfo);
 				// The current UCS is matched by name, ignoring case, and the first match wins.
-				if (curUcsIndex == -1 &&
+				if (curUcsIndex == -1 && curUCSInfo != null &&
 					string.Compare(curUCSInfo.szUcsName, UcsInfo.szUcsName, true) == 0)
 				{
 					curUcsIndex = i;
