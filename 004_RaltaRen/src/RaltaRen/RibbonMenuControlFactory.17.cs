@@ -55,30 +55,34 @@ namespace RaltaRen
                 case MsgType.MSG_COLLECT_DATA:
                     {
                         // CanSendMsg is turned off while Items and SelectedIndex are rebuilt, so
-                        // Cmbws_SelectionChanged does not write WSCURRENT back. Every early return
-                        // below leaves it off, and only a successful match restores the saved
-                        // value.
+                        // Cmbws_SelectionChanged does not write WSCURRENT back. It stays off until
+                        // the rebuild ends, and then is set back to the saved
+                        // value. Every early return below restores the saved value as well.
                         bool bTmpCanSendMsg = zwComboBoxWorkSpace.CanSendMsg;
                         zwComboBoxWorkSpace.CanSendMsg = false;
                         zwComboBoxWorkSpace.Items.Clear();
                         ZwRibbonExpandComboBox expandCombo = zwComboBoxWorkSpace.Tag as ZwRibbonExpandComboBox;
                         if (expandCombo == null)
                         {
+                            zwComboBoxWorkSpace.CanSendMsg = bTmpCanSendMsg;
                             return;
                         }
                         QuickAccessToolbarStandardItem quickAccessToolBarStdItem = expandCombo.Data as QuickAccessToolbarStandardItem;
                         if (quickAccessToolBarStdItem == null)
                         {
+                            zwComboBoxWorkSpace.CanSendMsg = bTmpCanSendMsg;
                             return;
                         }
                         object obj = ZwDocNet.GetSysVar("WSCURRENT");
                         if (obj == null || !(obj is string))
                         {
+                            zwComboBoxWorkSpace.CanSendMsg = bTmpCanSendMsg;
                             return;
                         }
                         string currentWSName = obj as string;
                         if (string.IsNullOrEmpty(currentWSName))
                         {
+                            zwComboBoxWorkSpace.CanSendMsg = bTmpCanSendMsg;
                             return;
                         }
                         int index = 0;
@@ -86,11 +90,13 @@ namespace RaltaRen
                         Database database = quickAccessToolBarStdItem.Database;
                         if (database == null || database.WorkspaceConfigs == null)
                         {
+                            zwComboBoxWorkSpace.CanSendMsg = bTmpCanSendMsg;
                             return;
                         }
                         CuiObjectContainer wsConfigContain = database.WorkspaceConfigs as CuiObjectContainer;
                         if (wsConfigContain == null)
                         {
+                            zwComboBoxWorkSpace.CanSendMsg = bTmpCanSendMsg;
                             return;
                         }
                         string name = null;
@@ -121,6 +127,7 @@ namespace RaltaRen
                         }
                         if (-1 == selectedIndex)
                         {
+                            zwComboBoxWorkSpace.CanSendMsg = bTmpCanSendMsg;
                             return;
                         }
                         zwComboBoxWorkSpace.SelectedIndex = selectedIndex;
@@ -401,9 +408,9 @@ namespace RaltaRen
                     return;
                 }
             } 
-            string val = offsetCtrl.Value.ToString();
+            string val = offsetCtrl.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
             // The leading ^C^C cancels any running command before FCMPRCMARGIN is sent with the
-            // new value. The value is formatted with the current culture by ToString.
+            // new value. The value is formatted with the invariant culture by ToString.
             ZwRibbonControls.CuiRibbon.wrapperObj.ExecuteCommand("^C^C_FCMPRCMARGIN " + val, -1);
         }
 
@@ -500,8 +507,14 @@ namespace RaltaRen
 
         private void textBox_KeyDown(object sender, KeyEventArgs e)
         {
-            // Only digit keys without Shift reach the text box. Backspace, Delete, arrows and Tab
-            // are all marked handled here, so they are swallowed as well.
+            // Only digit keys without Shift reach the text box, together with Backspace, Delete,
+            // arrows and Tab for editing and navigation.
+            if (e.Key == Key.Back || e.Key == Key.Delete || e.Key == Key.Left || e.Key == Key.Right ||
+                e.Key == Key.Up || e.Key == Key.Down || e.Key == Key.Tab)
+            {
+                e.Handled = false;
+                return;
+            }
             if (e.Key >= Key.NumPad0 && e.Key <= Key.NumPad9)
             {
                 e.Handled = false;
