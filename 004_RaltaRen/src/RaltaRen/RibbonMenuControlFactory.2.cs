@@ -284,7 +284,7 @@ namespace RaltaRen
                                 RibbonMenuHelpEventCallBack callBack = new RibbonMenuHelpEventCallBack(zwElm.Command.Tooltip.HelpTopic);
                                 zwElm.ToolTipOpenedEvent = new EventHandler(callBack.pushHelp);
                                 zwElm.ToolTipClosedEvent = new EventHandler(callBack.popHelp);
-                                callBack.m_sID = string.IsNullOrEmpty(subCommand.MenuMacroID) ? subCommand.Id : subCommand.MenuMacroID;
+                                callBack.m_sID = subCommandButton.Id;
 
                                 zwElm.ToolTipLoadFooterInfoEvent = new EventHandler(callBack.loadFooterInfo);
                             }
@@ -438,9 +438,11 @@ namespace RaltaRen
                 }
             }
             
-            // This static field receives the split button on every call, not only for path-array
-            // buttons, so it holds whichever split button this factory built most recently.
-            ZwRibbonControls.CuiRibbon.m_ribbonPathArrayMethod = splitElm;
+            // This static field receives the split button only for path-array method buttons.
+            if (isPathArrayMethod)
+            {
+                ZwRibbonControls.CuiRibbon.m_ribbonPathArrayMethod = splitElm;
+            }
 
             return zwElm;
         }
