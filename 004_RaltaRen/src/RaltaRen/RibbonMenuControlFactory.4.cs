@@ -312,7 +312,7 @@ namespace RaltaRen
                 if (control.Command != null)
                 {
                     // If the CUI item has no text, the command name becomes the menu header.
-                    if (String.IsNullOrEmpty(control.Header.ToString()))
+                    if (control.Header == null || String.IsNullOrEmpty(control.Header.ToString()))
                         control.Header = control.Command.CommandName;
 
                     // The large image goes on the entry itself. A RibbonMenuItem frame
