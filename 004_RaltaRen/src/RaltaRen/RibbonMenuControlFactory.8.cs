@@ -313,8 +313,9 @@ namespace RaltaRen
             if (info2 != null)
             {
                 bool exist = false;
-                foreach (object item in c.Items)
+                for (int i = 0; i < c.Items.Count; i++)
                 {
+                    object item = c.Items[i];
                     LayerMetaInfo t_item = item as LayerMetaInfo;
 
                     if (string.Compare(t_item.ColorName, layerColor, true) == 0)
@@ -792,10 +793,14 @@ namespace RaltaRen
                 return;
             }
 
-            // The selected index is passed straight through as the transparency type. In the
-            // two-item list this differs from the editor's value once it is above 1, because of
-            // the mapping below.
-            ZwRibbonControls.CuiRibbon.MtextNet.setTransparency(c.SelectedIndex);
+            // In the two-item list the middle type is missing, so an index above 0 maps to the
+            // type one higher, matching the mapping below.
+            int nType = c.SelectedIndex;
+            if (c.Items.Count != 3 && nType > 0)
+            {
+                nType++;
+            }
+            ZwRibbonControls.CuiRibbon.MtextNet.setTransparency(nType);
         }
 
 
