@@ -561,7 +561,7 @@ namespace RaltaRen
                         // Current is matched against each item's tag, not its display text.
                         if (item.getTag() == (data as RibbonCombo).Current)
                         {
-                            iSelected = i; 
+                            iSelected = commonCombo.Items.Count; 
                         }
                         ZwRibbonBase.CommonComboInfo info = new ZwRibbonBase.CommonComboInfo();
                         info.mItem = item;
