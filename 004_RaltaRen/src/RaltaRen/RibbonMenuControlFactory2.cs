@@ -326,9 +326,9 @@ namespace RaltaRen
                 }
                 if (wpfControl.Command != null)
                 {
-                    // This falls back to the command name when Text is empty. It relies on Header
-                    // having been assigned item.Text above; a null Text would make ToString throw.
-                    if (string.IsNullOrEmpty(wpfControl.Header.ToString()))
+                    // This falls back to the command name when Text is null or empty. It relies on
+                    // Header having been assigned item.Text above.
+                    if (wpfControl.Header == null || string.IsNullOrEmpty(wpfControl.Header.ToString()))
                     {
                         wpfControl.Header = wpfControl.Command.CommandName;
                     }
