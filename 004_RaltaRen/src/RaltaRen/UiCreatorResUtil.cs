@@ -234,7 +234,7 @@ namespace RaltaRen
                 // The other menu groups are searched only when no library for this file was found
                 // on disk, and only if more than one database is loaded. The first group with a
                 // theme or plain library wins, even if that library lacks sName.
-                if (imageSource1 == null && !string.IsNullOrEmpty(strCuixFileName) && !File.Exists(resDllpath))
+                if (imageSource1 == null && cuixDb != null && !string.IsNullOrEmpty(strCuixFileName) && !File.Exists(resDllpath))
                 {
                     IDatabaseSet dbSet = cuixDb.DatabaseSetContext;
                     if (dbSet != null && dbSet.Count > 1)
