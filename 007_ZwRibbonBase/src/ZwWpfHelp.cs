@@ -1435,7 +1435,7 @@ namespace ZwRibbonBase
             {"^C^C_close","ZWRC_CLOSE"},
             {"^C^C_closeall","ZWRC_CLOSEALL"}, 
             {"^C^C_quit","ZWRC_QUIT"},          
-            {"^C^C_line","ZWRC_RAY"},
+            {"^C^C_line","ZWRC_LINE"},
             {"^C^C_ray","ZWRC_RAY"}, 
             {"^C^C_xline","ZWRC_XLINE"}, 
             {"^C^C_pline","ZWRC_PLINE"},  
