@@ -335,6 +335,7 @@ namespace Welmedor.PartBuilder.Ctrl
                     EntityTreeNodeInfo.InstancePartInfo(nodeInfo.fileNameSPB, nodeInfo.partRow);
 
                 this.Nodes.Add(treeNodeRoot);
+                this.NodeParent = treeNodeRoot;//记录父节点
               
                 //构建子节点
                 TreeNode findTreeNode = null;
@@ -762,6 +763,23 @@ namespace Welmedor.PartBuilder.Ctrl
             // entries against the then-selected node.
             this.MoveTreeNode = this.SelectedNode;
         }
+        private TreeNode FindRebuiltNode(TreeNode oldNode)
+        {
+            EntityTreeNodeInfo oldInfo = oldNode.Tag as EntityTreeNodeInfo;
+            if (oldInfo == null || oldInfo.entityRow == null || this.NodeParent == null)
+            {
+                return null;
+            }
+            foreach (TreeNode node in this.NodeParent.Nodes)
+            {
+                EntityTreeNodeInfo info = node.Tag as EntityTreeNodeInfo;
+                if (info != null && info.entityRow != null && info.entityRow.EntityID == oldInfo.entityRow.EntityID)
+                {
+                    return node;
+                }
+            }
+            return null;
+        }
         /// <summary>
         /// 上移移动组件至此处
         /// </summary>
@@ -838,9 +856,9 @@ namespace Welmedor.PartBuilder.Ctrl
 
                 this.SelectedNode = NodeParent;//父节点处于选中状态
                 // The marked node is restored after the rebuild, so several "move to here" actions
-                // can follow one "mark". It keeps the node object from before Nodes.Clear, whose
-                // Tag still names the marked entity.
-                this.MoveTreeNode = treeNodeMove;
+                // can follow one "mark". It looks up the rebuilt node that holds the marked
+                // entity.
+                this.MoveTreeNode = FindRebuiltNode(treeNodeMove);
             }
             catch (System.Exception err)
             {
@@ -915,7 +933,7 @@ namespace Welmedor.PartBuilder.Ctrl
                 FillEntityByOrder(nodeInfo);
 
                 this.SelectedNode = NodeParent;//父节点处于选中状态
-                this.MoveTreeNode = treeNodeMove;
+                this.MoveTreeNode = FindRebuiltNode(treeNodeMove);
             }
             catch (System.Exception err)
             {
