@@ -294,9 +294,9 @@ namespace Welmedor.PartBuilder.Ctrl
                     MessageBox.Show("Invalid tree node label.\nThe label cannot be blank",
                         "Node Label Edit");
                     e.Node.BeginEdit();
-                    // Reopening the edit sets the skip flag again, so the next event is also
-                    // passed over.
-                    isNeedAfterLabelEdit = true;
+                    // Reopening the edit leaves the skip flag clear, so the next event is handled
+                    // as a rename again.
+                    isNeedAfterLabelEdit = false;
                 }
                 return;
             }
@@ -1173,6 +1173,8 @@ namespace Welmedor.PartBuilder.Ctrl
                         this.SelectedNode = tN;
                     }
 
+                    if (partRow == null) return;
+
                     PartTreeNodeInfo cutPartNodeInfo = data.partTreeNode.Tag as PartTreeNodeInfo;
                     if (cutPartNodeInfo.nodeType == PartTreeNodeType.Part)
                     {
@@ -1488,6 +1490,10 @@ namespace Welmedor.PartBuilder.Ctrl
                 return;
             }
             PartTreeNodeInfo nodeInfoPrev = prev.Tag as PartTreeNodeInfo;
+            if (nodeInfoPrev == null || nodeInfoPrev.partRow == null)
+            {
+                return;
+            }
 
             // The two adjacent parts swap their stored Position values; the store is written
             // first, then the view.
