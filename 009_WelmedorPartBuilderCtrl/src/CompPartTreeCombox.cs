@@ -33,6 +33,14 @@ namespace Welmedor.PartBuilder.Ctrl
         public CompPartTreeCombox()
         {
             InitializeComponent();
+
+            treeView = new TreeView();
+            treeView.AfterSelect += new TreeViewEventHandler(treeView_AfterSelect);
+            treeView.BorderStyle = BorderStyle.None;
+            treeViewHost = new ToolStripControlHost(treeView);
+            dropDown = new ToolStripDropDown();
+            dropDown.Width = Width;
+            dropDown.Items.Add(treeViewHost);
         }
         public CompPartTreeCombox(System.ComponentModel.IContainer container)
         {
@@ -124,8 +132,7 @@ namespace Welmedor.PartBuilder.Ctrl
 
         private void ShowDropDown()
         {
-            // dropDown is created only by the constructor that takes a container. With the
-            // parameterless constructor it stays null and a click shows nothing.
+            // dropDown is created by both constructors. If it is null, a click shows nothing.
             if (dropDown != null)
             {
                 // The tree host is sized from DropDownWidth and DropDownHeight, so those ComboBox
@@ -332,9 +339,9 @@ namespace Welmedor.PartBuilder.Ctrl
             // Children are handled before their parent, so a folder emptied by pruning is itself
             // checked afterwards. Part nodes are kept even though they never have children.
             if (treeNode == null) return;
-            foreach (TreeNode tn in treeNode.Nodes)
+            for (int i = treeNode.Nodes.Count - 1; i >= 0; i--)
             {
-                RemoveEmptyNode(tn);
+                RemoveEmptyNode(treeNode.Nodes[i]);
             }
             if (treeNode.Nodes.Count == 0)
             {
