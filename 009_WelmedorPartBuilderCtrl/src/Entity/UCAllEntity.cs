@@ -288,9 +288,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
         /// </summary>
         internal void SaveEntity()
         {
-            // Any exception from the editor's save is caught here and not passed on. Callers
-            // cannot tell a failed save from a successful one, and it is also a no-op when no
-            // editor is chosen.
+            // Any exception from the editor's save is shown in a message box. It is a no-op
+            // when no editor is chosen.
             try
             {
                 if (currentEntity != null)
@@ -298,8 +297,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     currentEntity.SaveEntity();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
     }
