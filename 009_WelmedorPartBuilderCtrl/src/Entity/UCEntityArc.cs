@@ -196,8 +196,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
         {
             try
             {
-                // Guards against saving before ShowEntity has set the node info. Unlike
-                // OnSaveEntity, any exception here ends the save without a message box.
+                // Guards against saving before ShowEntity has set the node info. As in
+                // OnSaveEntity, any exception here ends the save and is shown in a message box.
                 if (entityTreeNodeInfo == null || entityTreeNodeInfo.entityRow == null)
                 {
                     return;
@@ -210,8 +210,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
                 this.baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -326,9 +327,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     SPBHelper.UpdateEntityArcInfo(entityTreeNodeInfo.fileNameSPB, drArc);
                 }
 
-                // After writing, the table is emptied. A second save without a fresh ShowEntity
-                // fails the one-row test and writes nothing.
-                DtArc.Clear();
+                // After writing, the row is kept and its changes accepted, so a later save
+                // without a fresh ShowEntity still writes the new edits.
+                DtArc.AcceptChanges();
             }
         }
 
