@@ -255,9 +255,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 SPBHelper.UpdateEntityIdList(entityTreeNodeInfo.fileNameSPB, dt);
             }
 
-            // The parameter row is updated only if ShowEntity loaded exactly one row and no save
-            // has cleared it since. After line 442 runs, a second save writes the references but
-            // leaves the array parameters unchanged until the feature is shown again.
+            // The parameter row is updated only if ShowEntity loaded exactly one row. The row is
+            // kept after saving, so a later save updates the array parameters again.
             if (DtPolarArrayData != null && DtPolarArrayData.Rows.Count == 1)
             {
                 foreach (ZWEntTrans_PolarArrayRow dr in DtPolarArrayData)
@@ -282,7 +281,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
                     SPBHelper.UpdateEntityTrans_PolarArray(entityTreeNodeInfo.fileNameSPB, dr);
                 }
-                DtPolarArrayData.Clear();
+                DtPolarArrayData.AcceptChanges();
             }
         }
     }
