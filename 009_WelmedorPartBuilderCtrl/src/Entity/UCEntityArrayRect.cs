@@ -389,7 +389,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
         public override void SaveEntity()
         {
             // Same steps as OnSaveEntity, but it takes the file and row from the node last shown,
-            // and any exception is swallowed with no message.
+            // and any exception is shown to the user as the full exception text.
             try
             {
                 // Nothing has been shown yet, so there is nothing to save.
@@ -496,10 +496,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-
-
+                MessageBox.Show(ex.ToString());
             }
         }
     }
