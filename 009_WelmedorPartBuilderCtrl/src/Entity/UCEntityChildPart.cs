@@ -878,7 +878,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
         public override void SaveEntity()
         {
             // Same steps as OnSaveEntity, but for the entity last shown in ShowEntity. Exceptions
-            // are caught and dropped without a message.
+            // are caught and shown in a message box.
             try
             {
                 // Nothing to save until ShowEntity has run with an entity row.
@@ -1072,8 +1072,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 
