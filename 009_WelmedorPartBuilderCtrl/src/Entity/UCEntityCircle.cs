@@ -314,8 +314,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 		/// </summary>
 		private void baseSaveEntity()
 		{
-			// The cached table is cleared after every save, so a second save without a new
-			// ShowEntity writes nothing.
+			// The cached table keeps its row after every save, so a second save without a new
+			// ShowEntity writes the latest edits.
 			if (this.DtCircle != null && this.DtCircle.Rows.Count == 1)
 			{
 				foreach (ZWEnt_CircleRow circlerow in this.DtCircle)
@@ -350,7 +350,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 					// EntityID.
 					SPBHelper.UpdateEntityCircleInfo(this.entityTreeNodeInfo.fileNameSPB, circlerow);
 				}
-				this.DtCircle.Clear();
+				this.DtCircle.AcceptChanges();
 			}
 		}
 
