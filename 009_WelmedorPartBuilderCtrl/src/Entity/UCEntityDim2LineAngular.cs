@@ -251,12 +251,13 @@ namespace Welmedor.PartBuilder.Ctrl.Entity {
                 base.OnSaveEntity(sender, e);
 
                 // Validation messages are shown by baseCheck, and any exception from saving is
-                // swallowed here without a message.
+                // shown in a message box.
                 if (!baseCheck())
                     return;
 
                 baseSaveEntity();
-            } catch (Exception) {
+            } catch (Exception ex) {
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -272,7 +273,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity {
 					return;
 				
 				baseSaveEntity();
-			} catch (Exception) {
+			} catch (Exception ex) {
+				MessageBox.Show(ex.ToString());
 			}
 		}
 
