@@ -367,8 +367,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 if (!baseCheck()) return;
                 baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -388,8 +389,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 // 保存
 				baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 
