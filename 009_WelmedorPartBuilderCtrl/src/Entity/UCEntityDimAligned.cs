@@ -253,8 +253,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
         }
 
         /// <summary>
-        /// This saves only when validation passes. Exceptions are swallowed, so a failed write
-        /// gives no feedback.
+        /// This saves only when validation passes. Exceptions are shown in a message box, so a
+        /// failed write is reported.
         /// </summary>
         public override void OnSaveEntity(object sender, CompEntityTreeByType.EntityEventArg e)
         {
@@ -267,8 +267,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
                 baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -277,7 +278,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
             try
             {
                 // SaveEntity does nothing until ShowEntity has bound an entity. Errors here are
-                // not reported to the user.
+                // shown in a message box.
                 if (entityTreeNodeInfo != null && null != entityTreeNodeInfo.entityRow)
                 {
                     if (!baseCheck())
@@ -286,8 +287,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     baseSaveEntity();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -344,10 +346,11 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     row.DimLinePoint = cboDimLinePoint.GetPointId(cboDimLinePoint.Text);
                     SPBHelper.UpdateEntityDimAligned(entityTreeNodeInfo.fileNameSPB, row);
                 }
-                // Each table is cleared after its rows are written. A second save without a new
-                // ShowEntity finds zero rows and writes nothing, because every block requires
-                // exactly one row.
+                // Each table is cleared after its rows are written. The aligned and text tables
+                // are then reloaded from the file, so a second save without a new ShowEntity
+                // still finds their row.
                 DtAligned.Clear();
+                DtAligned = SPBHelper.GetEntityDimAligned(entityTreeNodeInfo.fileNameSPB, entityTreeNodeInfo.entityRow);
             }
 
             // The style row only holds what ShowEntity or the style dialog put into it. No control
@@ -371,6 +374,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     SPBHelper.UpdateEntityDimCommonText(entityTreeNodeInfo.fileNameSPB, row);
                 }
                 dtDimCommonText.Clear();
+                DtDimCommonText = SPBHelper.GetEntityDimCommonText(entityTreeNodeInfo.fileNameSPB, entityTreeNodeInfo.entityRow);
             }
 
         }
