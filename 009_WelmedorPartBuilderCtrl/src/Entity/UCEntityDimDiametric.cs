@@ -376,8 +376,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 if (false == CheckFilterExpress()) return;
             } // eof "if"
 
-            // Each table is cleared after it is written, so a second save without reloading
-            // through ShowEntity writes nothing for that table.
+            // Each table keeps its row after it is written, so a second save without reloading
+            // through ShowEntity writes the current values again.
             if (null != this.DtDiametric && this.DtDiametric.Rows.Count == 1)
             {
                 foreach (ZWEnt_DimDiametricRow dr in this.DtDiametric)
@@ -388,7 +388,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     SPBHelper.UpdateEntityDimDiametric(entityTreeNodeInfo.fileNameSPB, dr);
                 }
 
-                this.DtDiametric.Clear();
+                this.DtDiametric.AcceptChanges();
             }
 
             // The style row is written as held in memory; it changes only through the style
@@ -400,7 +400,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     SPBHelper.UpdateEntityDimCommonStyle(entityTreeNodeInfo.fileNameSPB, dr);
                 }
 
-                this.DtDimCommonStyle.Clear();
+                this.DtDimCommonStyle.AcceptChanges();
             }
 
             if (null != this.DtDimCommonText && this.DtDimCommonText.Rows.Count == 1)
@@ -416,7 +416,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     SPBHelper.UpdateEntityDimCommonText(entityTreeNodeInfo.fileNameSPB, dr);
                 }
 
-                this.DtDimCommonText.Clear();
+                this.DtDimCommonText.AcceptChanges();
             }
         }
 
