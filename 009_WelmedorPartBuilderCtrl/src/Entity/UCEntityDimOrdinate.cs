@@ -283,8 +283,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 }
                 baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
         /// <summary>
@@ -303,9 +304,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 }
                 baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.ToString());
             }
         }
         //基础检查
