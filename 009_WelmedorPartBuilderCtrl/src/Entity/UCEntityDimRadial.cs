@@ -238,6 +238,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     }
                     dtDimCommonText = DtDimCommonText;
                 }
+                // 表：2017.10 公共尺寸标注风格表
+                DtDimCommonStyle = SPBHelper.GetEntityDimCommonStyle(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID, entityNodeInfo.entityRow.EntityID);
             }
             catch (Exception ex)
             {
@@ -356,15 +358,16 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 base.OnSaveEntity(sender, e);
 
                 // When validation fails, the user sees a message and nothing is written. Any
-                // exception during the save is swallowed without notice.
+                // exception during the save is shown as the full exception text.
                 if (!baseCheck())
                 {
                     return;
                 }
                 baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.ToString());
             }
         }
 
@@ -388,8 +391,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 }
                 baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.ToString());
             }
         }
 
