@@ -360,8 +360,10 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 // 保存实体
                 baseSaveEntity();
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
         }
 
         /// <summary>
@@ -382,8 +384,10 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 // 保存实体
                 baseSaveEntity();
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
         }
 
         /// <summary>
@@ -454,7 +458,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     row.ExtLine2Point = this.cboExtLine2Point.GetPointId(this.cboExtLine2Point.Text);
                     row.DimLinePoint = this.cboDimLinePoint.GetPointId(this.cboDimLinePoint.Text);
                     // A non-integer angle such as "22.5" makes int.Parse throw before anything is
-                    // written. The callers' catch blocks discard the exception.
+                    // written. The callers' catch blocks show the exception text.
                     row.Rotation = int.Parse(this.cboRotationAngle.Text);
 
                     SPBHelper.UpdateEntityDimRotated(entityTreeNodeInfo.fileNameSPB, row);
