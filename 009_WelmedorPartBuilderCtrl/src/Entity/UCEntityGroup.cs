@@ -209,7 +209,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 if (null == entityTreeNodeInfo.entityRow) return;
 
                 // This repeats OnSaveEntity but takes the file and row from the shown entity.
-                // Errors here are swallowed, while the empty-selection message is still shown.
+                // Errors here are shown in a message, as is the empty-selection message.
                 ArrayList arr = ucSelectEntity.GetRefEntityId();
 
                 if (arr.Count <= 0)
@@ -241,8 +241,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
     }
