@@ -80,10 +80,14 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 entityNodeInfo.entityRow.PartID,
                 entityNodeInfo.entityRow.EntityID);
             // The loaded table is adopted only when it holds exactly one row. Otherwise DtHatch
-            // keeps whatever it held before, which may be empty after a save or a delete.
+            // is replaced with an empty table.
             if (dtT != null && dtT.Rows.Count == 1)
             {
                 DtHatch = dtT;
+            }
+            else
+            {
+                DtHatch = new ZWEnt_HatchDataTable();
             }
         }
 
@@ -289,8 +293,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
         #endregion
