@@ -253,8 +253,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 }
                 baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
         #endregion
