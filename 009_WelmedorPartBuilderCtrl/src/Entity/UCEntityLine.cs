@@ -196,9 +196,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     SPBHelper.UpdateEntityLineInfo(this.entityTreeNodeInfo.fileNameSPB, drParam);
 
                 }
-                // Once this runs, a second save without another ShowEntity writes nothing, because
-                // the row-count check above no longer passes.
-                DtLine.Clear();
+                // The saved row is read back so that a further save without another ShowEntity
+                // still finds exactly one row.
+                DtLine = SPBHelper.GetEntityLine(this.entityTreeNodeInfo.fileNameSPB, this.entityTreeNodeInfo.entityRow);
             }
         }
     }
