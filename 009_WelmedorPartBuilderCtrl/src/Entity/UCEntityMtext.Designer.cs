@@ -712,7 +712,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     }
                     SPBHelper.UpdateEntityMTextInfo(entityTreeNodeInfo.fileNameSPB, item);
                 }
-                DtMText.Clear();
+                DtMText.AcceptChanges();
             }
         }
 
