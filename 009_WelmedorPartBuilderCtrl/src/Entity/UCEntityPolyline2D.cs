@@ -330,7 +330,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     break;
                 }
                 //初始化DataSet
-                Dt2dPolyline.Clear();
+                Dt2dPolyline = SPBHelper.GetEntity2dPolyline(entityTreeNodeInfo.fileNameSPB, entityTreeNodeInfo.entityRow);
             }
         }
 
