@@ -52,13 +52,13 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
         /// </summary>
         private void InitializeParams()
         {
-            this.cboScaleFactor.Items.Add(".1");
-            this.cboScaleFactor.Items.Add(".5");
-            this.cboScaleFactor.Items.Add(".667");
-            this.cboScaleFactor.Items.Add(".8");
+            this.cboScaleFactor.Items.Add((0.1).ToString());
+            this.cboScaleFactor.Items.Add((0.5).ToString());
+            this.cboScaleFactor.Items.Add((0.667).ToString());
+            this.cboScaleFactor.Items.Add((0.8).ToString());
             this.cboScaleFactor.Items.Add("1");
-            this.cboScaleFactor.Items.Add("1.2");
-            this.cboScaleFactor.Items.Add("1.5");
+            this.cboScaleFactor.Items.Add((1.2).ToString());
+            this.cboScaleFactor.Items.Add((1.5).ToString());
             this.cboScaleFactor.Items.Add("2");
             this.cboScaleFactor.SelectedIndex = 0;
 
