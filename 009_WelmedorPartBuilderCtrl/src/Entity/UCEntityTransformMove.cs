@@ -181,8 +181,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
         }
 
         /// <summary>
-        /// Exceptions are swallowed here, unlike the event handlers, which show them in a message
-        /// box.
+        /// Exceptions are shown in a message box here, as in the event handlers.
         /// </summary>
         public override void SaveEntity()
         {
@@ -201,8 +200,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 baseSaveEntity();
              
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
 
         }
@@ -284,9 +284,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     SPBHelper.UpdateEntityTrans_Move(entityTreeNodeInfo.fileNameSPB, row);
                 }
 
-                // Cleared after writing; a later save needs ShowEntity to load the row again
-                // before options are stored.
-                DtMoveData.Clear();
+                // Reloaded after writing, so a later save stores options without another
+                // ShowEntity.
+                DtMoveData = SPBHelper.GetEntityTrans_Move(entityTreeNodeInfo.fileNameSPB, entityTreeNodeInfo.entityRow);
             }
         }
         #endregion
