@@ -237,8 +237,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 			}
 
 			// The rotate settings are written only when ShowEntity or OnAddEntity has left exactly
-			// one row loaded. The table is cleared afterwards, so a second save without reloading
-			// writes only the entity list.
+			// one row loaded. The table is reloaded from the file afterwards, so a later save
+			// writes the current settings again.
 			if (this.DtRotateData != null && this.DtRotateData.Rows.Count == 1)
 			{
 				foreach (ZWEntTrans_RotateRow row in this.DtRotateData)
@@ -273,6 +273,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 				}
 
 				this.DtRotateData.Clear();
+				this.DtRotateData = SPBHelper.GetEntityTrans_Rotate(entityTreeNodeInfo.fileNameSPB, entityTreeNodeInfo.entityRow);
 			}
 		}
 
