@@ -129,11 +129,12 @@ namespace Extensions
 
         /// <summary>
         /// Selects the item whose ObjValue text equals the cell value's text; a null, DBNull or
-        /// unmatched value leaves the selection unchanged.
+        /// unmatched value leaves nothing selected.
         /// </summary>
         public void PrepareEditingControlForEdit(bool selectAll)
         {
             object value = this.dataGridView.CurrentCell.Value;
+            this.SelectedIndex = -1;
             if (value != null && value != DBNull.Value)
             {
                 foreach (LookUpObj item in this.Items)
