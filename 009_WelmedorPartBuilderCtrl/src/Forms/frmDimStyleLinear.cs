@@ -60,9 +60,14 @@ namespace Welmedor.PartBuilder.Ctrl.Forms
 		private void btnOK_Click(object sender, EventArgs e)
 		{
 			this.IsHasLAngle = this.chkIsHasLAngle.Checked ? true : false;
-			// float.Parse uses the current culture, as the format in SetControlParameter does. It
-			// throws FormatException on empty or non-numeric text.
-			this.dLAngle = float.Parse(this.cboAngle.Text);
+			// float.TryParse uses the current culture, as the format in SetControlParameter does. On
+			// empty or non-numeric text the dialog stays open.
+			if (!float.TryParse(this.cboAngle.Text, out float angle))
+			{
+				this.cboAngle.Focus();
+				return;
+			}
+			this.dLAngle = angle;
 
 			this.DialogResult = DialogResult.OK;
 
