@@ -35,6 +35,7 @@ namespace Welmedor.PartBuilder.Ctrl.Forms
         private System.Windows.Forms.DataGridView dataGridViewTableData;
         private System.Windows.Forms.Button btnImport;
         private string fileName = string.Empty;
+        private string loadedPath = null;
 
         private System.Windows.Forms.TextBox txtExcel;
         private System.Windows.Forms.Label label1;
@@ -104,8 +105,8 @@ namespace Welmedor.PartBuilder.Ctrl.Forms
 
                 String constr = null;
                 string strSql = null;
-                // The comparison is case-sensitive, so a ".CSV" file takes the Excel branch.
-                if (Path.GetExtension(filepath) == ".csv")
+                // The comparison ignores case, so a ".CSV" file also takes the text branch.
+                if (string.Equals(Path.GetExtension(filepath), ".csv", StringComparison.OrdinalIgnoreCase))
                 {
                     // For text files the data source is the folder and the file name serves as the
                     // table name. HDR=YES takes the first row as column names.
@@ -136,6 +137,10 @@ namespace Welmedor.PartBuilder.Ctrl.Forms
                         DataTable dt = new DataTable();
                         odda.Fill(dt);
                         dgv.DataSource = dt;
+                        if (dgv == dataGridViewTableData)
+                        {
+                            loadedPath = filepath;
+                        }
                     }
                 }
             }
@@ -158,12 +163,20 @@ namespace Welmedor.PartBuilder.Ctrl.Forms
 
         private void btnImport_Click(object sender, EventArgs e)
         {
-            // Import reloads the file itself, so pressing Show first is not required.
-            EcxelToDataGridView(txtExcel.Text, dataGridViewTableData);
+            // Import loads the file itself when Show has not loaded it, so pressing Show first is
+            // not required.
+            if (loadedPath != txtExcel.Text)
+            {
+                EcxelToDataGridView(txtExcel.Text, dataGridViewTableData);
+                if (loadedPath != txtExcel.Text)
+                {
+                    return;
+                }
+            }
             ImportDataGridView = dataGridViewTableData;
             
-            // Taken after the grid was rebound, so it reflects the selection on the freshly loaded
-            // data.
+            // Taken after the grid holds the data of the current path, so it reflects the
+            // selection on that data.
             SelectedRowCollection = dataGridViewTableData.SelectedRows;
 
             DialogResult = DialogResult.OK;
