@@ -180,9 +180,13 @@ namespace Welmedor.PartBuilder.Ctrl.UCControl
                 ZWEnt_BlockDataTable dtPartBlock = SPBHelper.GetPartBlock(StrFileNameSPB);
                 foreach (var dr1 in dtPartBlock)
                 {
-                    if (dtPartBlock != null && dr1.BlockName == strBlockName && !dr1.IsNull(5))
+                    if (dtPartBlock != null && dr1.BlockName == strBlockName)
                     {
                         this.DrBlockRow = dr1;
+                        if (dr1.IsNull(5))
+                        {
+                            break;
+                        }
 
                         // Column 5 holds the picture bytes. They go to a temp file because the
                         // viewer control is given a file path.
