@@ -260,8 +260,9 @@ namespace Welmedor.PartBuilder.Ctrl
                 SPBHelper.UpdateEntityBasicInfo(entityTreeNodeInfo.fileNameSPB, entityRow);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 
