@@ -393,20 +393,20 @@ namespace Welmedor.PartBuilder.Ctrl {
                 }
                 // unique 表中不存在 faParaRow.ParaName 对应一列，无法取值 rowview.Row[faParaRow.ParaName]
                 var isExistColumn = false;
-                for (var index = 0; index < rowview.Row.Table.Rows.Count; index++) {
-                    if (rowview.Row.Table.Rows[index].ToString() == faParaRow.ParaName) {
+                for (var index = 0; index < rowview.Row.Table.Columns.Count; index++) {
+                    if (rowview.Row.Table.Columns[index].ColumnName == faParaRow.ParaID.ToString()) {
                         isExistColumn = true;
                     }
                 }
                 if (!isExistColumn) {
                     continue;
                 }
-                if (rowview.Row[faParaRow.ParaName] == null) {
+                if (rowview.Row[faParaRow.ParaID.ToString()] == null) {
                     continue;
                 }
 
                 try {
-                    string restrictValue = rowview.Row[faParaRow.ParaName].ToString();
+                    string restrictValue = rowview.Row[faParaRow.ParaID.ToString()].ToString();
                     var paraRestrictValueRow = SPBHelper.GetParaRestrictValue(
                         m_nodeInfo.fileNameSPB,
                         m_nodeInfo.partRow.PartID,
@@ -987,7 +987,7 @@ namespace Welmedor.PartBuilder.Ctrl {
 
         private void ToolStripMenuItemClear_Click(object sender, EventArgs e) {
             SPBHelper.DeletePartParaValue(m_nodeInfo.fileNameSPB, m_nodeInfo.partRow.PartID);
-            this.ShowParaValue(m_nodeInfo, m_dtInputPara);
+            this.ShowParaValue(m_nodeInfo, m_dtInputPara, m_listPara);
         }
 
         /// <summary>
