@@ -373,6 +373,7 @@ namespace Welmedor.PartBuilder.Ctrl
     //treeView1节点成功被编辑后触发该事件
     private void treeView1_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
     {
+      treeView1.LabelEdit = false;
       try
       {
         // Null when the edit is cancelled, so nothing is saved.
