@@ -99,8 +99,9 @@ namespace Welmedor.PartBuilder.Ctrl
 				this.dataSetModel_ZWPartPrptysDataTableBindingSource.EndEdit();
 				SPBHelper.UpdatePartPrptys(this.partNodeInfo.fileNameSPB, this.dtPrptys);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.ToString());
 			}
 		}
 
