@@ -128,6 +128,10 @@ namespace Welmedor.PartBuilder.Ctrl
         void treeView1_Click(object sender, EventArgs e)
         {
             TreeNode treeNode = this.treeView1.SelectedNode;
+            if (treeNode == null)
+            {
+                return;
+            }
             switch (((PointTreeNodeInfo)this.treeView1.SelectedNode.Tag).nodeType)
             {
                 case PointTreeNodeType.Root:
