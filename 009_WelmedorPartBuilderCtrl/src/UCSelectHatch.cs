@@ -520,6 +520,16 @@ namespace Welmedor.PartBuilder.Ctrl
             SmartComboxItem smartComboxItem = (SmartComboxItem)this.cboInnerBorder.SelectedItem;
             if (smartComboxItem != null && !string.IsNullOrEmpty(smartComboxItem.Name))
             {
+                foreach (ListBoxItem listBoxItem in this.lstInnerBorder.Items)
+                {
+                    EntityTreeNodeInfo entityTreeNodeInfo = (EntityTreeNodeInfo)listBoxItem.objectValue;
+                    TreeNode treeNode = new TreeNode();
+                    treeNode.Text = listBoxItem.textValue;
+                    treeNode.Tag = entityTreeNodeInfo;
+                    SetTreeNodeImageIndex(treeNode, entityTreeNodeInfo.entityRow.EntityType);
+                    TreeNode rootNode = lsvtEntityBorder.Nodes[0];
+                    rootNode.Nodes.Add(treeNode);
+                }
                 cboInnerBorder.Items.Remove(cboInnerBorder.SelectedItem);
                 if (this.lstInnerBorder.Items.Count > 0)
                 {
@@ -597,14 +607,15 @@ namespace Welmedor.PartBuilder.Ctrl
                 MessageBox.Show(String.Format("{0}", outerBoundaryError));
                 return false;
             }
-            // Only empty text is rejected here. PatternAngle and PatternScale still parse the text
-            // as a number.
-            if (string.IsNullOrEmpty(this.cboPatternAngle.Text))
+            // Empty or non-numeric text is rejected here, so PatternAngle and PatternScale can
+            // parse the text as a number.
+            double patternValue;
+            if (string.IsNullOrEmpty(this.cboPatternAngle.Text) || !double.TryParse(this.cboPatternAngle.Text, out patternValue))
             {
                 MessageBox.Show(String.Format("{0}", patternAngleError));
                 return false;
             }
-            if (string.IsNullOrEmpty(this.cboPatternScale.Text))
+            if (string.IsNullOrEmpty(this.cboPatternScale.Text) || !double.TryParse(this.cboPatternScale.Text, out patternValue))
             {
                 MessageBox.Show(String.Format("{0}", patternScaleError));
                 return false;
