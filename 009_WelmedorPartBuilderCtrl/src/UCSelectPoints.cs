@@ -103,7 +103,11 @@ namespace Welmedor.PartBuilder.Ctrl
             lstSelectedPoints.Items.Clear();
             foreach (int currId in PointFilter)
             {
-                lstSelectedPoints.Items.Add(dic[currId]);
+                ListBoxItem found;
+                if (dic.TryGetValue(currId, out found))
+                {
+                    lstSelectedPoints.Items.Add(found);
+                }
             }
         }
 
