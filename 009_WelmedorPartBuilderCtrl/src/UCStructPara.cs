@@ -154,8 +154,9 @@ namespace Welmedor.PartBuilder.Ctrl
                 // currentColumnIndex. Callers that need the cursor back restore it themselves.
                 RefreshStructure();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -210,7 +211,7 @@ namespace Welmedor.PartBuilder.Ctrl
                     curRow.StructureID = nextStructureID++;
                     curRow.Position = nextPosition++;
                     // A new row calculates in the order it is displayed.
-                    curRow.CalculateSortID = curRow.Position;
+                    curRow.CalculateSortID = CommonHelper.ComputeNext(dtStructPara, "CalculateSortID");
                     curRow.Name = String.Format("{0}{1}", paraNewName, curRow.StructureID);
                 }
             }
@@ -391,7 +392,7 @@ namespace Welmedor.PartBuilder.Ctrl
         private void pasteCell()
         {
             // Nothing to paste after a row copy, since cleanCopyData emptied pasteText.
-            if (pasteText == string.Empty)
+            if (string.IsNullOrEmpty(pasteText))
             {
                 return;
             }
@@ -1057,7 +1058,7 @@ namespace Welmedor.PartBuilder.Ctrl
             // DragEventArgs carries screen coordinates, and HitTest needs client coordinates.
             Point clientPoint = dataSetModel_ZWPartStructureParasDataTableDataGridView.PointToClient(new Point(e.X, e.Y));
             rowIndexTo = dataSetModel_ZWPartStructureParasDataTableDataGridView.HitTest(clientPoint.X, clientPoint.Y).RowIndex;       
-            if (e.Effect == DragDropEffects.Move)
+            if (e.Effect == DragDropEffects.Move && rowIndexTo != -1)
             {
                 insertPosition();
             }
@@ -1113,7 +1114,7 @@ namespace Welmedor.PartBuilder.Ctrl
                 // not LIKE substrings as the delete checks do.
                 foreach (var structRow in dtStructPara)
                 {
-                    if (CommonHelper.MatchWholeWord(structRow.Expression, curName))
+                    if (!structRow.IsNull("Expression") && CommonHelper.MatchWholeWord(structRow.Expression, curName))
                     {
                         graph[curRow.CalculateSortID].Add(structRow.CalculateSortID);
                     }
