@@ -315,7 +315,7 @@ namespace Welmedor.PartBuilder.Ctrl
                         int iOutIndex = int.Parse(string.Format("{0}", dtDimStyle[3]));
                         int iInIndex = int.Parse(string.Format("{0}", dtDimStyle[4]));
                         int isHasLAngle = int.Parse(string.Format("{0}", dtDimStyle[5]));
-                        int dLAngle = int.Parse(string.Format("{0}", dtDimStyle[6]));
+                        float dLAngle = float.Parse(string.Format("{0}", dtDimStyle[6]));
                         int iDimJudt = int.Parse(string.Format("{0}", dtDimStyle[7]));
                         int iDimDad = int.Parse(string.Format("{0}", dtDimStyle[8]));
                         int iHasFirstArr = int.Parse(string.Format("{0}", dtDimStyle[9]));
@@ -412,8 +412,9 @@ namespace Welmedor.PartBuilder.Ctrl
                     this.DtDimCommonStyle = this.DtDimCommonStyle;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 
