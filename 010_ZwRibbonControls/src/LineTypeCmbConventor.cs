@@ -58,6 +58,7 @@ namespace ZwRibbonControls
             dBitmap.MakeTransparent(clrBG);
             Stream stream = new MemoryStream();
             dBitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+            stream.Position = 0;
             BitmapImage bi = new BitmapImage();
             bi.BeginInit();
             bi.StreamSource = stream;
