@@ -57,9 +57,10 @@ namespace ZwRibbonControls
             // recolored pixels also turn transparent.
             System.Drawing.Color clrBG = Utilities.GetComboBkgColor();
             dBitmap.MakeTransparent(clrBG);  
-            // The stream stays open and positioned at its end after Save.
+            // The stream stays open and is rewound to its start after Save.
             Stream stream = new MemoryStream();
             dBitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+            stream.Position = 0;
             BitmapImage bi = new BitmapImage();
             bi.BeginInit();
             bi.StreamSource = stream;
