@@ -237,7 +237,7 @@ namespace ZwRibbonControls
                 {
                     if (value > Maximum)
                     {
-                        numericTextBox.Text = Maximum.ToString();
+                        numericTextBox.Text = Maximum.ToString(CultureInfo.CreateSpecificCulture(""));
                         Value = Maximum;
 
                         if (!bIsTransparencySpinner)
@@ -247,7 +247,7 @@ namespace ZwRibbonControls
                     }
                     else if (value < Minimum)
                     {
-                        numericTextBox.Text = Minimum.ToString();
+                        numericTextBox.Text = Minimum.ToString(CultureInfo.CreateSpecificCulture(""));
                         Value = Minimum;
 
                         if (!bIsTransparencySpinner)
@@ -257,7 +257,7 @@ namespace ZwRibbonControls
                     }
                     else if (0 != String.Compare(PriviourValue, numericTextBox.Text))
                     {
-                        numericTextBox.Text = value.ToString();
+                        numericTextBox.Text = value.ToString(CultureInfo.CreateSpecificCulture(""));
                         // Taken before the assignment; true when Value already held this number.
                         bool bModify = (Value == value);
                         Value = value;
@@ -345,7 +345,7 @@ namespace ZwRibbonControls
                     }
                     else if (0 != String.Compare(PriviourValue, numericTextBox.Text))
                     {
-                        numericTextBox.Text = value.ToString();
+                        numericTextBox.Text = value.ToString(CultureInfo.CreateSpecificCulture(""));
                         bool bModify = (Value == value);
                         Value = value;
 
