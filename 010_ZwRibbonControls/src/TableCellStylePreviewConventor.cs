@@ -29,6 +29,7 @@ namespace ZwRibbonControls
             Stream stream = new MemoryStream();
             // BMP keeps every pixel opaque, so the preview shows its full background.
             sBitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
+            stream.Position = 0;
             BitmapImage bi = new BitmapImage();
             bi.BeginInit();
             bi.StreamSource = stream;
