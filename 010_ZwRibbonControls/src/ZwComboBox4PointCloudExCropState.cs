@@ -44,7 +44,7 @@ namespace ZwRibbonControls
         // Using a DependencyProperty as the backing store for PointCloudCropStateBtnName2.  This enables animation, styling, binding, etc...
         private static DependencyProperty BtnNameProperty2 =
            DependencyProperty.Register("PointCloudCropStateBtnName2", typeof(string)
-           , typeof(ZwComboBox4Font)
+           , typeof(ZwComboBox4PointCloudExCropState)
            ,new FrameworkPropertyMetadata(null)
            );
 
