@@ -25,7 +25,7 @@ namespace ZwRibbonControls
         #region private array
         /// <summary>
         /// File rows from the last rebuild, in stored order. OrderIndex refills this from Items
-        /// each time it is set.
+        /// when the list was in stored order or its file rows have changed.
         /// </summary>
         private List<ZwFileInfo> m_lstData = new List<ZwFileInfo>();
         private int m_iOrderIndex = 0;
@@ -120,24 +120,31 @@ namespace ZwRibbonControls
             {
                 try
                 {
+                    int iPrevOrder = m_iOrderIndex;
                     m_iOrderIndex = value;
 
                     if (this.Items.Count > 0)
                     {
                         // Only ZwFileInfo rows survive as data. Everything else is a header from a
                         // previous rebuild.
-                        m_lstData.Clear();
+                        List<ZwFileInfo> files = new List<ZwFileInfo>();
                         List<object> items = new List<object>();
                         foreach (object item in this.Items)
                         {
                             if (item is ZwFileInfo)
                             {
-                                m_lstData.Add(item as ZwFileInfo);
+                                files.Add(item as ZwFileInfo);
                             }
                             else
                             {
                                 items.Add(item);
                             }
+                        }
+
+                        if (iPrevOrder == 0 || files.Count != m_lstData.Count || files.Except(m_lstData).Any())
+                        {
+                            m_lstData.Clear();
+                            m_lstData.AddRange(files);
                         }
 
                         foreach (object item in items)
