@@ -201,7 +201,10 @@ namespace ZwRibbonControls
                  {
                      System.Windows.Point p = Mouse.GetPosition(this);
                      if (p.X > 0.0d && p.X < Width && p.Y > 0.0d && p.Y < 22 * this.Items.Count)
+                     {
                          nIndex = (int)p.Y / 22;
+                         bSetCurIndex = true;
+                     }
                      this.m_pop.IsOpen = false;
                  }
              }
