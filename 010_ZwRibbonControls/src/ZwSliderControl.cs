@@ -271,6 +271,7 @@ namespace ZwRibbonControls
                     if (newValue > _Slider.Maximum && newValue <= Int32.MaxValue)//求余
                     {
                         newValue = (double)(Convert.ToInt32(newValue) % 360);
+                        this._TextBox.Text = newValue.ToString();
                     }
                 }
 
