@@ -205,6 +205,7 @@ namespace Welmedor.PartBuilder.Data.Controller
         {
             INIClass iniClass = new INIClass(INIHelper.CurrentIniFile);
             var NodeCount = TryToParse(iniClass.IniReadValue("Common", "NodeCount"));
+            if (NodeCount == int.MaxValue) return;
             iniClass.RemoveSection("RootNode" + sectionNum.ToString());
             // The loop runs in ascending order so that each target number is already free before
             // it is written.
@@ -269,6 +270,7 @@ namespace Welmedor.PartBuilder.Data.Controller
         {
             INIClass iniClass = new INIClass(INIHelper.CurrentIniFile);
             var NodeCount = TryToParse(iniClass.IniReadValue("Common", "NodeCount"));
+            if (NodeCount == int.MaxValue) return;
             for (int i = 1; i <= NodeCount; i++)
             {
                 iniClass.IniWriteValue("RootNode" + i.ToString(), "RootNodeHide", "");
