@@ -122,7 +122,7 @@ namespace Welmedor.PartBuilder.Data.Controller
         {
             DataSetModelTableAdapters.ZWParaValueTableAdapter ta = new DataSetModelTableAdapters.ZWParaValueTableAdapter();
             ta.Connection.ConnectionString = GetConnectionString(fileNameSPB);
-            ta.DeleteByParaId(partId, rowId);
+            ta.DeleteByRow(partId, rowId);
         }
 
         /// <summary>
