@@ -1093,6 +1093,9 @@ namespace EvnoTec.ZaldeLix.Customization
 							Reader.Skip();
 						}
 					}
+					else {
+						UnknownNode((System.Object)obj);
+					}
 				}
 				else {
 					UnknownNode((System.Object)obj);
