@@ -287,7 +287,7 @@ namespace EvnoTec.Internal.Windows
                     return;
                 }
                 mQatTextForeground = value;
-                NotifyPropertyChanged("QATTextForeground");
+                NotifyPropertyChanged("QatTextForeground");
             }
         }
 
