@@ -52,7 +52,7 @@ namespace EvnoTec.Private.Windows
       set
       {
         CurImage = value;
-        // One CurIsLoaded flag is shared by both images, so setting either image marks both as
+        // One CurIsLoaded flag is shared by both images, so setting the small image marks both as
         // loaded.
         CurIsLoaded = (CurImage != null);
       }
@@ -75,7 +75,7 @@ namespace EvnoTec.Private.Windows
       set
       {
         CurLargeImage = value;
-        CurIsLoaded = (CurLargeImage != null);
+        CurIsLoaded = (CurLargeImage != null && (CurImage != null || CurImageUri == null));
       }
     }
 
