@@ -211,6 +211,8 @@ namespace EvnoTec.Private.Windows
       RibbonControl.ClosingPopup = this;
       try
       {
+        base.OnClosed(e);
+
         RibbonListButton rlb =
           DataContext as RibbonListButton;
 
