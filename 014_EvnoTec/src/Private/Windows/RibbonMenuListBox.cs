@@ -25,6 +25,7 @@ namespace EvnoTec.Private.Windows
         {
           // invoke MenuItem's click functionality.
           item.RaiseEvent(new RoutedEventArgs(MenuItem.ClickEvent));
+          SelectedIndex = -1;
         }
       }
     }
