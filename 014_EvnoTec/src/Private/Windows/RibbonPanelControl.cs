@@ -162,7 +162,7 @@ namespace EvnoTec.Private.Windows
         {
             get
             {
-                // Each template child is looked up once and cached. A null result is not cached,
+                // Each template child is looked up once per applied template and cached. A null result is not cached,
                 // so the lookup is retried on the next access.
                 return CurPanelTitleBar ??
                        (CurPanelTitleBar =
@@ -246,6 +246,12 @@ namespace EvnoTec.Private.Windows
         public override void OnApplyTemplate()
         {
             base.OnApplyTemplate();
+
+            CurPanelTitleBar = null;
+            CurPanelTitleBarTextDockPanel = null;
+            CurPanelTitleBarTextBlock = null;
+            CurPanelViewOuterBorder = null;
+            CurPanelView = null;
 
             if (Panel == null)
             {
