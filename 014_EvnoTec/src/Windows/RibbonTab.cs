@@ -1331,6 +1331,10 @@ namespace EvnoTec.Windows
                     }
                 }
             }
+            else
+            {
+                filer.PopCurrentNode();
+            }
         }
 
         /// <summary>
