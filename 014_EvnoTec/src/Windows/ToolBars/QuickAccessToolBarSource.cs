@@ -220,8 +220,8 @@ namespace EvnoTec.Windows.ToolBars
             : base()
         {
             // The defaults must exist before the loop below adds them to Items and the standard
-            // list. CreateShowMenuBarCommand reads HostService without a null check, so
-            // HostService must already be set.
+            // list. CreateShowMenuBarCommand treats a missing HostService as a hidden menu
+            // bar.
             this.CreateDefaultStandardCommands();
             this.CreateCustomizeCommands();
 
@@ -366,8 +366,7 @@ namespace EvnoTec.Windows.ToolBars
                 throw new ArgumentNullException("item");
             }
 
-            // index == Count is allowed by this check, but the lookup of the standard item at that
-            // index below would then be out of range.
+            // index == Count is allowed by this check and appends the item.
             if (index > ValueForValidatingRibbonItemCollection["Toolbar_mStandardItems"].Count)
             {
                 throw new ArgumentOutOfRangeException("index");
@@ -387,7 +386,7 @@ namespace EvnoTec.Windows.ToolBars
 
             // The item goes into Items just before the standard item now at that index, keeping
             // both lists in the same relative order.
-            itemIndex = this.Items.IndexOf(ValueForValidatingRibbonItemCollection["Toolbar_mStandardItems"][index]);
+            itemIndex = index == ValueForValidatingRibbonItemCollection["Toolbar_mStandardItems"].Count ? this.Items.Count : this.Items.IndexOf(ValueForValidatingRibbonItemCollection["Toolbar_mStandardItems"][index]);
             this.Items.Insert(itemIndex, item);
             ValueForValidatingRibbonItemCollection["Toolbar_mStandardItems"].Insert(index, item);
         }
@@ -856,7 +855,7 @@ namespace EvnoTec.Windows.ToolBars
         {
             RibbonCommandItem item = new RibbonCommandItem();
             // A MENUBAR value above zero means the menu bar is shown.
-            short menubarValue = (short)ComponentManager.HostService.GetSystemVariable("MENUBAR");
+            short menubarValue = ComponentManager.HostService != null ? (short)ComponentManager.HostService.GetSystemVariable("MENUBAR") : (short)0;
             ValueForBoolean["Toolbar_mbIsMenuBarVisible"] = (menubarValue > 0);
             item.Text = ValueForBoolean["Toolbar_mbIsMenuBarVisible"] ? LocalizeRibbonText.Instance["ID_RB4986"] : LocalizeRibbonText.Instance["ID_RB4985"];
             item.Id = ShowMenuBarCommandId;
