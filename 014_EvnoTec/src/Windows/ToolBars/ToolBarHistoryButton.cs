@@ -627,6 +627,22 @@ public class ToolBarHistoryButton : RibbonButton
                     }
                     break;
                 }
+            case NotifyCollectionChangedAction.Replace:
+                {
+                    for (int i = 0; i < e.NewItems.Count; i++)
+                    {
+                        ValueForRibbonItemCollection["Toolbar_mItemsSourceWrappers"].RemoveAt(e.NewStartingIndex + i);
+                        ValueForRibbonItemCollection["Toolbar_mItemsSourceWrappers"].Insert(e.NewStartingIndex + i, CreateHistoryItem(e.NewItems[i]));
+                    }
+                    break;
+                }
+            case NotifyCollectionChangedAction.Move:
+                {
+                    var moved = ValueForRibbonItemCollection["Toolbar_mItemsSourceWrappers"][e.OldStartingIndex];
+                    ValueForRibbonItemCollection["Toolbar_mItemsSourceWrappers"].RemoveAt(e.OldStartingIndex);
+                    ValueForRibbonItemCollection["Toolbar_mItemsSourceWrappers"].Insert(e.NewStartingIndex, moved);
+                    break;
+                }
             case NotifyCollectionChangedAction.Reset:
                 {
                     ValueForRibbonItemCollection["Toolbar_mItemsSourceWrappers"].Clear();
@@ -693,7 +709,7 @@ public class ToolBarHistoryButton : RibbonButton
     private void InitializeItemsSourceView()
     {
         ValueForRibbonItemCollection["Toolbar_mItemsSourceWrappers"].Clear();
-        foreach (object item in ItemsSource)
+        foreach (object item in ValueForIEnumerable["Toolbar_mItemsSource"] ?? Array.Empty<object>())
         {
             ValueForRibbonItemCollection["Toolbar_mItemsSourceWrappers"].Add(CreateHistoryItem(item));
         }
