@@ -56,7 +56,7 @@ namespace EvnoTec.Windows
             string str = e.Text;
             if (str.Length == 1)
             {
-                if (Regex.IsMatch(str, @"[<>/:;?*|,=`]"))
+                if (Regex.IsMatch(str, @"[<>/:;?*|,=`\\""]"))
                 {
                     e.Handled = true;
                 }
