@@ -173,6 +173,10 @@ namespace ZwUpdateHost
             var requestedCulture = "Resource/" + lang + ".xaml";
             var resourceDictionary =
                 dictionaryList.FirstOrDefault(d => d.Source.OriginalString.Equals(requestedCulture));
+            if (resourceDictionary == null)
+            {
+                return;
+            }
 
             // Removing and re-adding puts the dictionary last, and later merged dictionaries win
             // key lookups over earlier ones.
