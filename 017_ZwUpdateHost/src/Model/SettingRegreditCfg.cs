@@ -23,6 +23,7 @@ namespace ZwUpdateHost.Model
             this.lastCheckYear = settingRegreditCfg.lastCheckYear;
             this.downloadPath = settingRegreditCfg.downloadPath;
             this.ignoreVersion = settingRegreditCfg.ignoreVersion;
+            this.subKey = settingRegreditCfg.subKey;
         }
 
         public enum CheckFrequency
@@ -214,11 +215,13 @@ namespace ZwUpdateHost.Model
             ignoreVersion = (string)key.GetValue("ignoreVersion");
             if (string.IsNullOrEmpty(ignoreVersion)) //为空则将当前版本号放到注册表，由于不是插件所以版本号是Core的版本号
             {
-                key.SetValue("ignoreVersion", UpdateConfig.Instance.Version);
+                ignoreVersion = UpdateConfig.Instance.Version;
+                key.SetValue("ignoreVersion", ignoreVersion);
             }
             else if (!ignoreVersion.Contains(UpdateConfig.Instance.Version))
             {
-                key.SetValue("ignoreVersion", ignoreVersion + ";" + UpdateConfig.Instance.Version);
+                ignoreVersion = ignoreVersion + ";" + UpdateConfig.Instance.Version;
+                key.SetValue("ignoreVersion", ignoreVersion);
             }
 
             key.Close();
