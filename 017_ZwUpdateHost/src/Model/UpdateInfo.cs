@@ -107,7 +107,10 @@ namespace ZwUpdateHost.Model
             // missing folder.
             using (Stream stream = new FileStream(sTempFile, FileMode.Open))
             {
-                CopyFrom((UpdateInfo)serializer.ReadObject(stream));
+                UpdateInfo restored = (UpdateInfo)serializer.ReadObject(stream);
+                CopyFrom(restored);
+                this.packageSize = restored.PackageSize;
+                this.isDownloaded = restored.IsDownloaded;
             }
             return true;
         }
