@@ -25,7 +25,7 @@ namespace ZwUpdateHost
 
                 // More than twice the size must be free, and iSize is compared with a byte count.
                 // For example, a 100 MB package needs over 200 MB free.
-                return (iFreeByte > iSize * 2);
+                return (iFreeByte > (long)iSize * 2);
             }
             catch (Exception) //权限问题无法获取，会报错，此时进行允许下载操作
             {
@@ -42,7 +42,7 @@ namespace ZwUpdateHost
 
                 // Installing needs more than four times the size, so a 100 MB package needs over
                 // 400 MB free.
-                return (iFreeByte > iSize * 4);
+                return (iFreeByte > (long)iSize * 4);
             }
             catch (Exception) //权限问题无法获取，会报错，此时进行允许下载操作
             {
