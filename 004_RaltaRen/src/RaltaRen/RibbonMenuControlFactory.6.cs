@@ -373,7 +373,7 @@ namespace RaltaRen
                 if (rzCtrl.Command != null)
                 {
                     // If the item has no text, the header falls back to the command name.
-                    if (string.IsNullOrEmpty(rzCtrl.Header.ToString()) == true)
+                    if (rzCtrl.Header == null || string.IsNullOrEmpty(rzCtrl.Header.ToString()) == true)
                         rzCtrl.Header = rzCtrl.Command.CommandName;
                     if (rb.LargeImageEx == null)
                     {
