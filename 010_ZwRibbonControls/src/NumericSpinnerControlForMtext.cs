@@ -325,7 +325,7 @@ namespace ZwRibbonControls
                 {
                     if (value > Maximum)
                     {
-                        numericTextBox.Text = Maximum.ToString();
+                        numericTextBox.Text = Maximum.ToString(CultureInfo.CreateSpecificCulture(""));
                         Value = Maximum;
 
                         if (!bIsTransparencySpinner)
@@ -335,7 +335,7 @@ namespace ZwRibbonControls
                     }
                     else if (value < Minimum)
                     {
-                        numericTextBox.Text = Minimum.ToString();
+                        numericTextBox.Text = Minimum.ToString(CultureInfo.CreateSpecificCulture(""));
                         Value = Minimum;
 
                         if (!bIsTransparencySpinner)
