@@ -173,13 +173,13 @@ namespace ZwRibbonControls
                 if (value > Maximum || value < Minimum)
                 {
                     Value = (value > Maximum) ? Maximum : Minimum;
-                    numericTextBox.Text = Value.ToString();
+                    numericTextBox.Text = Value.ToString(CultureInfo.InvariantCulture);
                     if (!bIsTransparencySpinner)
                         OnKeyEnter(new ZwWpfEventArgs(numericTextBox.Text));
                 }
                 else if (0 != String.Compare(m_sPreviousValue, numericTextBox.Text))
                 {
-                    numericTextBox.Text = value.ToString();
+                    numericTextBox.Text = value.ToString(CultureInfo.InvariantCulture);
                     bool bUnchanged = (Value == value);
                     Value = value;
                     if (!bIsTransparencySpinner || (bIsVaries && 0 == value) || bUnchanged)
