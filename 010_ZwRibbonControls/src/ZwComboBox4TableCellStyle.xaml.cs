@@ -25,11 +25,9 @@ namespace ZwRibbonControls
             }
         }
         /// <summary>
-        /// Registered with ZwComboBox4Font as owner type, not this class; WPF keys registrations by
-        /// name and owner, so this must not be changed to a name already registered on
-        /// ZwComboBox4Font.
+        /// Backs the BtnName2 property, the second button's text.
         /// </summary>
-        private static DependencyProperty BtnNameProperty2 = DependencyProperty.Register("BtnName2", typeof(string), typeof(ZwComboBox4Font), new FrameworkPropertyMetadata(null));
+        private static DependencyProperty BtnNameProperty2 = DependencyProperty.Register("BtnName2", typeof(string), typeof(ZwComboBox4TableCellStyle), new FrameworkPropertyMetadata(null));
         public string BtnName2
         {
             get
