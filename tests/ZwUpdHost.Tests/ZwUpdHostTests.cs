@@ -156,6 +156,14 @@ namespace ZwUpdHost.Tests
         }
 
         [Fact]
+        public void VersionsCompareComponentByComponent()
+        {
+            // A two-digit component: 24.1.0.0 is newer than 24.0.10.0.
+            Assert.True("24.1.0.0".VersionCompare("24.0.10.0"));
+            Assert.False("24.0.10.0".VersionCompare("24.1.0.0"));
+        }
+
+        [Fact]
         public void UpdateDownloadsEveryPackageWithProgress()
         {
             Serve("pkg/d3.msp", new string('3', 3000));
