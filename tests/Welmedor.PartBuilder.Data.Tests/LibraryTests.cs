@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Welmedor.PartBuilder.Data.Controller;
 using Xunit;
 using static Welmedor.PartBuilder.Data.DataSetModel;
@@ -116,6 +117,19 @@ namespace Welmedor.PartBuilder.Data.Tests
             File.WriteAllText(ini, "[Common]\r\nNodeCount=x\r\n[RootNode1]\r\nRootNodeText=A\r\nRootNodeDB=a.spb\r\n");
             Assert.Equal(0, INIHelper.OpenINI(ini).Count);
             Assert.Equal(-1, INIHelper.CreateSPB("A", Spb("a")));
+        }
+
+        [Fact]
+        public async Task ShowingAllOfAnIndexWithoutAReadableCountEndsAndWritesNothing()
+        {
+            string ini = Path.Combine(dir, "index.ini");
+            string text = "[Common]\r\nNodeCount=x\r\n[RootNode1]\r\nRootNodeText=A\r\nRootNodeDB=a.spb\r\nRootNodeHide=true\r\n";
+            File.WriteAllText(ini, text);
+            INIHelper.OpenINI(ini);
+            // Run apart, so that a loop up to the unreadable count fails the test instead of hanging it.
+            var work = Task.Run(() => { INIHelper.ShowAllSPB(); INIHelper.RemoveSPB(1); });
+            Assert.Same(work, await Task.WhenAny(work, Task.Delay(10000)));
+            Assert.Equal(text, File.ReadAllText(ini));
         }
     }
 

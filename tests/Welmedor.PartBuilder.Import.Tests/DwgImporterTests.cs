@@ -118,6 +118,34 @@ basepoint 0 0 0
         }
 
         [Fact]
+        public void AHalfTurnArcKeepsItsMidpointOnTheArc()
+        {
+            Import(@"
+arc 0  10 20 0  10  0 180
+dimrotated DIM_PARTBUILDER 0  20 20 0  0 20 0  10 0 0  W
+select all
+basepoint 0 0 0
+");
+            var arc = SPBHelper.GetEntArc(spb, part.PartID).Single();
+            // The imported arc row keeps its point on the arc in CenterPoint.
+            var mid = SPBHelper.GetPartPoints(spb, part.PartID).Single(p => p.PointID == arc.CenterPoint);
+            Assert.Equal("30", mid.PYParaExp);
+        }
+
+        [Fact]
+        public void APointBeyondADimensionGetsAReducedFraction()
+        {
+            Import(@"
+line 0  0 0 0  1 0 0
+line 0  1 0 0  1.14 0 0
+dimrotated DIM_PARTBUILDER 0  0 0 0  1 0 0  0 -1 0  W
+select all
+basepoint 0 0 0
+");
+            Assert.Contains("57/50*O.W", SPBHelper.GetPartPoints(spb, part.PartID).Select(p => p.PXParaExp));
+        }
+
+        [Fact]
         public void NameUsedTwiceIsRefused()
         {
             Import(Part);
