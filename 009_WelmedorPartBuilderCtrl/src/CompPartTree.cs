@@ -1571,6 +1571,10 @@ namespace Welmedor.PartBuilder.Ctrl
             }
 
             PartTreeNodeInfo nodeInfoNext = next.Tag as PartTreeNodeInfo;
+            if (nodeInfoNext == null || nodeInfoNext.partRow == null)
+            {
+                return;
+            }
 
             int currPosition = nodeInfoCurr.partRow.Position;
             int nextPosition = nodeInfoNext.partRow.Position;
