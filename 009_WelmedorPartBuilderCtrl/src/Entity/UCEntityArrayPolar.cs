@@ -189,8 +189,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
             }
         }
         /// <summary>
-        /// This is the silent save path. When no feature is shown it does nothing, and any
-        /// exception is discarded, unlike OnSaveEntity, which shows it.
+        /// This is the save path without an event. When no feature is shown it does nothing, and
+        /// any exception is shown, as in OnSaveEntity.
         /// </summary>
         public override void SaveEntity()
         {
@@ -206,8 +206,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 }
                 baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
         private bool baseCheck()
