@@ -229,7 +229,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 		public override void SaveEntity()
 		{
 			// This save runs without user action. It does nothing when no entity has been shown,
-			// and it drops any exception silently, unlike OnSaveEntity.
+			// and it shows any exception, as OnSaveEntity does.
 			try
 			{
 				if (this.entityTreeNodeInfo == null || this.entityTreeNodeInfo.entityRow == null)
@@ -242,8 +242,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 				}
 				baseSaveEntity();
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.ToString());
 			}
 		}
 
