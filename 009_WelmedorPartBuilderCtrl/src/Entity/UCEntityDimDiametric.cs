@@ -309,8 +309,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 // 方法：保存实体
                 baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception msg)
             {
+                MessageBox.Show(msg.ToString());
             }
         }
 
@@ -331,8 +332,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 // 方法：保存实体
                 baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception msg)
             {
+                MessageBox.Show(msg.ToString());
             }
         }
 
