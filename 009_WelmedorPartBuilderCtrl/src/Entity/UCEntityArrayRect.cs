@@ -371,9 +371,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                         SPBHelper.UpdateEntityTrans_RectArray(e.fileNameSPB, dr);
                     }
 
-                    // After one save, a second save without ShowEntity rewrites only the
-                    // references, not the array values.
-                    dtRectArrayData.Clear();
+                    // The row is kept after saving, so a second save without ShowEntity
+                    // writes the array values again.
+                    dtRectArrayData.AcceptChanges();
 
                 }
             }
@@ -489,9 +489,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     }
 
 
-                    // The same clearing rule as in OnSaveEntity applies: the next save skips the
-                    // array update.
-                    dtRectArrayData.Clear();
+                    // As in OnSaveEntity, the row is kept, so the next save writes the array
+                    // values again.
+                    dtRectArrayData.AcceptChanges();
 
 
                 }
