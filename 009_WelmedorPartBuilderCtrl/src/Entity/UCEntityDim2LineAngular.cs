@@ -332,9 +332,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity {
 					// 保存到Spb文件
 					SPBHelper.UpdateEntityDim2LineAngular(entityTreeNodeInfo.fileNameSPB, dr);	 
 				}
-				// After a save each table is cleared, so a second save without calling ShowEntity
-				// again writes nothing until the data is reloaded.
-				Dt2LineAngular.Clear();
+				// After a save the angle and text tables keep their row, so a second save without
+				// calling ShowEntity again writes the latest edits.
+				Dt2LineAngular.AcceptChanges();
 			}
 
 			// The style row is written back unchanged from this panel; its values come from
@@ -358,7 +358,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity {
 					// 保存到Spb文件
 					SPBHelper.UpdateEntityDimCommonText(entityTreeNodeInfo.fileNameSPB, dr);	 
 				}
-                DtDimCommonText.Clear();
+                DtDimCommonText.AcceptChanges();
             }
 		}
 
