@@ -458,8 +458,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
             #region 更新3点角度标注属性
             if (this.Dt3PointAngular != null)
             {
-                // Each table is written only when it holds exactly one row, and is cleared
-                // afterwards, so a second save without showing the entity again writes nothing.
+                // Each table is written only when it holds exactly one row. The angle and text
+                // rows are kept afterwards, so a second save without showing the entity again
+                // writes the latest edits.
                 if (this.Dt3PointAngular.Rows.Count == 1)
                 {
                     foreach (ZWEnt_Dim3PointAngularRow row in this.Dt3PointAngular)
@@ -474,7 +475,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                         SPBHelper.UpdateEntityDim3PointAngular(this.entityTreeNodeInfo.fileNameSPB, row);
 		}
 
-                    this.Dt3PointAngular.Clear();
+                    this.Dt3PointAngular.AcceptChanges();
                 }
             }
             #endregion
@@ -506,7 +507,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
                         SPBHelper.UpdateEntityDimCommonText(this.entityTreeNodeInfo.fileNameSPB, row);
                     }
-                    this.DtDimCommonText.Clear();
+                    this.DtDimCommonText.AcceptChanges();
                 }
             }
             #endregion
