@@ -371,9 +371,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     row.useXYAxis = cboUseXYAxis.SelectedIndex;
                     SPBHelper.UpdateEntityDimOrdinate(entityTreeNodeInfo.fileNameSPB, row);
                 }
-                // Once the row is written, the table is emptied. A second save before ShowEntity
-                // reloads finds zero rows and writes nothing for this table.
-                DtOrdinate.Clear();
+                // Once the row is written, it is kept, so a second save before ShowEntity
+                // reloads writes the latest edits.
+                DtOrdinate.AcceptChanges();
             }
 
             if (DtDimCommonStyle != null && DtDimCommonStyle.Rows.Count == 1)
@@ -396,7 +396,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     row.isExpression = chkIsExpression.Checked ? 1 : 0;
                     SPBHelper.UpdateEntityDimCommonText(entityTreeNodeInfo.fileNameSPB, row);
                 }
-                DtDimCommonText.Clear();
+                DtDimCommonText.AcceptChanges();
             }
         }
         #endregion
