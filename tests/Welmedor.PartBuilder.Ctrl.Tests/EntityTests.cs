@@ -187,5 +187,23 @@ namespace Welmedor.PartBuilder.Ctrl.Tests
             var mapped = SPBHelper.GetEntityBasePartInputPara(spb, entity).Single();
             Assert.Equal(new[] { inputs[0].ParaID, 2 }, new[] { mapped.ParaID, mapped.ParaValue });
         }
+
+        [Fact]
+        public void AnArcSavedTwiceKeepsTheSecondEdit()
+        {
+            var entity = Add(EntityTypeEnum.Arc);
+            var arc = Editor<UCEntityArc>("ucEntityArc1");
+            Field<CompPointsTreeviewCombox>(arc, "cboArcPoint").Text = "P";
+            Field<CompPointsTreeviewCombox>(arc, "cboStartPoint1").Text = "P";
+            Field<CompPointsTreeviewCombox>(arc, "cboEndPoint1").Text = "Q";
+            entities.SaveEntity();
+            Assert.Equal(p2, SPBHelper.GetEntityArc(spb, entity).Single().EndPoint);
+
+            // Edited again and saved again without choosing the arc anew.
+            Field<CompPointsTreeviewCombox>(arc, "cboEndPoint1").Text = "P";
+            entities.SaveEntity();
+            Assert.Empty(Messages);
+            Assert.Equal(p1, SPBHelper.GetEntityArc(spb, entity).Single().EndPoint);
+        }
     }
 }

@@ -74,5 +74,43 @@ namespace Welmedor.PartBuilder.Ctrl.Tests
             explorer.MenuItemDeletePart();
             Assert.Equal(2, PartNames().Length);
         }
+
+        private CompPartTree OpenTree()
+        {
+            string ini = Path.Combine(dir, "index.ini");
+            File.WriteAllText(ini, "[Common]\r\nNodeCount=0\r\n");
+            INIHelper.OpenINI(ini);
+            INIHelper.CreateSPB("Standard", Spb("std"));
+            var folder = SPBHelper.AddDirectory(Spb("std"), "Folder", null);
+            SPBHelper.AddDirectory(Spb("std"), "Sub", folder);
+            SPBHelper.AddPart(Spb("std"), folder.directoryRow.ID, "Bolt");
+            var explorer = Show(new UCPartExplorer());
+            explorer.OpenINI(ini);
+            return explorer.ucPartTree1.cmpPartTree1;
+        }
+
+        [Fact]
+        public void ARenameRetypedAfterABlankLabelAddsNoPart()
+        {
+            CompPartTree tree = OpenTree();
+            TreeNode bolt = Find(tree.Nodes, "Bolt");
+            tree.SelectedNode = bolt;
+            Click(tree, "toolStripMenuItemRenamePart_Click");
+            Call(tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(bolt, ""));
+            Assert.Single(Messages);
+            Call(tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(bolt, "Screw"));
+            Assert.Equal(new[] { "Screw" }, PartNames());
+        }
+
+        [Fact]
+        public void MovingAPartUpPastAFolderLeavesBothInPlace()
+        {
+            CompPartTree tree = OpenTree();
+            TreeNode folder = Find(tree.Nodes, "Folder");
+            Assert.Equal(new[] { "Sub", "Bolt" }, folder.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            tree.SelectedNode = folder.Nodes[1];
+            Click(tree, "toolStripMenuItem_MoveUp_Click");
+            Assert.Equal(new[] { "Sub", "Bolt" }, folder.Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
     }
 }
