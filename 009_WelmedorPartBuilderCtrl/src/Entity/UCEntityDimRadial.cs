@@ -431,9 +431,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 }
             }
 
-            // The radial row takes its ids from the current picker selections. Each table is
-            // cleared after it is written, so a second save without reloading through ShowEntity
-            // writes nothing.
+            // The radial row takes its ids from the current picker selections. Each table keeps
+            // its row after it is written, so a second save without reloading through ShowEntity
+            // writes the current values again.
             if (DtRadial != null && DtRadial.Rows.Count == 1)
             {
                 foreach (ZWEnt_DimRadialRow row in DtRadial.Rows)
@@ -442,7 +442,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     row.Radius = cboRadius.GetSelectId();
                     SPBHelper.UpdateEntityDimRadial(entityTreeNodeInfo.fileNameSPB, row);
                 }
-                DtRadial.Clear();
+                DtRadial.AcceptChanges();
             }
 
             // The style row is written as it stands, either as loaded or as returned by the style
@@ -453,7 +453,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 {
                     SPBHelper.UpdateEntityDimCommonStyle(entityTreeNodeInfo.fileNameSPB, row);
                 }
-                DtDimCommonStyle.Clear();
+                DtDimCommonStyle.AcceptChanges();
             }
 
             // Only these three fields come from the panel. The tolerance, rotation and other text
@@ -468,7 +468,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     row.isExpression = chkIsExpression.Checked ? 1 : 0;
                     SPBHelper.UpdateEntityDimCommonText(entityTreeNodeInfo.fileNameSPB, row);
                 }
-                DtDimCommonText.Clear();
+                DtDimCommonText.AcceptChanges();
             }
 
         }
