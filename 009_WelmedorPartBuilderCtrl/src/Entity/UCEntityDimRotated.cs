@@ -228,6 +228,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     }
                     this.DtDimCommonText = DtDimCommonText;
                 }
+
+                // 尺寸实体的风格
+                DtDimCommonStyle = SPBHelper.GetEntityDimCommonStyle(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID, entityNodeInfo.entityRow.EntityID);
             }
             catch (Exception e)
             {
@@ -474,8 +477,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
             {
                 foreach (ZWEnt_DimCommonStyleRow row in DtDimCommonStyle)
                 {
-                    // The style row is written as it stands. It holds whatever the style dialog
-                    // last returned, or the row created on add.
+                    // The style row is written as it stands. It holds the row loaded with the
+                    // entity, or whatever the style dialog last returned.
                     SPBHelper.UpdateEntityDimCommonStyle(entityTreeNodeInfo.fileNameSPB, row);
                 }
 
