@@ -467,9 +467,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     SPBHelper.UpdateEntityDimRotated(entityTreeNodeInfo.fileNameSPB, row);
                 }
 
-                // Each table is cleared after it is written, so a second save with no reload
-                // between finds zero rows and writes nothing.
-                DtDimRotated.Clear();
+                // Each table keeps its row after it is written, so a second save with no reload
+                // between writes the current values again.
+                DtDimRotated.AcceptChanges();
             }
 
             // 尺寸实体的风格
@@ -482,7 +482,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     SPBHelper.UpdateEntityDimCommonStyle(entityTreeNodeInfo.fileNameSPB, row);
                 }
 
-                DtDimCommonStyle.Clear();
+                DtDimCommonStyle.AcceptChanges();
             }
 
             // 尺寸实体的文本
@@ -497,7 +497,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     SPBHelper.UpdateEntityDimCommonText(entityTreeNodeInfo.fileNameSPB, row);
                 }
 
-                DtDimCommonText.Clear();
+                DtDimCommonText.AcceptChanges();
             }
         }
 
