@@ -187,9 +187,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                         SPBHelper.UpdateEntityHatch(e.fileNameSPB, rowHatch);
                     }
 
-                    // Clearing the table means a second save without a new ShowEntity skips the
-                    // hatch row. It does not rewrite the row with stale values.
-                    DtHatch.Clear();
+                    // The row is kept, so a second save without a new ShowEntity writes the
+                    // current values again.
+                    DtHatch.AcceptChanges();
                 }
 
                 // Delete all reference rows for the entity, then re-add one row per pair. This
@@ -268,7 +268,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                         SPBHelper.UpdateEntityHatch(entityTreeNodeInfo.fileNameSPB, rowHatch);
                     }
 
-                    DtHatch.Clear();
+                    DtHatch.AcceptChanges();
                 }
 
                 // This uses the same delete-then-insert order as OnSaveEntity, with pairs whose
