@@ -305,8 +305,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     dr.IsExpression = this.chkExpress.Checked ? 1 : 0;
                     SPBHelper.UpdateEntityTextInfo(entityTreeNodeInfo.fileNameSPB, dr);
                 }
-                // Cleared after the write, so saving again needs ShowEntity to reload the row.
-                this.DtText.Clear();
+                // Kept after the write, so saving again without ShowEntity writes the new edits.
+                this.DtText.AcceptChanges();
             }
         }
 
