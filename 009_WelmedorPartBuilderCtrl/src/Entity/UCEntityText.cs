@@ -209,8 +209,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
         }
 
         /// <summary>
-        /// Save without event args. It needs an earlier ShowEntity, and exceptions are ignored with
-        /// no message.
+        /// Save without event args. It needs an earlier ShowEntity, and exceptions are shown in a
+        /// message box.
         /// </summary>
         public override void SaveEntity()
         {
@@ -233,9 +233,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
                 this.baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.ToString());
             }
         }
 
