@@ -232,8 +232,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
         }
 
         /// <summary>
-        /// Silent variant of OnSaveEntity: it does nothing when no entity is shown, and any
-        /// exception is dropped without a message.
+        /// Variant of OnSaveEntity without event args: it does nothing when no entity is shown, and
+        /// any exception is shown in a message box.
         /// </summary>
         public override void SaveEntity()
         {
@@ -254,8 +254,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 }
                 this.baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -286,8 +287,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 foreach (ZWEnt_2dPolylineRow dr in Dt2dPolyline)
                 {
                     // double.Parse throws on text that is not a number, because cboFixedWidth can
-                    // be edited freely. The caller's catch then shows or swallows the exception
-                    // after nothing of this row has been written.
+                    // be edited freely. The caller's catch then shows the exception after nothing
+                    // of this row has been written.
                     dr.ConstantWidth = double.Parse(cboFixedWidth.Text);
                     dr.PlineType = cboType.SelectedIndex;
                     if (!chkClosed.Checked)
