@@ -173,7 +173,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 			try
 			{
 				// Called without an event, so it returns quietly when no entity has been shown;
-				// errors are swallowed rather than shown.
+				// errors are shown in a message box.
 				if (entityTreeNodeInfo == null || entityTreeNodeInfo.entityRow == null)
 				{
 					return;
@@ -186,8 +186,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
 				baseSaveEntity();
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.ToString());
 			}
 		}
 
