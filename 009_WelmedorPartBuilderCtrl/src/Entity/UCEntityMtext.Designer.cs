@@ -631,7 +631,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 }
                 baseSaveEntity();
             }
-            catch (System.Exception ) {
+            catch (System.Exception ex) {
+                MessageBox.Show(ex.ToString());
             }
         }
         private bool baseCheck() {
