@@ -221,8 +221,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
         {
             try
             {
-                // Unlike OnSaveEntity, this path does nothing without a shown entity, and any
-                // exception is swallowed, so a failed save gives no message.
+                // Unlike OnSaveEntity, this path does nothing without a shown entity. Any
+                // exception is shown in a message box, as in OnSaveEntity.
                 if (null == this.entityTreeNodeInfo) return;
 
                 if (null == entityTreeNodeInfo.entityRow) return;
@@ -231,8 +231,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
                 baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 
