@@ -234,7 +234,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
         /// <summary>
         /// Save without event args. It needs entityTreeNodeInfo set by an earlier ShowEntity, and
-        /// any exception is ignored with no message.
+        /// any exception is shown in a message box.
         /// </summary>
         public override void SaveEntity()
         {
@@ -257,9 +257,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
                 this.baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.ToString());
             }
         }
 
