@@ -238,8 +238,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
         /// <summary>
         /// Saves without an event argument, using the entity and file kept by the last ShowEntity;
-        /// does nothing if none was shown. Exceptions are swallowed, so the caller gets no error
-        /// message.
+        /// does nothing if none was shown. Exceptions are shown in a message box.
         /// </summary>
         public override void SaveEntity()
         {
@@ -258,8 +257,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
                 baseSaveEntity();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
 
         }
