@@ -263,8 +263,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
             //保存椭圆参数
             if (DtEllipse != null)
             {
-                // Only the single loaded row is written; an empty table, which is what remains
-                // after an earlier save, skips the write.
+                // Only the single loaded row is written; an empty table skips the write.
                 if (1 == DtEllipse.Rows.Count)
                 {
                     foreach (ZWEnt_EllipseRow row in DtEllipse)
@@ -290,9 +289,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                         SPBHelper.UpdateEntityEllipseInfo(entityTreeNodeInfo.fileNameSPB, row);
                     }
 
-                    // Clearing after the write means a later save cannot write a stale row;
-                    // ShowEntity has to run again before the next save.
-                    DtEllipse.Clear();
+                    // The row is kept after the write, so a later save without ShowEntity writes
+                    // the new edits.
+                    DtEllipse.AcceptChanges();
                 }
             }
         }
