@@ -277,8 +277,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
         /// <summary>
         /// Rewrites the point list in full: delete all entries, then insert one row per selected
         /// point. Position is 1-based in display order. For example, three points give positions 1,
-        /// 2, 3. Afterwards the in-memory table is cleared, so a second save without ShowEntity
-        /// writes nothing.
+        /// 2, 3. Afterwards the in-memory table keeps its row, so a second save without ShowEntity
+        /// writes the new edits.
         /// </summary>
         private void baseSaveEntity()
         {
@@ -324,7 +324,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     
                     break;
                 }
-                this.Dt3dPolyline.Clear();
+                this.Dt3dPolyline.AcceptChanges();
             }
         }
 
