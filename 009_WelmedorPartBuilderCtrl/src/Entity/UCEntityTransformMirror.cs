@@ -225,9 +225,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                         SPBHelper.UpdateEntityTrans_Mirror(e.fileNameSPB, row);
                     }
 
-                    // The table is emptied after writing, so a second save without a new
-                    // ShowEntity writes only the entity list.
-                    DtMirrorData.Clear();
+                    // The table keeps its row after writing, so a second save without a new
+                    // ShowEntity writes the options again.
+                    DtMirrorData.AcceptChanges();
                 }
             }
             catch (Exception ex)
@@ -345,7 +345,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     SPBHelper.UpdateEntityTrans_Mirror(entityTreeNodeInfo.fileNameSPB, row);
                 }
 
-                DtMirrorData.Clear();
+                DtMirrorData.AcceptChanges();
             }
         }
 
