@@ -19,8 +19,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
         {
             InitializeComponent();
             cboFixedWidth.Items.Add("0");
-            cboFixedWidth.Items.Add("0.1");
-            cboFixedWidth.Items.Add("0.5");
+            cboFixedWidth.Items.Add((0.1).ToString());
+            cboFixedWidth.Items.Add((0.5).ToString());
             cboFixedWidth.Items.Add("1");
             cboFixedWidth.SelectedIndex = 0;
 
