@@ -205,5 +205,54 @@ namespace Welmedor.PartBuilder.Ctrl.Tests
             Assert.Empty(Messages);
             Assert.Equal(p1, SPBHelper.GetEntityArc(spb, entity).Single().EndPoint);
         }
+
+        [Fact]
+        public void ALineSavedTwiceWithoutReselectingKeepsTheSecondEdit()
+        {
+            var entity = Add(EntityTypeEnum.Line);
+            var line = Editor<UCEntityLine>("ucEntityLine1");
+            Field<CompPointsTreeviewCombox>(line, "cboStartPoint").Text = "P";
+            Field<CompPointsTreeviewCombox>(line, "cboEndPoint").Text = "Q";
+            entities.SaveEntity();
+            Field<CompPointsTreeviewCombox>(line, "cboStartPoint").Text = "Q";
+            Field<CompPointsTreeviewCombox>(line, "cboEndPoint").Text = "P";
+            entities.SaveEntity();
+            Assert.Empty(Messages);
+            var stored = SPBHelper.GetEntityLine(spb, entity).Single();
+            Assert.Equal(new[] { p2, p1 }, new[] { stored.StartPoint, stored.EndPoint });
+        }
+
+        [Fact]
+        public void TheStyleChosenOnARadialDimensionIsStoredForThatDimension()
+        {
+            var first = Add(EntityTypeEnum.DimRadial);
+            var second = Add(EntityTypeEnum.DimRadial);
+            // Back to the first one, without saving the second.
+            Answer = DialogResult.No;
+            tree.SelectedNode = Find(tree.Nodes, first.EntityID);
+            Application.DoEvents();
+            Answer = DialogResult.Yes;
+            Dialogs["frmDimStyleAndQueryTool"] = f =>
+            {
+                Field<CheckBox>(f, "chkHasFirstArr").Checked = false;
+                Call(f, "btnOK_Click", null, System.EventArgs.Empty);
+            };
+            Click(Editor<UCEntityDimRadial>("ucEntityDimRadial1"), "btnDimStyleAndQueryTool_Click");
+            Assert.Equal(0, SPBHelper.GetEntityDimCommonStyle(spb, first.PartID, first.EntityID).Single().HasFirstArr);
+            Assert.Equal(1, SPBHelper.GetEntityDimCommonStyle(spb, second.PartID, second.EntityID).Single().HasFirstArr);
+        }
+
+        [Fact]
+        public void ARotatedDimensionThatCannotBeSavedSaysSo()
+        {
+            Add(EntityTypeEnum.DimRotated);
+            var dim = Editor<UCEntityDimRotated>("ucEntityDimRotated1");
+            Field<CompPointsTreeviewCombox>(dim, "cboExtLine1Point").Text = "P";
+            Field<CompPointsTreeviewCombox>(dim, "cboExtLine2Point").Text = "Q";
+            Field<CompPointsTreeviewCombox>(dim, "cboDimLinePoint").Text = "Q";
+            Field<ComboBox>(dim, "cboRotationAngle").Text = "22.5";
+            entities.SaveEntity();
+            Assert.Contains("FormatException", Assert.Single(Messages));
+        }
     }
 }
