@@ -129,5 +129,24 @@ namespace Welmedor.PartBuilder.Ctrl.Tests
             Assert.Equal(0, form.DtDimCommonStyle[0].HasFirstArr);
             form.Dispose();
         }
+
+        [Fact]
+        public void TheBlockManagerDeletesTheChosenBlockWhenItHasNoPicture()
+        {
+            Environment.SetEnvironmentVariable("ZWPATH_TEMP", dir);
+            string spb = Spb("lib");
+            NewPart(spb, "Bolt");
+            SPBHelper.AddBlock(spb, "Flange", new byte[] { 1, 2, 3 });
+            // A block stored with no picture at all.
+            SPBHelper.UpdateBlockPic(spb, SPBHelper.AddBlock(spb, "Nut", new byte[] { 4, 5, 6 }).BlockID, null);
+            var blocks = new UCBlock();
+            blocks.GetFileNameSPB(spb);
+            Show(blocks);
+            ListBox list = Field<ListBox>(blocks, "lstAllBlock");
+            list.SelectedIndex = 0;
+            list.SelectedIndex = 1;
+            Click(blocks, "toolStripMenuItemDeleteBlock_Click");
+            Assert.Equal(new[] { "Flange" }, SPBHelper.GetPartBlock(spb).Select(b => b.BlockName));
+        }
     }
 }

@@ -100,5 +100,17 @@ namespace Welmedor.PartBuilder.Ctrl.Tests
             form.EcxelToDataGridView(Path.Combine(dir, "missing.xlsx"), data);
             Assert.Equal(new[] { Res("MessageOledb") }, Messages);
         }
+
+        [Fact]
+        public void TheImportDialogReadsACsvFileNamedInCapitals()
+        {
+            string csv = Path.Combine(dir, "VALUES.CSV");
+            File.WriteAllText(csv, "L,D\r\n10,5\r\n");
+            var form = Show(new frmImportOriginalParams());
+            var data = Field<DataGridView>(form, "dataGridViewTableData");
+            form.EcxelToDataGridView(csv, data);
+            Assert.Empty(Messages);
+            Assert.Equal("10", data.Rows[0].Cells[0].Value);
+        }
     }
 }

@@ -38,5 +38,18 @@ namespace Welmedor.PartBuilder.Ctrl.Tests
             Assert.Empty(SPBHelper.GetPointTree(spb, part.partRow.PartID));
             Assert.Contains(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "P");
         }
+
+        [Fact]
+        public void AClickOnEmptySpaceOfThePointTreeSelectsNothing()
+        {
+            string spb = Spb("lib");
+            PartTreeNodeInfo part = NewPart(spb, "Bolt");
+            var points = Show(new UCPointTree());
+            points.ShowPointTree(spb, part.partRow, SPBHelper.GetPartPoints(spb, part.partRow));
+            TreeView tree = Field<TreeView>(points, "treeView1");
+            Call(points, "treeView1_MouseDown", tree, new MouseEventArgs(MouseButtons.Left, 1, 5, tree.Height - 5, 0));
+            Click(points, "treeView1_Click");
+            Assert.Null(tree.SelectedNode);
+        }
     }
 }

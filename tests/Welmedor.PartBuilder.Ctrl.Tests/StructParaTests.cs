@@ -39,5 +39,19 @@ namespace Welmedor.PartBuilder.Ctrl.Tests
             Assert.Equal(new[] { Res("StringCircularReference") }, Messages);
             Assert.Equal(before, SPBHelper.GetPartStructPara(Spb("lib"), part.partRow.PartID).Select(r => r.CalculateSortID));
         }
+
+        [Fact]
+        public void DroppingARowBelowTheLastRowMovesNothing()
+        {
+            PartTreeNodeInfo part = NewPart(Spb("lib"), "Bolt");
+            var para = Show(new UCStructPara());
+            Call(para, "ShowPart", part);
+            var grid = Field<DataGridView>(para, "dataSetModel_ZWPartStructureParasDataTableDataGridView");
+            var before = SPBHelper.GetPartStructPara(Spb("lib"), part.partRow.PartID).Select(r => r.Position).ToArray();
+            var below = grid.PointToScreen(new System.Drawing.Point(grid.Width / 2, grid.Height - 5));
+            Call(para, "dataSetModel_ZWPartStructureParasDataTableDataGridView_DragDrop", grid,
+                new DragEventArgs(new DataObject(grid.Rows[0]), 0, below.X, below.Y, DragDropEffects.Move, DragDropEffects.Move));
+            Assert.Equal(before, SPBHelper.GetPartStructPara(Spb("lib"), part.partRow.PartID).Select(r => r.Position));
+        }
     }
 }
