@@ -130,6 +130,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     DtAligned = DtAligned;
                 }
 
+                DtDimCommonStyle = SPBHelper.GetEntityDimCommonStyle(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID, entityNodeInfo.entityRow.EntityID);
                 DtDimCommonText = SPBHelper.GetEntityDimCommonText(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow);
                 if (dtDimCommonText != null && dtDimCommonText.Rows.Count == 1)
                 {
