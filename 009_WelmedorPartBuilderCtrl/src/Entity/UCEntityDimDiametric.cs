@@ -147,6 +147,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 }
 
                 // 标注文字-数据集
+                this.DtDimCommonStyle = SPBHelper.GetEntityDimCommonStyle(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID, entityNodeInfo.entityRow.EntityID);
                 this.DtDimCommonText = SPBHelper.GetEntityDimCommonText(entityNodeInfo.fileNameSPB,
                     entityNodeInfo.entityRow);
 
