@@ -129,6 +129,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity {
                     Dt2LineAngular = Dt2LineAngular;
                 }
                 
+                DtDimCommonStyle = SPBHelper.GetEntityDimCommonStyle(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID, entityNodeInfo.entityRow.EntityID);
                 DtDimCommonText = SPBHelper.GetEntityDimCommonText(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow);
                 if (DtDimCommonText != null && DtDimCommonText.Rows.Count == 1) {
                     foreach (DataRow dr in DtDimCommonText) {
