@@ -200,6 +200,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 				}
 
 				// 显示标注文字通用属性
+				this.DtDimCommonStyle = SPBHelper.GetEntityDimCommonStyle(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID, entityNodeInfo.entityRow.EntityID);
 				this.DtDimCommonText = SPBHelper.GetEntityDimCommonText(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow);
 				if (this.dtDimCommonText != null)
 				{
