@@ -141,6 +141,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     }
                     DtOrdinate = DtOrdinate;
                 }
+                DtDimCommonStyle = SPBHelper.GetEntityDimCommonStyle(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID, entityNodeInfo.entityRow.EntityID);
                 DtDimCommonText = SPBHelper.GetEntityDimCommonText(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow);
                 if (DtDimCommonText != null && DtDimCommonText.Rows.Count == 1)
                 {
