@@ -277,9 +277,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     row.hasHookLine = Convert.ToInt32(this.chkUnderLine.Checked);
                     SPBHelper.UpdateLeader(entityNodeInfo.fileNameSPB, row);
                 }
-                // The table is cleared after the update, so a second save without reloading skips
-                // this block and leaves the leader row unchanged.
-                DtLeaderParas.Clear();
+                // Kept after the update, so saving again without ShowEntity writes the new edits.
+                DtLeaderParas.AcceptChanges();
             }
 
             //保存引出线标注对象
