@@ -233,16 +233,16 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
             try
             {
                 // This returns quietly when ShowEntity has not yet been called, and any error
-                // while saving is swallowed without a message.
+                // while saving is shown.
                 if (this.entityTreeNodeInfo == null || entityTreeNodeInfo.entityRow == null)
                     return;
 
                 baseSaveEntity(entityTreeNodeInfo.fileNameSPB,
                     entityTreeNodeInfo.entityRow);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return;
+                MessageBox.Show(ex.ToString());
             }
         }
 
