@@ -356,7 +356,7 @@ namespace RaltaRen
                 offsetCtrl.Tag = "RCOffset_MessageProcudureEvent";
                 offsetCtrl.Value = Convert.ToDouble((object)msg.wParam);
                 // PreviousValue is kept in step with the mirrored value.
-                offsetCtrl.PreviousValue = offsetCtrl.Value.ToString();
+                offsetCtrl.PreviousValue = offsetCtrl.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 offsetCtrl.Tag = tag;
             }
         }
