@@ -4,7 +4,7 @@ using ZwRibbonBase;
 
 namespace ZwRibbonControls.Tests
 {
-    // WPF does not run under Mono: of 010, the menu command runs here; the controls are followed
+    // WPF does not run under Mono: of ZwRibbonControls, the menu command runs here; the controls are followed
     // through the code.
     public class MenuCommandTests
     {
