@@ -57,27 +57,27 @@ namespace RaltaRen
                 // Every other id keeps whatever enabled state it already has.
                 if (ribbonControl.Id == "AcPathArrayItemCount" || ribbonControl.Id == "ZwPathArrayItemCount" || ribbonControl.Id == "AcPathArrayItemSpan" || ribbonControl.Id == "ZwPathArrayItemSpan" || ribbonControl.Id == "AcPathArrayItemSpacing" || ribbonControl.Id == "ZwPathArrayItemSpacing")
                 {
-                    bool flag = true;
+                    bool bPathArrayMethod = true;
                     object assocArrayPropertity = ZwRibbonSupport.ZwNetBase.GetAssocArrayPropertity(13);
                     // If property 13 is missing or does not parse as a bool, the enabled state is
                     // left unchanged.
-                    if (assocArrayPropertity != null && bool.TryParse(assocArrayPropertity.ToString(), out flag))
+                    if (assocArrayPropertity != null && bool.TryParse(assocArrayPropertity.ToString(), out bPathArrayMethod))
                     {
                         // When property 13 is true, spacing is always editable, and count and span
                         // are editable only while property 14 is false. If property 14 cannot be
                         // read, count and span keep their current state.
-                        if (flag)
+                        if (bPathArrayMethod)
                         {
                             if (ribbonControl.Id == "AcPathArrayItemSpacing" || ribbonControl.Id == "ZwPathArrayItemSpacing")
                             {
                                 textBoxControl.IsEnabled = true;
                                 return;
                             }
-                            bool flag2 = false;
+                            bool bEditLastCount = false;
                             assocArrayPropertity = ZwRibbonSupport.ZwNetBase.GetAssocArrayPropertity(14);
-                            if (assocArrayPropertity != null && bool.TryParse(assocArrayPropertity.ToString(), out flag2))
+                            if (assocArrayPropertity != null && bool.TryParse(assocArrayPropertity.ToString(), out bEditLastCount))
                             {
-                                textBoxControl.IsEnabled = !flag2;
+                                textBoxControl.IsEnabled = !bEditLastCount;
                                 return;
                             }
                         }
@@ -116,10 +116,10 @@ namespace RaltaRen
             }
             if (ribbonControl != null && !string.IsNullOrEmpty(ribbonControl.Id))
             {
-                object obj = null;
+                object validatedValue = null;
                 // Validation runs before the unchanged check, so invalid text is reverted even
                 // when PreviousText is empty.
-                if (!this.AssocArrayInputValidation(ribbonControl.Id, textBox.Text, out obj))
+                if (!this.AssocArrayInputValidation(ribbonControl.Id, textBox.Text, out validatedValue))
                 {
                     textBox.Text = textBoxControl.PreviousText;
                     return;
@@ -130,11 +130,11 @@ namespace RaltaRen
                 {
                     return;
                 }
-                // PreviousText only advances after a successful write. Storing obj.ToString()
+                // PreviousText only advances after a successful write. Storing validatedValue.ToString()
                 // keeps the normalized value rather than the raw text.
-                if (obj != null && this.SetAssocArrayObjPropertity(ribbonControl.Id, obj.ToString()))
+                if (validatedValue != null && this.SetAssocArrayObjPropertity(ribbonControl.Id, validatedValue.ToString()))
                 {
-                    textBoxControl.PreviousText = obj.ToString();
+                    textBoxControl.PreviousText = validatedValue.ToString();
                     // While an array is still being created, a committed value ends the creating
                     // state through the message centre.
                     if (ZwRibbonSupport.ZwNetBase.IsInAssocArrayCreating())
@@ -174,44 +174,44 @@ namespace RaltaRen
             {
                 return;
             }
-            int num = -1;
-            int num2 = 0;
-            bool flag = false;
-            string tableCellStyleName = ZwRibbonControls.CuiRibbon.TableCellNet.getTableCellStyleName(ref flag);
+            int selectedIndex = -1;
+            int itemIndex = 0;
+            bool bSame = false;
+            string tableCellStyleName = ZwRibbonControls.CuiRibbon.TableCellNet.getTableCellStyleName(ref bSame);
             // If the style name cannot be resolved, a placeholder entry is put at index 0 and
-            // selected. Because num is then no longer -1, the name matching below never runs.
-            // Without the placeholder, num2 counts only non-null items, which equals their index
+            // selected. Because selectedIndex is then no longer -1, the name matching below never runs.
+            // Without the placeholder, itemIndex counts only non-null items, which equals their index
             // in the combo.
-            if (!flag)
+            if (!bSame)
             {
-                ZwRibbonBase.ZwTableCellStyleInfo zwTableCellStyleInfo2 = new ZwRibbonBase.ZwTableCellStyleInfo();
-                zwTableCellStyleInfo2.cellStyleName = UiCreatorResUtil.GetString("ID_RB4310");
-                cbTableCellStyle.Items.Add(zwTableCellStyleInfo2);
-                num = 0;
+                ZwRibbonBase.ZwTableCellStyleInfo placeholderInfo = new ZwRibbonBase.ZwTableCellStyleInfo();
+                placeholderInfo.cellStyleName = UiCreatorResUtil.GetString("ID_RB4310");
+                cbTableCellStyle.Items.Add(placeholderInfo);
+                selectedIndex = 0;
             }
-            using (List<ZwRibbonBase.ZwTableCellStyleInfo>.Enumerator enumerator2 = tableCellStyleInfoList.GetEnumerator())
+            using (List<ZwRibbonBase.ZwTableCellStyleInfo>.Enumerator enumerator = tableCellStyleInfoList.GetEnumerator())
             {
-                while (enumerator2.MoveNext())
+                while (enumerator.MoveNext())
                 {
-                    ZwRibbonBase.ZwTableCellStyleInfo zwTableCellStyleInfo3 = enumerator2.Current;
-                    if (zwTableCellStyleInfo3 != null)
+                    ZwRibbonBase.ZwTableCellStyleInfo styleInfo = enumerator.Current;
+                    if (styleInfo != null)
                     {
-                        cbTableCellStyle.Items.Add(zwTableCellStyleInfo3);
+                        cbTableCellStyle.Items.Add(styleInfo);
                         // The comparison ignores case, and the first match wins when names are
                         // duplicated. If nothing matches, SelectedIndex is -1 and nothing is
                         // selected.
-                        if (num == -1 && string.Compare(tableCellStyleName, zwTableCellStyleInfo3.cellStyleName, true) == 0)
+                        if (selectedIndex == -1 && string.Compare(tableCellStyleName, styleInfo.cellStyleName, true) == 0)
                         {
-                            num = num2;
+                            selectedIndex = itemIndex;
                         }
-                        num2++;
+                        itemIndex++;
                     }
                 }
             }
             // NeedSetValue is cleared around the programmatic selection so that
             // tableCellStyleCombo_SelectionChanged does not apply it back to the cell.
             ZwRibbonControls.CuiRibbon.TableCellNet.NeedSetValue = false;
-            cbTableCellStyle.SelectedIndex = num;
+            cbTableCellStyle.SelectedIndex = selectedIndex;
             ZwRibbonControls.CuiRibbon.TableCellNet.NeedSetValue = true;
             if (!ZwRibbonControls.CuiRibbon.TableCellNet.m_bFormatEditable)
             {
@@ -263,8 +263,8 @@ namespace RaltaRen
             ZwRibbonBase.ZwTableCellStyleInfo zwTableCellStyleInfo = zwComboBox4TableCellStyle.SelectedItem as ZwRibbonBase.ZwTableCellStyleInfo;
             if (zwTableCellStyleInfo != null)
             {
-                string @string = UiCreatorResUtil.GetString("ID_RB4310");
-                if (string.Compare(zwTableCellStyleInfo.cellStyleName, @string) == 0)
+                string strPlaceholder = UiCreatorResUtil.GetString("ID_RB4310");
+                if (string.Compare(zwTableCellStyleInfo.cellStyleName, strPlaceholder) == 0)
                 {
                     return;
                 }
@@ -318,91 +318,91 @@ namespace RaltaRen
                     return;
                 }
             }
-            int num = 0;
-            LayerMetaInfo colorInfoFromIndex = ZwRibbonSupport.ZwColorNet.GetColorInfoFromIndex(256);
-            LayerMetaInfo colorInfoFromIndex2 = ZwRibbonSupport.ZwColorNet.GetColorInfoFromIndex(0);
-            LayerMetaInfo colorInfoFromIndex3 = ZwRibbonSupport.ZwColorNet.GetColorInfoFromIndex(7);
+            int selectedIndex = 0;
+            LayerMetaInfo colorByLayer = ZwRibbonSupport.ZwColorNet.GetColorInfoFromIndex(256);
+            LayerMetaInfo colorByBlock = ZwRibbonSupport.ZwColorNet.GetColorInfoFromIndex(0);
+            LayerMetaInfo colorWhite = ZwRibbonSupport.ZwColorNet.GetColorInfoFromIndex(7);
             // Each pinned colour replaces whatever is at its slot. If the entry is null, the old
             // item stays, and a short list just grows by an insert.
-            if (colorInfoFromIndex != null)
+            if (colorByLayer != null)
             {
                 if (zwComboBox4Color.Items.Count > 1)
                 {
                     zwComboBox4Color.Items.RemoveAt(1);
                 }
-                zwComboBox4Color.Items.Insert(1, colorInfoFromIndex);
+                zwComboBox4Color.Items.Insert(1, colorByLayer);
             }
-            if (colorInfoFromIndex2 != null)
+            if (colorByBlock != null)
             {
                 if (zwComboBox4Color.Items.Count > 2)
                 {
                     zwComboBox4Color.Items.RemoveAt(2);
                 }
-                zwComboBox4Color.Items.Insert(2, colorInfoFromIndex2);
+                zwComboBox4Color.Items.Insert(2, colorByBlock);
             }
-            if (colorInfoFromIndex3 != null)
+            if (colorWhite != null)
             {
                 if (zwComboBox4Color.Items.Count > 9)
                 {
                     zwComboBox4Color.Items.RemoveAt(9);
                 }
-                zwComboBox4Color.Items.Insert(9, colorInfoFromIndex3);
+                zwComboBox4Color.Items.Insert(9, colorWhite);
             }
-            LayerMetaInfo layerMetaInfo2 = null;
-            bool flag = false;
-            layerMetaInfo2 = ZwRibbonControls.CuiRibbon.TableCellNet.getTableCellBGColorInfo(ref flag);
-            num = -1;
+            LayerMetaInfo cellColorInfo = null;
+            bool bSame = false;
+            cellColorInfo = ZwRibbonControls.CuiRibbon.TableCellNet.getTableCellBGColorInfo(ref bSame);
+            selectedIndex = -1;
             // The selection is only set when the cell reports a valid colour. Otherwise it stays
             // at -1 and nothing is shown as selected.
-            if (flag && layerMetaInfo2 != null)
+            if (bSame && cellColorInfo != null)
             {
-                bool flag2 = false;
-                foreach (object obj in zwComboBox4Color.Items)
+                bool bFound = false;
+                foreach (object item in zwComboBox4Color.Items)
                 {
-                    LayerMetaInfo layerMetaInfo3 = (LayerMetaInfo)obj;
+                    LayerMetaInfo itemColorInfo = (LayerMetaInfo)item;
                     // Matches by colour name without case, and takes the first match.
-                    if (string.Compare(layerMetaInfo3.ColorName, layerMetaInfo2.ColorName, true) == 0)
+                    if (string.Compare(itemColorInfo.ColorName, cellColorInfo.ColorName, true) == 0)
                     {
-                        flag2 = true;
-                        num = zwComboBox4Color.Items.IndexOf(layerMetaInfo3);
+                        bFound = true;
+                        selectedIndex = zwComboBox4Color.Items.IndexOf(itemColorInfo);
                         break;
                     }
                 }
-                if (!flag2)
+                if (!bFound)
                 {
                     // A colour not in the list is added. Indexes above 256 go to the end. Others
                     // are inserted in ColorIndex order starting at position 7. For example, with
                     // items from position 7 having indexes 7, 8, 9, a colour with index 8 lands at
                     // position 8, just before the existing 8.
-                    if (layerMetaInfo2.ColorIndex > 256)
+                    if (cellColorInfo.ColorIndex > 256)
                     {
-                        zwComboBox4Color.Items.Add(layerMetaInfo2);
+                        zwComboBox4Color.Items.Add(cellColorInfo);
                     }
                     else
                     {
-                        int num2 = 7;
+                        int insertIndex = 7;
                         // Items from position 7 on are assumed to be LayerMetaInfo. A null cast
                         // here would throw.
-                        while (num2 < zwComboBox4Color.Items.Count && layerMetaInfo2.ColorIndex > (zwComboBox4Color.Items[num2] as LayerMetaInfo).ColorIndex)
+                        while (insertIndex < zwComboBox4Color.Items.Count && cellColorInfo.ColorIndex > (zwComboBox4Color.Items[insertIndex] as LayerMetaInfo).ColorIndex)
                         {
-                            num2++;
+                            insertIndex++;
                         }
-                        if (num2 < zwComboBox4Color.Items.Count)
+                        if (insertIndex < zwComboBox4Color.Items.Count)
                         {
-                            zwComboBox4Color.Items.Insert(num2, layerMetaInfo2);
+                            zwComboBox4Color.Items.Insert(insertIndex, cellColorInfo);
                         }
                         else
                         {
-                            zwComboBox4Color.Items.Add(layerMetaInfo2);
+                            zwComboBox4Color.Items.Add(cellColorInfo);
                         }
                     }
-                    num = zwComboBox4Color.Items.IndexOf(layerMetaInfo2);
+                    selectedIndex = zwComboBox4Color.Items.IndexOf(cellColorInfo);
                 }
             }
             // NeedSetValue is cleared so that setting SelectedIndex does not trigger
             // tableCellColor_SelectionChanged writing the colour back.
             ZwRibbonControls.CuiRibbon.TableCellNet.NeedSetValue = false;
-            zwComboBox4Color.SelectedIndex = num;
+            zwComboBox4Color.SelectedIndex = selectedIndex;
             ZwRibbonControls.CuiRibbon.TableCellNet.NeedSetValue = true;
             if (!ZwRibbonControls.CuiRibbon.TableCellNet.m_bFormatEditable)
             {
@@ -521,11 +521,11 @@ namespace RaltaRen
             }
             if (ribbonToggleButton != null && !string.IsNullOrEmpty(ribbonToggleButton.Id))
             {
-                EvnoTec.Controls.ZwRibbon.RibbonToggleButton ribbonToggleButton2 = zwWpfElement.FrameworkElm as EvnoTec.Controls.ZwRibbon.RibbonToggleButton;
-                if (ribbonToggleButton2 != null)
+                EvnoTec.Controls.ZwRibbon.RibbonToggleButton wpfToggleButton = zwWpfElement.FrameworkElm as EvnoTec.Controls.ZwRibbon.RibbonToggleButton;
+                if (wpfToggleButton != null)
                 {
-                    bool flag = ribbonToggleButton2.IsChecked == true;
-                    this.ProcessHatchToggleButtonClick(ribbonToggleButton.Id, flag);
+                    bool bIsChecked = wpfToggleButton.IsChecked == true;
+                    this.ProcessHatchToggleButtonClick(ribbonToggleButton.Id, bIsChecked);
                 }
             }
             e.Handled = true;
@@ -551,19 +551,19 @@ namespace RaltaRen
                 }
             }
             ZwRibbonControls.CuiRibbon.HatchNet.calcHatchInfo();
-            bool flag = false;
-            int num = -1;
-            string patternName = ZwRibbonControls.CuiRibbon.HatchNet.getPatternName(ref flag);
-            if (flag)
+            bool bSame = false;
+            int selectedIndex = -1;
+            string patternName = ZwRibbonControls.CuiRibbon.HatchNet.getPatternName(ref bSame);
+            if (bSame)
             {
-                foreach (object obj in hatchGallery.Items)
+                foreach (object galleryItem in hatchGallery.Items)
                 {
-                    ZwRibbonBase.ZwHatchPatternGalleryInfo zwHatchPatternGalleryInfo = (ZwRibbonBase.ZwHatchPatternGalleryInfo)obj;
+                    ZwRibbonBase.ZwHatchPatternGalleryInfo zwHatchPatternGalleryInfo = (ZwRibbonBase.ZwHatchPatternGalleryInfo)galleryItem;
                     // Pattern names are compared without case. If none match, or the name is
                     // unavailable, SelectedIndex is -1.
                     if (string.Compare(patternName, zwHatchPatternGalleryInfo.HatchPatternName, true) == 0)
                     {
-                        num = hatchGallery.Items.IndexOf(zwHatchPatternGalleryInfo);
+                        selectedIndex = hatchGallery.Items.IndexOf(zwHatchPatternGalleryInfo);
                         break;
                     }
                 }
@@ -571,7 +571,7 @@ namespace RaltaRen
             // bCanCurSelSendMsg is cleared during the programmatic selection, and
             // hatchPatternGallery_ItemClickEvent checks it, so the pattern is not reapplied.
             hatchGallery.bCanCurSelSendMsg = false;
-            hatchGallery.SelectedIndex = num;
+            hatchGallery.SelectedIndex = selectedIndex;
             hatchGallery.bCanCurSelSendMsg = true;
         }
 
@@ -627,27 +627,27 @@ namespace RaltaRen
             {
                 return;
             }
-            string @string = UiCreatorResUtil.GetString("ID_RB4398");
-            string string2 = UiCreatorResUtil.GetString("ID_RB4399");
-            string string3 = UiCreatorResUtil.GetString("ID_RB4400");
-            string string4 = UiCreatorResUtil.GetString("ID_RB4401");
+            string strPredefined = UiCreatorResUtil.GetString("ID_RB4398");
+            string strUserDefined = UiCreatorResUtil.GetString("ID_RB4399");
+            string strCustom = UiCreatorResUtil.GetString("ID_RB4400");
+            string strPaperSpace = UiCreatorResUtil.GetString("ID_RB4401");
             if (bInit)
             {
                 hatchTypeCombo.Items.Clear();
-                hatchTypeCombo.Items.Add(@string);
-                hatchTypeCombo.Items.Add(string2);
-                hatchTypeCombo.Items.Add(string3);
-                hatchTypeCombo.Items.Add(string4);
+                hatchTypeCombo.Items.Add(strPredefined);
+                hatchTypeCombo.Items.Add(strUserDefined);
+                hatchTypeCombo.Items.Add(strCustom);
+                hatchTypeCombo.Items.Add(strPaperSpace);
             }
             ZwRibbonControls.CuiRibbon.HatchNet.calcHatchInfo();
             // CanSendMsg stays false for the whole refresh, so HatchTypeCombo_SelectionChanged
             // ignores the programmatic index change.
             hatchTypeCombo.CanSendMsg = false;
-            bool flag = false;
-            ZwRibbonControls.CuiRibbon.HatchNet.getHatchPatternType(ref flag);
+            bool bSame = false;
+            ZwRibbonControls.CuiRibbon.HatchNet.getHatchPatternType(ref bSame);
             // An unknown pattern type, or type info that cannot be read, clears the selection to
             // -1.
-            if (flag)
+            if (bSame)
             {
                 switch (ZwRibbonControls.CuiRibbon.HatchNet.getHatchInfo().m_PatternType)
                 {
@@ -737,8 +737,8 @@ namespace RaltaRen
             {
                 return;
             }
-            double num = (double)e.NewValue;
-            ZwRibbonControls.CuiRibbon.HatchNet.setTransparency(2, (int)Convert.ToInt16(num));
+            double transparency = (double)e.NewValue;
+            ZwRibbonControls.CuiRibbon.HatchNet.setTransparency(2, (int)Convert.ToInt16(transparency));
             EvnoTec.ZaldeLix.Internal.Utils.SetFocusToDwgView();
         }
 
@@ -752,8 +752,8 @@ namespace RaltaRen
             {
                 return;
             }
-            double scaleValue = (double)e.NewValue;
-            ZwRibbonControls.CuiRibbon.HatchNet.setHatchPatternAngle(scaleValue);
+            double angle = (double)e.NewValue;
+            ZwRibbonControls.CuiRibbon.HatchNet.setHatchPatternAngle(angle);
             EvnoTec.ZaldeLix.Internal.Utils.SetFocusToDwgView();
         }
 
@@ -763,8 +763,8 @@ namespace RaltaRen
             {
                 return;
             }
-            double scaleValue = (double)e.NewValue;
-            ZwRibbonControls.CuiRibbon.HatchNet.setHatchUserAngle(scaleValue);
+            double angle = (double)e.NewValue;
+            ZwRibbonControls.CuiRibbon.HatchNet.setHatchUserAngle(angle);
             EvnoTec.ZaldeLix.Internal.Utils.SetFocusToDwgView();
         }
 
@@ -774,8 +774,8 @@ namespace RaltaRen
             {
                 return;
             }
-            double scaleValue = (double)e.NewValue;
-            ZwRibbonControls.CuiRibbon.HatchNet.setHatchGradientAngle(scaleValue);
+            double angle = (double)e.NewValue;
+            ZwRibbonControls.CuiRibbon.HatchNet.setHatchGradientAngle(angle);
             EvnoTec.ZaldeLix.Internal.Utils.SetFocusToDwgView();
         }
 
@@ -785,8 +785,8 @@ namespace RaltaRen
             {
                 return;
             }
-            double scaleValue = (double)e.NewValue;
-            ZwRibbonControls.CuiRibbon.HatchNet.setHatchGradientTint(scaleValue);
+            double tint = (double)e.NewValue;
+            ZwRibbonControls.CuiRibbon.HatchNet.setHatchGradientTint(tint);
             EvnoTec.ZaldeLix.Internal.Utils.SetFocusToDwgView();
         }
     }
