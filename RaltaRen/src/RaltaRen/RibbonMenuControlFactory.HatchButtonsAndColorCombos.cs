@@ -703,8 +703,8 @@ namespace RaltaRen
             control.ToolTip = null;
             
             //注册消息
-            ZwWpfHelp.m_MsgCenter.RegistObject(elm, 2018000, 2018003);
-            elm.SetRegMessage(2018000, 2018003);      
+            ZwWpfHelp.m_MsgCenter.RegistObject(elm, (int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
+            elm.SetRegMessage((int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);      
             elm.MessageProcudureEvent += HatchPatternGallery_MessageProcudureEvent;
             //用户点击列表一项时会触发该操作（这时还没选中）
             elm.ItemClickEvent += hatchPatternGallery_ItemClickEvent;
@@ -812,9 +812,9 @@ namespace RaltaRen
             // The subscription and registration here mirror AddSubMessage and SetRegMessage below
             // and must use the same values.
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(elm, MsgType.MSG_WS_UPDATEFIELDVALUE);
-            ZwWpfHelp.m_MsgCenter.RegistObject(elm, 2018000, 2018003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(elm, (int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
             elm.AddSubMessage(MsgType.MSG_WS_UPDATEFIELDVALUE);
-            elm.SetRegMessage(2018000, 2018003);
+            elm.SetRegMessage((int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
 
             elm.SelectionChanged += hatchColor_SelectionChanged;
             elm.DropDownOpened += hatchColor_DropDownOpened;
@@ -852,9 +852,9 @@ namespace RaltaRen
             control.Source = this.GetImageSource(data.Database, cuiFileName, (control.Command != null) ? control.Command.SmallCommandImage : "", false);
 
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(elm, MsgType.MSG_WS_UPDATEFIELDVALUE);
-            ZwWpfHelp.m_MsgCenter.RegistObject(elm, 2018000, 2018003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(elm, (int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
             elm.AddSubMessage(MsgType.MSG_WS_UPDATEFIELDVALUE);
-            elm.SetRegMessage(2018000, 2018003);
+            elm.SetRegMessage((int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
 
             elm.SelectionChanged += hatchColor_SelectionChanged;
             elm.DropDownOpened += hatchColor_DropDownOpened;

@@ -35,9 +35,9 @@ namespace RaltaRen
             // The same pair of numbers, 2018000 and 2018003, is registered for every hatch control
             // in this region; a control given a different pair would be registered apart from the
             // rest of the hatch editor.
-            ZwWpfHelp.m_MsgCenter.RegistObject(comBox, 2018000, 2018003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(comBox, (int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
             comBox.AddSubMessage(MsgType.HatchLayerChange);
-            comBox.SetRegMessage(2018000, 2018003);
+            comBox.SetRegMessage((int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
 
             comBox.SelectionChanged += new SelectionChangedEventHandler(hatchColor_SelectionChanged);
             comBox.DropDownOpened += new EventHandler(hatchColor_DropDownOpened);
@@ -70,9 +70,9 @@ namespace RaltaRen
             // colour background icon would have used.
             ctrl.Width = ctrl.Width - 4;//调整颜色背景图标占的空间
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(comBox, MsgType.HatchLayerChange);
-            ZwWpfHelp.m_MsgCenter.RegistObject(comBox, 2018000, 2018003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(comBox, (int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
             comBox.AddSubMessage(MsgType.HatchLayerChange);
-            comBox.SetRegMessage(2018000, 2018003);
+            comBox.SetRegMessage((int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
 
             comBox.SelectionChanged += new SelectionChangedEventHandler(hatchColor_SelectionChanged);
             comBox.DropDownOpened += new EventHandler(hatchColor_DropDownOpened);
@@ -145,8 +145,8 @@ namespace RaltaRen
 
             ctrl.ToolTip = toolTip;
 
-            ZwWpfHelp.m_MsgCenter.RegistObject(comBox, 2018000, 2018003);
-            comBox.SetRegMessage(2018000, 2018003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(comBox, (int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
+            comBox.SetRegMessage((int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
 
             comBox.SelectionChanged += new SelectionChangedEventHandler(HatchTypeCombo_SelectionChanged);
             comBox.DropDownClosed += new EventHandler(HatchTypeCombo_DropDownClosed);
@@ -245,8 +245,8 @@ namespace RaltaRen
             // Transparency runs from 0 to 90 in this control.
             slider.m_slider.Maximum = 90;
 
-            ZwWpfHelp.m_MsgCenter.RegistObject(slider, 2018000, 2018003);
-            slider.SetRegMessage(2018000, 2018003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(slider, (int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
+            slider.SetRegMessage((int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
 
             slider.m_slider.ValueChanged += new RoutedPropertyChangedEventHandler<double>(hatchTransparencySlider_ValueChanged);
             slider.MessageProcudureEvent += new ZwSliderControl.MessageProcudureHandle(hatchSlider_MessageProcudureEvent);
@@ -276,8 +276,8 @@ namespace RaltaRen
             // IsAngle marks this slider as holding an angle, as in the other two angle sliders.
             slider.IsAngle = true;
 
-            ZwWpfHelp.m_MsgCenter.RegistObject(slider, 2018000, 2018003);
-            slider.SetRegMessage(2018000, 2018003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(slider, (int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
+            slider.SetRegMessage((int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
 
             // Each angle slider has its own ValueChanged handler but all hatch sliders share one
             // message handler.
@@ -305,8 +305,8 @@ namespace RaltaRen
             slider.m_slider.Maximum = 359;
             slider.IsAngle = true;
 
-            ZwWpfHelp.m_MsgCenter.RegistObject(slider, 2018000, 2018003);
-            slider.SetRegMessage(2018000, 2018003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(slider, (int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
+            slider.SetRegMessage((int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
 
             slider.m_slider.ValueChanged += new RoutedPropertyChangedEventHandler<double>(hatchUserAngleSlider_ValueChanged);
             slider.MessageProcudureEvent += new ZwSliderControl.MessageProcudureHandle(hatchSlider_MessageProcudureEvent);
@@ -332,8 +332,8 @@ namespace RaltaRen
             slider.m_slider.Maximum = 359;
             slider.IsAngle = true;
 
-            ZwWpfHelp.m_MsgCenter.RegistObject(slider, 2018000, 2018003);
-            slider.SetRegMessage(2018000, 2018003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(slider, (int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
+            slider.SetRegMessage((int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
 
             slider.m_slider.ValueChanged += new RoutedPropertyChangedEventHandler<double>(hatchGradientAngleSlider_ValueChanged);
             slider.MessageProcudureEvent += new ZwSliderControl.MessageProcudureHandle(hatchSlider_MessageProcudureEvent);
@@ -433,8 +433,8 @@ namespace RaltaRen
             c.Minimum = 0.0001;
             c.IncrementValue = 1f;
 
-            ZwWpfHelp.m_MsgCenter.RegistObject(spinner, 2018000, 2018003);
-            spinner.SetRegMessage(2018000, 2018003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(spinner, (int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
+            spinner.SetRegMessage((int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
 
             // Arrow clicks, typed values confirmed with Enter, plain value changes and drawing
             // messages all get their own handler; the scale and spacing spinners share all of
@@ -468,8 +468,8 @@ namespace RaltaRen
             c.Minimum = 0.0001;
             c.IncrementValue = 1f;
 
-            ZwWpfHelp.m_MsgCenter.RegistObject(spinner, 2018000, 2018003);
-            spinner.SetRegMessage(2018000, 2018003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(spinner, (int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
+            spinner.SetRegMessage((int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
 
             spinner.UpArrowClickEvent += new NumericSpinnerControl.UpArrowClickHandle(hatchSpinner_UpArrowClickEvent);
             spinner.DownArrowClickEvent += new NumericSpinnerControl.DownArrowClickHandle(hatchSpinner_DownArrowClickEvent);
@@ -499,8 +499,8 @@ namespace RaltaRen
             // Tint runs from 0 to 100.
             slider.m_slider.Maximum = 100;
 
-            ZwWpfHelp.m_MsgCenter.RegistObject(slider, 2018000, 2018003);
-            slider.SetRegMessage(2018000, 2018003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(slider, (int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
+            slider.SetRegMessage((int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
 
             slider.m_slider.ValueChanged += new RoutedPropertyChangedEventHandler<double>(hatchGradientTintSlider_ValueChanged);
             slider.MessageProcudureEvent += new ZwSliderControl.MessageProcudureHandle(hatchSlider_MessageProcudureEvent);
@@ -585,10 +585,10 @@ namespace RaltaRen
             // repeats both on itself below.
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(comBox, MsgType.HatchLayerChange);
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(comBox, MsgType.HatchLayerPushButton);
-            ZwWpfHelp.m_MsgCenter.RegistObject(comBox, 2018000, 2018003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(comBox, (int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
             comBox.AddSubMessage(MsgType.HatchLayerChange);
             comBox.AddSubMessage(MsgType.HatchLayerPushButton);
-            comBox.SetRegMessage(2018000, 2018003);
+            comBox.SetRegMessage((int)MsgType.Msg_Net_Hatch_Begin, (int)MsgType.Msg_Net_Hatch_End);
 
             comBox.SelectionChanged += new SelectionChangedEventHandler(hatchLayerCombo_SelectionChanged);
             comBox.DropDownOpened += new EventHandler(hatchLayerCombo_DropDownOpened);

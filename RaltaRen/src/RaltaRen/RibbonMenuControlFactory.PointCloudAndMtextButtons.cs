@@ -50,8 +50,8 @@ namespace RaltaRen
 
             // The message is subscribed both in the central message center and on the control
             // itself, so the control receives it and also knows which messages it handles.
-            ZwRibbonBase.ZwWpfHelp.m_MsgCenter.SubscribeMsg(zSlider, (MsgType)2001057);
-            zSlider.AddSubMessage((MsgType)2001057);
+            ZwRibbonBase.ZwWpfHelp.m_MsgCenter.SubscribeMsg(zSlider, MsgType.Msg_CUI_PointCloudEx_Update);
+            zSlider.AddSubMessage(MsgType.Msg_CUI_PointCloudEx_Update);
 
             // Both handlers are attached before the first update below. That first sync may change
             // the value and raise ValueChanged.
@@ -145,8 +145,8 @@ namespace RaltaRen
 
             rzCtrl.ToolTip = toolTip;
 
-            ZwRibbonBase.ZwWpfHelp.m_MsgCenter.SubscribeMsg(zCombo, (MsgType)2001057);
-            zCombo.AddSubMessage((MsgType)2001057);
+            ZwRibbonBase.ZwWpfHelp.m_MsgCenter.SubscribeMsg(zCombo, MsgType.Msg_CUI_PointCloudEx_Update);
+            zCombo.AddSubMessage(MsgType.Msg_CUI_PointCloudEx_Update);
 
             zCombo.MessageProcudureEvent += new ComboBoxBase.MessageProcudureHandle(pointCloudExCropStateCombo_MessageProcudureEvent);
             zCombo.DropDownOpened += new EventHandler(pointCloudExCropStateCombo_DropDownOpened);
@@ -777,10 +777,10 @@ namespace RaltaRen
 
             // The gallery registers a range of its own messages and also subscribes to one from
             // outside. Both the message center and the control have to be told about each.
-            ZwRibbonBase.ZwWpfHelp.m_MsgCenter.RegistObject(zCombo, 2020000, 2020003);
-            zCombo.SetRegMessage(2020000, 2020003);
-            ZwRibbonBase.ZwWpfHelp.m_MsgCenter.SubscribeMsg(zCombo, (MsgType)2002002);
-            zCombo.AddSubMessage((MsgType)2002002);
+            ZwRibbonBase.ZwWpfHelp.m_MsgCenter.RegistObject(zCombo, (int)MsgType.Msg_Net_Mtext_Begin, (int)MsgType.Msg_Net_Mtext_End);
+            zCombo.SetRegMessage((int)MsgType.Msg_Net_Mtext_Begin, (int)MsgType.Msg_Net_Mtext_End);
+            ZwRibbonBase.ZwWpfHelp.m_MsgCenter.SubscribeMsg(zCombo, MsgType.Msg_Net_DocNet_ImpliedSelChanged);
+            zCombo.AddSubMessage(MsgType.Msg_Net_DocNet_ImpliedSelChanged);
 
             zCombo.MessageProcudureEvent += new ListBoxBase.MessageProcudureHandle(MtextStyleGallery_MessageProcudureEvent);
 

@@ -350,11 +350,11 @@ namespace RaltaRen
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(cb, MsgType.ManualChange);
             // The registered range, here 2002100 to 2002108, must be the same in RegistObject and
             // SetRegMessage.
-            ZwWpfHelp.m_MsgCenter.RegistObject(cb, 2002100, 2002108);
+            ZwWpfHelp.m_MsgCenter.RegistObject(cb, (int)MsgType.Msg_Net_LayerInfo_Begin, (int)MsgType.Msg_Net_LayerInfo_End);
             cb.AddSubMessage(MsgType.CommandEnded);
             cb.AddSubMessage(MsgType.CodeProvoke);
             cb.AddSubMessage(MsgType.ManualChange);
-            cb.SetRegMessage(2002100, 2002108);
+            cb.SetRegMessage((int)MsgType.Msg_Net_LayerInfo_Begin, (int)MsgType.Msg_Net_LayerInfo_End);
             cb.MessageProcudureEvent += layer_MessageProcudureEvent;
             cb.SelectionChanged += layer_SelectionChanged;
             cb.PreLayerStateChangeEvent += layer_PreLayerStateChangeEvent;
@@ -453,11 +453,11 @@ namespace RaltaRen
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(cb, MsgType.ManualChange);
             // Colour messages use the range 2013000 to 2013005, which must be the same in both
             // registration calls.
-            ZwWpfHelp.m_MsgCenter.RegistObject(cb, 2013000, 2013005);
+            ZwWpfHelp.m_MsgCenter.RegistObject(cb, (int)MsgType.Msg_Net_Color_Begin, (int)MsgType.Msg_Net_Color_End);
             cb.AddSubMessage(MsgType.CommandEnded);
             cb.AddSubMessage(MsgType.CodeProvoke);
             cb.AddSubMessage(MsgType.ManualChange);
-            cb.SetRegMessage(2013000, 2013005);
+            cb.SetRegMessage((int)MsgType.Msg_Net_Color_Begin, (int)MsgType.Msg_Net_Color_End);
             cb.MessageProcudureEvent += color_MessageProcudureEvent;
             cb.SelectionChanged += color_SelectionChanged;
             cb.DropDownOpened += color_DropDownOpened;
@@ -544,11 +544,11 @@ namespace RaltaRen
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(cb, MsgType.CodeProvoke);
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(cb, MsgType.ManualChange);
             // Line weight messages use the range 2015000 to 2015006.
-            ZwWpfHelp.m_MsgCenter.RegistObject(cb, 2015000, 2015006);
+            ZwWpfHelp.m_MsgCenter.RegistObject(cb, (int)MsgType.Msg_Net_LineWeight_Begin, (int)MsgType.Msg_Net_LineWeight_End);
             cb.AddSubMessage(MsgType.CommandEnded);
             cb.AddSubMessage(MsgType.CodeProvoke);
             cb.AddSubMessage(MsgType.ManualChange);
-            cb.SetRegMessage(2015000, 2015006);
+            cb.SetRegMessage((int)MsgType.Msg_Net_LineWeight_Begin, (int)MsgType.Msg_Net_LineWeight_End);
             cb.MessageProcudureEvent += lineweight_MessageProcudureEvent;
             cb.SelectionChanged += lineweight_SelectionChanged;
             cb.DropDownOpened += lineweight_DropDownOpened;
@@ -639,11 +639,11 @@ namespace RaltaRen
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(cb, MsgType.CodeProvoke);
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(cb, MsgType.ManualChange);
             // Line type messages use the range 2014000 to 2014003.
-            ZwWpfHelp.m_MsgCenter.RegistObject(cb, 2014000, 2014003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(cb, (int)MsgType.Msg_Net_LineType_Begin, (int)MsgType.Msg_Net_LineType_End);
             cb.AddSubMessage(MsgType.CommandEnded);
             cb.AddSubMessage(MsgType.CodeProvoke);
             cb.AddSubMessage(MsgType.ManualChange);
-            cb.SetRegMessage(2014000, 2014003);
+            cb.SetRegMessage((int)MsgType.Msg_Net_LineType_Begin, (int)MsgType.Msg_Net_LineType_End);
             cb.MessageProcudureEvent += linetype_MessageProcudureEvent;
             cb.SelectionChanged += linetype_SelectionChanged;
             cb.DropDownOpened += linetype_DropDownOpened;
@@ -730,10 +730,10 @@ namespace RaltaRen
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(cb, MsgType.CommandEnded);
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(cb, MsgType.CodeProvoke);
             // Text style messages use the range 2010000 to 2010006.
-            ZwWpfHelp.m_MsgCenter.RegistObject(cb, 2010000, 2010006);
+            ZwWpfHelp.m_MsgCenter.RegistObject(cb, (int)MsgType.Msg_Net_TextStyle_Begin, (int)MsgType.Msg_Net_TextStyle_End);
             cb.AddSubMessage(MsgType.CommandEnded);
             cb.AddSubMessage(MsgType.CodeProvoke);
-            cb.SetRegMessage(2010000, 2010006);
+            cb.SetRegMessage((int)MsgType.Msg_Net_TextStyle_Begin, (int)MsgType.Msg_Net_TextStyle_End);
             cb.MessageProcudureEvent += textstyle_MessageProcudureEvent;
             cb.DropDownOpened += textstyle_DropDownOpened;
             cb.DropDownClosed += textstyle_DropDownClosed;

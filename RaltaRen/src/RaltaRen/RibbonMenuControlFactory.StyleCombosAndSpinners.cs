@@ -109,9 +109,9 @@ namespace RaltaRen
 
             // The range passed to RegistObject and to SetRegMessage must be identical, here
             // 2012000 to 2012002.
-            ZwWpfHelp.m_MsgCenter.RegistObject(comboBox, 2012000, 2012002);
+            ZwWpfHelp.m_MsgCenter.RegistObject(comboBox, (int)MsgType.Msg_Net_FontSize_Begin, (int)MsgType.Msg_Net_FontSize_End);
             comboBox.AddSubMessage(MsgType.COMBOCHANGE);
-            comboBox.SetRegMessage(2012000, 2012002);
+            comboBox.SetRegMessage((int)MsgType.Msg_Net_FontSize_Begin, (int)MsgType.Msg_Net_FontSize_End);
             comboBox.MessageProcudureEvent += fontsize_MessageProcudureEvent;
             comboBox.DropDownOpened += new EventHandler(fontsize_DropDownOpened);
             comboBox.DropDownClosed += new EventHandler(fontsize_DropDownClosed);
@@ -203,10 +203,10 @@ namespace RaltaRen
 
 
             // The message range 2011000 to 2011006 must match the SetRegMessage call below.
-            ZwWpfHelp.m_MsgCenter.RegistObject(comboBox, 2011000, 2011006);
+            ZwWpfHelp.m_MsgCenter.RegistObject(comboBox, (int)MsgType.Msg_Net_DimStyle_Begin, (int)MsgType.Msg_Net_DimStyle_End);
             comboBox.AddSubMessage(MsgType.COMBOCHANGE);
             comboBox.AddSubMessage(MsgType.COMBOCLICK);
-            comboBox.SetRegMessage(2011000, 2011006);
+            comboBox.SetRegMessage((int)MsgType.Msg_Net_DimStyle_Begin, (int)MsgType.Msg_Net_DimStyle_End);
             comboBox.MessageProcudureEvent += dimstyle_MessageProcudureEvent;
             comboBox.DropDownOpened += new EventHandler(dimstyle_DropDownOpened);
             comboBox.DropDownClosed += new EventHandler(dimstyle_DropDownClosed);
@@ -290,8 +290,8 @@ namespace RaltaRen
 
             // The range 2004000 to 2004006 is used in both registration calls and must stay the
             // same in each.
-            ZwWpfHelp.m_MsgCenter.RegistObject(comboBox, 2004000, 2004006);
-            comboBox.SetRegMessage(2004000, 2004006);
+            ZwWpfHelp.m_MsgCenter.RegistObject(comboBox, (int)MsgType.Msg_Net_MLeaderStyleInfo_Begin, (int)MsgType.Msg_Net_MLeaderStyleInfo_End);
+            comboBox.SetRegMessage((int)MsgType.Msg_Net_MLeaderStyleInfo_Begin, (int)MsgType.Msg_Net_MLeaderStyleInfo_End);
             comboBox.MessageProcudureEvent += mlStyleCom_MessageProcudureEvent;
             comboBox.SelectionChanged += new SelectionChangedEventHandler(mlStyleCom_SelectionChanged);
             comboBox.DropDownClosed += new EventHandler(mlStyleCom_DropDownClosed);
@@ -372,8 +372,8 @@ namespace RaltaRen
             RibCom.ToolTip = tooltip;
 
             // Keep this range equal to the one in SetRegMessage.
-            ZwWpfHelp.m_MsgCenter.RegistObject(comboBox, 2003000, 2003006);
-            comboBox.SetRegMessage(2003000, 2003006);
+            ZwWpfHelp.m_MsgCenter.RegistObject(comboBox, (int)MsgType.Msg_Net_TableStyleInfo_Begin, (int)MsgType.Msg_Net_TableStyleInfo_End);
+            comboBox.SetRegMessage((int)MsgType.Msg_Net_TableStyleInfo_Begin, (int)MsgType.Msg_Net_TableStyleInfo_End);
             comboBox.MessageProcudureEvent += tableStyle_MessageProcudureEvent;
             comboBox.SelectionChanged += new SelectionChangedEventHandler(tableStyle_SelectionChanged);
             comboBox.DropDownClosed += new EventHandler(tableStyle_DropDownClosed);
@@ -474,11 +474,11 @@ namespace RaltaRen
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(comboBox, MsgType.COMBOCLICK);
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(comboBox, MsgType.COMBORIGHTBTNCLICK);
 
-            ZwWpfHelp.m_MsgCenter.RegistObject(comboBox, 2017000, 2017005);
+            ZwWpfHelp.m_MsgCenter.RegistObject(comboBox, (int)MsgType.Msg_Net_Transparency_Begin, (int)MsgType.Msg_Net_Transparency_End);
             comboBox.AddSubMessage(MsgType.COMBOCHANGE);
             comboBox.AddSubMessage(MsgType.COMBOCLICK);
             comboBox.AddSubMessage(MsgType.COMBORIGHTBTNCLICK);
-            comboBox.SetRegMessage(2017000, 2017005);
+            comboBox.SetRegMessage((int)MsgType.Msg_Net_Transparency_Begin, (int)MsgType.Msg_Net_Transparency_End);
             comboBox.MessageProcudureEvent += transCombo_MessageProcudureEvent;
             comboBox.SelectionChanged += new SelectionChangedEventHandler(transCombo_SelectionChanged);
 
@@ -558,8 +558,8 @@ namespace RaltaRen
 
             // This range has ten messages, 2006000 to 2006009, and is used for both registration
             // calls.
-            ZwWpfHelp.m_MsgCenter.RegistObject(comboBox, 2006000, 2006009);
-            comboBox.SetRegMessage(2006000, 2006009);
+            ZwWpfHelp.m_MsgCenter.RegistObject(comboBox, (int)MsgType.Msg_Net_UCSInfo_Begin, (int)MsgType.Msg_Net_UCSInfo_End);
+            comboBox.SetRegMessage((int)MsgType.Msg_Net_UCSInfo_Begin, (int)MsgType.Msg_Net_UCSInfo_End);
             comboBox.MessageProcudureEvent += UCScombo_MessageProcudureEvent;
             comboBox.DropDownClosed += new EventHandler(UCScombo_DropDownClosed);
             comboBox.DropDownOpened += new EventHandler(UCScombo_DropDownOpened);
@@ -640,8 +640,8 @@ namespace RaltaRen
 
             RibGall.ToolTip = tooltip;
             // The range 2005000 to 2005003 is the same in both registration calls.
-            ZwWpfHelp.m_MsgCenter.RegistObject(comboBox, 2005000, 2005003);
-            comboBox.SetRegMessage(2005000, 2005003);
+            ZwWpfHelp.m_MsgCenter.RegistObject(comboBox, (int)MsgType.Msg_Net_VisualStyle_Begin, (int)MsgType.Msg_Net_VisualStyle_End);
+            comboBox.SetRegMessage((int)MsgType.Msg_Net_VisualStyle_Begin, (int)MsgType.Msg_Net_VisualStyle_End);
             comboBox.MessageProcudureEvent += visualStyle_MessageProcudureEvent;
             comboBox.SelectionChanged += new SelectionChangedEventHandler(visualStyle_SelectionChanged);
             comboBox.DropDownClosed += new EventHandler(visualStyle_DropDownClosed);
@@ -735,8 +735,8 @@ namespace RaltaRen
             RibNumericSpinnerControl.ToolTip = tooltip;
 
             // The range 1002300 to 1002307 must match SetRegMessage on the next line.
-            ZwWpfHelp.m_MsgCenter.RegistObject(ZwNumericSpinnerControl, 1002300, 1002307);
-            ZwNumericSpinnerControl.SetRegMessage(1002300, 1002307);
+            ZwWpfHelp.m_MsgCenter.RegistObject(ZwNumericSpinnerControl, (int)MsgType.Msg_CircSides_CAD_Begin, (int)MsgType.Msg_CircSides_CAD_End);
+            ZwNumericSpinnerControl.SetRegMessage((int)MsgType.Msg_CircSides_CAD_Begin, (int)MsgType.Msg_CircSides_CAD_End);
             ZwNumericSpinnerControl.UpArrowClickEvent += combo_UpArrowClickEvent;
             ZwNumericSpinnerControl.DownArrowClickEvent += combo_DownArrowClickEvent;
             ZwNumericSpinnerControl.MessageProcudureEvent += combo_MessageProcudureEvent;
@@ -836,12 +836,12 @@ namespace RaltaRen
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(ZwNumericSpinnerControl, MsgType.COMBOCLICK);
             ZwWpfHelp.m_MsgCenter.SubscribeMsg(ZwNumericSpinnerControl, MsgType.COMBORIGHTBTNCLICK);
 
-            ZwWpfHelp.m_MsgCenter.RegistObject(ZwNumericSpinnerControl, 2017000, 2017005);
+            ZwWpfHelp.m_MsgCenter.RegistObject(ZwNumericSpinnerControl, (int)MsgType.Msg_Net_Transparency_Begin, (int)MsgType.Msg_Net_Transparency_End);
             ZwNumericSpinnerControl.AddSubMessage(MsgType.COMBOCHANGE);
             ZwNumericSpinnerControl.AddSubMessage(MsgType.COMBOCLICK);
             ZwNumericSpinnerControl.AddSubMessage(MsgType.COMBORIGHTBTNCLICK);
 
-            ZwNumericSpinnerControl.SetRegMessage(2017000, 2017005);
+            ZwNumericSpinnerControl.SetRegMessage((int)MsgType.Msg_Net_Transparency_Begin, (int)MsgType.Msg_Net_Transparency_End);
             ZwNumericSpinnerControl.UpArrowClickEvent += combo_TransUpArrowClickEvent;
             ZwNumericSpinnerControl.DownArrowClickEvent += combo_TransDownArrowClickEvent;
             ZwNumericSpinnerControl.MessageProcudureEvent += combo_TransMessageProcudureEvent;

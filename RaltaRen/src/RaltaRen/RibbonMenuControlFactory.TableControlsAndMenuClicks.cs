@@ -159,8 +159,8 @@ namespace RaltaRen
 
                 // The combo registers for the same message range with both the message centre and
                 // itself. Cmbws_MessageProcudureEvent only receives messages in that range.
-                ZwWpfHelp.m_MsgCenter.RegistObject(cmbws, 2001900, 2001902);
-                cmbws.SetRegMessage(2001900, 2001902);
+                ZwWpfHelp.m_MsgCenter.RegistObject(cmbws, (int)MsgType.Msg_WorkSpaceComboBox_Begin, (int)MsgType.Msg_WorkSpaceComboBox_End);
+                cmbws.SetRegMessage((int)MsgType.Msg_WorkSpaceComboBox_Begin, (int)MsgType.Msg_WorkSpaceComboBox_End);
                 cmbws.MessageProcudureEvent += Cmbws_MessageProcudureEvent;
                 cmbws.SelectionChanged += Cmbws_SelectionChanged;
 

@@ -37,21 +37,21 @@ namespace RaltaRen
 		/// Each control registers for an inclusive range of message types, First through Last, with
 		/// the message center and on itself; both calls take the same pair.
 		/// </summary>
-		private const MsgType NamedViewMsgFirst = (MsgType)2007000;
-		private const MsgType NamedViewMsgLast = (MsgType)2007005;
-		private const MsgType ViewportMsgFirst = (MsgType)2008000;
-		private const MsgType ViewportMsgLast = (MsgType)2008004;
+		private const MsgType NamedViewMsgFirst = MsgType.Msg_Net_ViewInfo_Begin;
+		private const MsgType NamedViewMsgLast = MsgType.Msg_Net_ViewInfo_End;
+		private const MsgType ViewportMsgFirst = MsgType.Msg_Net_ViewportInfo_Begin;
+		private const MsgType ViewportMsgLast = MsgType.Msg_Net_ViewportInfo_End;
 		/// <summary>
 		/// All six underlay sliders (DGN, PDF and DWF) listen on this pair: the single value means
 		/// one selected underlay, the multiple value means the selection may hold several.
 		/// </summary>
-		private const MsgType DgnUnderlayMsg = (MsgType)2019000;
-		private const MsgType DgnUnderlayMultipleMsg = (MsgType)2019001;
+		private const MsgType DgnUnderlayMsg = MsgType.Msg_Net_DgnUnderLay_UpdateSingleSlide;
+		private const MsgType DgnUnderlayMultipleMsg = MsgType.Msg_Net_DgnUnderLay_UpdateMultipleSlide;
 		/// <summary>
 		/// Subscribed on its own rather than as a range, so the visibility combo gets only this one
 		/// type.
 		/// </summary>
-		private const MsgType BlockVisibilityStatesMsg = (MsgType)2001058;
+		private const MsgType BlockVisibilityStatesMsg = MsgType.Msg_CUI_BEdit_Update;
 
 		#region Create List Control
 		/// <summary>
