@@ -26,34 +26,34 @@ namespace RaltaRen
                 return null;
             }
             CuiObject objCuiObj = cuiObj as CuiObject;
-            IWPFElement obj = null;
+            IWPFElement element = null;
             // Dispatch is by the element's type name from the customization data. A name not
-            // listed here leaves obj null, so the caller gets no element for it.
+            // listed here leaves element null, so the caller gets no element for it.
             switch (objCuiObj.Name)
             {
                 case "RibbonButton":
-                    obj = createRibbonButton(objCuiObj, parentElm);
+                    element = createRibbonButton(objCuiObj, parentElm);
                     break;
                 case "RibbonCommandButton":
-                    obj = createRibbonCommandButton(objCuiObj, parentElm);
+                    element = createRibbonCommandButton(objCuiObj, parentElm);
                     break;
                 case "RibbonDataBoundDropDown":
-                    obj = createRibbonDataBoundDropDown(objCuiObj, parentElm);
+                    element = createRibbonDataBoundDropDown(objCuiObj, parentElm);
                     break;
                 case "RibbonSeparator":
-                    obj = createRibbonSeparator(objCuiObj, parentElm);
+                    element = createRibbonSeparator(objCuiObj, parentElm);
                     break;
                 case "RibbonSplitButton":
-                    obj = createRibbonSplitButton(objCuiObj, parentElm);
+                    element = createRibbonSplitButton(objCuiObj, parentElm);
                     break;
                 case "RibbonToggleButton":
-                    obj = createRibbonToggleButton(objCuiObj, parentElm);
+                    element = createRibbonToggleButton(objCuiObj, parentElm);
                     break;
                 case "DialogBoxLauncher":
-                    obj = createDialogboxLauncher(objCuiObj, parentElm);
+                    element = createDialogboxLauncher(objCuiObj, parentElm);
                     break;
                 case "RibbonPanelBreak":
-                    obj = createRibbonPanelBreak(objCuiObj, parentElm);
+                    element = createRibbonPanelBreak(objCuiObj, parentElm);
                     break;
                 // Both names share one lookup by Id. A Name of "RibbonControl" can still carry a
                 // RibbonGalleryControl object, so both casts are tried. If both succeed, the
@@ -73,92 +73,92 @@ namespace RaltaRen
                         switch (Id)
                         {
                             case "LayerControl":
-                                obj = createLayerControl(objCuiObj, parentElm);
+                                element = createLayerControl(objCuiObj, parentElm);
                                 break;
                             //AcObjectColorCombo
                             case "AcObjectColorCombo":
                             case "ZwObjectColorCombo":
-                                obj = createAcObjectColorCombo(objCuiObj, parentElm);
+                                element = createAcObjectColorCombo(objCuiObj, parentElm);
                                 break;
                             //AcLineWeightCombo
                             case "AcLineWeightCombo":
                             case "ZwLineWeightCombo":
-                                obj = createAcLineWeightCombo(objCuiObj, parentElm);
+                                element = createAcLineWeightCombo(objCuiObj, parentElm);
                                 break;
                             //AcLinetypeCombo
                             case "AcLinetypeCombo":
                             case "ZwLinetypeCombo":
-                                obj = createAcLinetypeCombo(objCuiObj, parentElm);
+                                element = createAcLinetypeCombo(objCuiObj, parentElm);
                                 break;
                             //AcTextStyleCombo
                             case "AcTextStyleCombo":
                             case "ZwTextStyleCombo":
-                                obj = createAcTextStyleCombo(objCuiObj, parentElm);
+                                element = createAcTextStyleCombo(objCuiObj, parentElm);
                                 break;
                             //AcRibbonFindTextControl
                             case "AcRibbonFindTextControl":
                             case "ZwRibbonFindTextControl":
-                                obj = createAcRibbonFindTextControl(objCuiObj, parentElm);
+                                element = createAcRibbonFindTextControl(objCuiObj, parentElm);
                                 break;
                             //AcTFontSizeCombo
                             case "AcTFontSizeCombo":
                             case "ZwTFontSizeCombo":
-                                obj = createAcTFontSizeCombo(objCuiObj, parentElm);
+                                element = createAcTFontSizeCombo(objCuiObj, parentElm);
                                 break;
                             //AcDimensionStyleCombo
                             case "AcDimensionStyleCombo":
                             case "ZwDimensionStyleCombo":
-                                obj = createAcDimensionStyleCombo(objCuiObj, parentElm);
+                                element = createAcDimensionStyleCombo(objCuiObj, parentElm);
                                 break;
                             //AcMultiLeaderStyleCombo
                             case "AcMultiLeaderStyleCombo":
                             case "ZwMultiLeaderStyleCombo":
-                                obj = createAcMultiLeaderStyleCombo(objCuiObj, parentElm);
+                                element = createAcMultiLeaderStyleCombo(objCuiObj, parentElm);
                                 break;
                             //AcTableStyleCombo
                             case "AcTableStyleCombo":
                             case "ZwTableStyleCombo":
-                                obj = createAcTableStyleCombo(objCuiObj, parentElm);
+                                element = createAcTableStyleCombo(objCuiObj, parentElm);
                                 break;
                             //AcNamedUcsCombo
                             case "AcNamedUcsCombo":
                             case "ZwNamedUcsCombo":
-                                obj = createAcNamedUcsCombo(objCuiObj, parentElm);
+                                element = createAcNamedUcsCombo(objCuiObj, parentElm);
                                 break;
                             //AcTransCombo
                             case "AcTransCombo":
                             case "ZwTransCombo":
-                                obj = createTransStyleCombo(objCuiObj, parentElm);
+                                element = createTransStyleCombo(objCuiObj, parentElm);
                                 break;
                             //AcVisualStyleGalleryControl
                             case "AcVisualStyleGalleryControl":
                             case "ZwVisualStyleGalleryControl":
-                                obj = createAcVisualStyleGalleryControl(objCuiObj, parentElm);
+                                element = createAcVisualStyleGalleryControl(objCuiObj, parentElm);
                                 break;
                             //AcArcCircleSmoothingSpinner
                             case "AcArcCircleSmoothingSpinner":
                             case "ZwArcCircleSmoothingSpinner":
-                                obj = createAcArcCircleSmoothingSpinner(objCuiObj, parentElm);
+                                element = createAcArcCircleSmoothingSpinner(objCuiObj, parentElm);
                                 break;
                             //AcTransparencySpinner
                             case "AcTransparencySpinner":
                             case "ZwTransparencySpinner":
-                                obj = createTransparencySpinner(objCuiObj, parentElm);
+                                element = createTransparencySpinner(objCuiObj, parentElm);
                                 break;
                             //AcNamedViewControl
                             case "AcNamedViewControl":
                             case "ZwNamedViewControl":
-                                obj = createAcNamedViewControl(objCuiObj, parentElm);
+                                element = createAcNamedViewControl(objCuiObj, parentElm);
                                 break;
                             //AcViewPortList
                             case "AcViewPortList":
                             case "ZwViewPortList":
-                                obj = createAcViewPortList(objCuiObj, parentElm);
+                                element = createAcViewPortList(objCuiObj, parentElm);
                                 break;
                             //AcBlockVisibilitiesCombo
                             case "AcBlockVisibilitiesCombo":
                             case "ZwBlockVisibilitiesCombo":
-                                obj = createAcBlockVisibilitiesCombo(objCuiObj, parentElm);
+                                element = createAcBlockVisibilitiesCombo(objCuiObj, parentElm);
                                 break;
                             //AcDWG1On and so on
                             case "AcDWG1On":
@@ -173,7 +173,7 @@ namespace RaltaRen
                             case "ZwCommonOn":
                             case "AcCommonColor":
                             case "ZwCommonColor":
-                                obj = createRibbonCommandButtonForFCmpContextualTab(objCuiObj, parentElm);
+                                element = createRibbonCommandButtonForFCmpContextualTab(objCuiObj, parentElm);
                                 break;
                             //AcDWG1Label and so on
                             case "AcDWG1Label":
@@ -188,22 +188,22 @@ namespace RaltaRen
                             case "ZwCommonLabel":
                             case "AcShowingTotalRCNumTextControl":
                             case "ZwShowingTotalRCNumTextControl":
-                                obj = createLabelControl(objCuiObj, parentElm);
+                                element = createLabelControl(objCuiObj, parentElm);
                                 break;
                             //AcCompareRCShapeCombo
                             case "AcCompareRCShapeCombo":
                             case "ZwCompareRCShapeCombo":
-                                obj = createRCShapeCombo(objCuiObj, parentElm);
+                                element = createRCShapeCombo(objCuiObj, parentElm);
                                 break;
                             //AcCompareRCOffsetSlider
                             case "AcCompareRCOffsetSlider":
                             case "ZwCompareRCOffsetSlider":
-                                obj = createRCOffsetSpinner(objCuiObj, parentElm);
+                                element = createRCOffsetSpinner(objCuiObj, parentElm);
                                 break;
                             //AcShowingRCIndexTextControl
                             case "AcShowingRCIndexTextControl":
                             case "ZwShowingRCIndexTextControl":
-                                obj = createTextBoxControl(objCuiObj, parentElm);
+                                element = createTextBoxControl(objCuiObj, parentElm);
                                 break;
                             //AcRectArrayType and so on
                             case "AcRectArrayType":
@@ -212,12 +212,12 @@ namespace RaltaRen
                             case "ZwPathArrayType":
                             case "AcPolarArrayType":
                             case "ZwPolarArrayType":
-                                obj = createRibbonControlForArrayType(objCuiObj, parentElm);
+                                element = createRibbonControlForArrayType(objCuiObj, parentElm);
                                 break;
                             //AcPathArrayItemCount and so on
                             case "AcPathArrayItemCount":
                             case "ZwPathArrayItemCount":
-                                obj = createRibbonControlWithToggleButton(objCuiObj, parentElm);
+                                element = createRibbonControlWithToggleButton(objCuiObj, parentElm);
                                 break;
                             //AcRectArrayColumnCount and so on
                             case "AcRectArrayColumnCount":
@@ -250,92 +250,92 @@ namespace RaltaRen
                             case "ZwArrayLevelSpacing":
                             case "AcArrayLevelSpan":
                             case "ZwArrayLevelSpan":
-                                obj = createRibbonControlComplex(objCuiObj, parentElm);
+                                element = createRibbonControlComplex(objCuiObj, parentElm);
                                 break;
                             #region Hatch Contextual Tab;
                             //ZwHatchPatternGallery
                             //AcHatchPatternGallery
                             case "ZwHatchPatternGallery":
                             case "AcHatchPatternGallery":
-                                obj = createHatchPatternGallery(objCuiObj, parentElm);
+                                element = createHatchPatternGallery(objCuiObj, parentElm);
                                 break;
                             //ZwHatchTypeCombo
                             //AcHatchTypeCombo
                             case "ZwHatchTypeCombo":
                             case "AcHatchTypeCombo":
-                                obj = createHatchTypeCombo(objCuiObj, parentElm);
+                                element = createHatchTypeCombo(objCuiObj, parentElm);
                                 break;
                             //ZwHatchPatternColorCombo
                             //AcHatchPatternColorCombo
                             case "ZwHatchPatternColorCombo":
                             case "AcHatchPatternColorCombo":
-                                obj = createHatchPatternColorCombo(objCuiObj, parentElm);
+                                element = createHatchPatternColorCombo(objCuiObj, parentElm);
                                 break;
                             //ZwHatchGradientColor1Combo
                             //AcHatchGradientColor1Combo
                             case "ZwHatchGradientColor1Combo":
                             case "AcHatchGradientColor1Combo":
-                                obj = createHatchGradientColor1Combo(objCuiObj, parentElm);
+                                element = createHatchGradientColor1Combo(objCuiObj, parentElm);
                                 break;
                             //ZwHatchPatternBGColorCombo
                             //AcHatchPatternBGColorCombo
                             case "ZwHatchPatternBGColorCombo":
                             case "AcHatchPatternBGColorCombo":
-                                obj = createHatchPatternBGColorCombo(objCuiObj, parentElm);
+                                element = createHatchPatternBGColorCombo(objCuiObj, parentElm);
                                 break;
                             //ZwHatchGradientColor2Combo
                             //AcHatchGradientColor2Combo
                             case "ZwHatchGradientColor2Combo":
                             case "AcHatchGradientColor2Combo":
-                                obj = createHatchGradientColor2Combo(objCuiObj, parentElm);
+                                element = createHatchGradientColor2Combo(objCuiObj, parentElm);
                                 break;
                             //ZwHatchTransparencySlider
                             //AcHatchTransparencySlider
                             case "ZwHatchTransparencySlider":
                             case "AcHatchTransparencySlider":
-                                obj = createHatchTransparencySlider(objCuiObj, parentElm);
+                                element = createHatchTransparencySlider(objCuiObj, parentElm);
                                 break;
                             //ZwHatchPatternAngleSlider
                             //AcHatchPatternAngleSlider
                             case "ZwHatchPatternAngleSlider":
                             case "AcHatchPatternAngleSlider":
-                                obj = createHatchPatternAngleSlider(objCuiObj, parentElm);
+                                element = createHatchPatternAngleSlider(objCuiObj, parentElm);
                                 break;
                             //ZwHatchUserAngleSlider
                             //AcHatchUserAngleSlider
                             case "ZwHatchUserAngleSlider":
                             case "AcHatchUserAngleSlider":
-                                obj = createHatchUserAngleSlider(objCuiObj, parentElm);
+                                element = createHatchUserAngleSlider(objCuiObj, parentElm);
                                 break;
                             //ZwHatchGradientAngleSlider
                             //AcHatchGradientAngleSlider
                             case "ZwHatchGradientAngleSlider":
                             case "AcHatchGradientAngleSlider":
-                                obj = createHatchGradientAngleSlider(objCuiObj, parentElm);
+                                element = createHatchGradientAngleSlider(objCuiObj, parentElm);
                                 break;
                             //ZwHatchScaleSpinner
                             //AcHatchScaleSpinner
                             case "ZwHatchScaleSpinner":
                             case "AcHatchScaleSpinner":
-                                obj = createHatchScaleSpinner(objCuiObj, parentElm);
+                                element = createHatchScaleSpinner(objCuiObj, parentElm);
                                 break;
                             //ZwHatchSpaceSpinner
                             //AcHatchSpaceSpinner
                             case "ZwHatchSpaceSpinner":
                             case "AcHatchSpaceSpinner":
-                                obj = createHatchSpaceSpinner(objCuiObj, parentElm);
+                                element = createHatchSpaceSpinner(objCuiObj, parentElm);
                                 break;
                             //ZwHatchGradientTintSlider
                             //AcHatchGradientTintSlider
                             case "ZwHatchGradientTintSlider":
                             case "AcHatchGradientTintSlider":
-                                obj = createHatchGradientTintSlider(objCuiObj, parentElm);
+                                element = createHatchGradientTintSlider(objCuiObj, parentElm);
                                 break;
                             //ZwHatchLayerCombo
                             //AcHatchLayerCombo
                             case "ZwHatchLayerCombo":
                             case "AcHatchLayerCombo":
-                                obj = createHatchLayerCombo(objCuiObj, parentElm);
+                                element = createHatchLayerCombo(objCuiObj, parentElm);
                                 break;
                             #endregion
                             //data Tab;
@@ -343,113 +343,113 @@ namespace RaltaRen
                             //AcCellStyleCombo
                             case "ZwCellStyleCombo":
                             case "AcCellStyleCombo":
-                                obj = createTableCellStyleCombo(objCuiObj, parentElm);
+                                element = createTableCellStyleCombo(objCuiObj, parentElm);
                                 break;
                             //ZwBackgroundColorCombo
                             //AcBackgroundColorCombo
                             case "ZwBackgroundColorCombo":
                             case "AcBackgroundColorCombo":
-                                obj = createBackgroundColorCombo(objCuiObj, parentElm);
+                                element = createBackgroundColorCombo(objCuiObj, parentElm);
                                 break;
                             #region PointCloud Contextual Tab;
                             //ZwPointCloudLODSlider
                             case "ZwPointCloudLODSlider":
-                                obj = this.createPointCloudLODSlider(objCuiObj, parentElm);
+                                element = this.createPointCloudLODSlider(objCuiObj, parentElm);
                                 break;
                             //ZwPointCloudPointSizeSlider
                             case "ZwPointCloudPointSizeSlider":
-                                obj = this.createPointCloudPointSizeSlider(objCuiObj, parentElm);
+                                element = this.createPointCloudPointSizeSlider(objCuiObj, parentElm);
                                 break;
                             //ZwPointCloudTransparencySlider
                             case "ZwPointCloudTransparencySlider":
-                                obj = this.createPointCloudTransparencySlider(objCuiObj, parentElm);
+                                element = this.createPointCloudTransparencySlider(objCuiObj, parentElm);
                                 break;
                             //ZwPointCloudCropStateCombo
                             case "ZwPointCloudCropStateCombo":
-                                obj = this.createPointCloudCropStateCombo(objCuiObj, parentElm);
+                                element = this.createPointCloudCropStateCombo(objCuiObj, parentElm);
                                 break;
                             #endregion
                             //ZwDgnUnderlayContrastSlider
                             //AcDgnUnderlayContrastSlider
                             case "AcDgnUnderlayContrastSlider":
                             case "ZwDgnUnderlayContrastSlider":
-                                obj = createDgnUnderlayContrastSlider(objCuiObj, parentElm);
+                                element = createDgnUnderlayContrastSlider(objCuiObj, parentElm);
                                 break;
                             //ZwDgnUnderlayFadeSlider
                             //AcDgnUnderlayFadeSlider
                             case "AcDgnUnderlayFadeSlider":
                             case "ZwDgnUnderlayFadeSlider":
-                                obj = createDgnUnderlayFadeSlider(objCuiObj, parentElm);
+                                element = createDgnUnderlayFadeSlider(objCuiObj, parentElm);
                                 break;
                             //ZwPdfUnderlayContrastSlider
                             //AcPdfUnderlayContrastSlider
                             case "AcPdfUnderlayContrastSlider":
                             case "ZwPdfUnderlayContrastSlider":
-                                obj = this.createPdfUnderlayContrastSlider(objCuiObj, parentElm);
+                                element = this.createPdfUnderlayContrastSlider(objCuiObj, parentElm);
                                 break;
                             //ZwPdfUnderlayFadeSlider
                             //AcPdfUnderlayFadeSlider
                             case "AcPdfUnderlayFadeSlider":
                             case "ZwPdfUnderlayFadeSlider":
-                                obj = this.createPdfUnderlayFadeSlider(objCuiObj, parentElm);
+                                element = this.createPdfUnderlayFadeSlider(objCuiObj, parentElm);
                                 break;
                             //ZwDwfUnderlayContrastSlider
                             //AcDwfUnderlayContrastSlider
                             case "AcDwfUnderlayContrastSlider":
                             case "ZwDwfUnderlayContrastSlider":
-                                obj = createDwfUnderlayContrastSlider(objCuiObj, parentElm);
+                                element = createDwfUnderlayContrastSlider(objCuiObj, parentElm);
                                 break;
                             //ZwDwfUnderlayFadeSlider
                             //AcDwfUnderlayFadeSlider
                             case "AcDwfUnderlayFadeSlider":
                             case "ZwDwfUnderlayFadeSlider":
-                                obj = createDwfUnderlayFadeSlider(objCuiObj, parentElm);
+                                element = createDwfUnderlayFadeSlider(objCuiObj, parentElm);
                                 break;
                             //create mtext ribbon controls
                             case "ZwMtextStyleGallery":
-                                obj = this.createMtextStyleGallery(objCuiObj, parentElm);
+                                element = this.createMtextStyleGallery(objCuiObj, parentElm);
                                 break;
                             case "ZwMtextObliqueScaleSpinner":
-                                obj = this.createMtextObliqueAngleSpinner(objCuiObj, parentElm);
+                                element = this.createMtextObliqueAngleSpinner(objCuiObj, parentElm);
                                 break;
                             case "ZwMtextTrackingSpinner":
-                                obj = this.createMtextTrackingSpinner(objCuiObj, parentElm);
+                                element = this.createMtextTrackingSpinner(objCuiObj, parentElm);
                                 break;
                             case "ZwMtextWidthRatioSpinner":
-                                obj = this.createMtextXScaleSpinner(objCuiObj, parentElm);
+                                element = this.createMtextXScaleSpinner(objCuiObj, parentElm);
                                 break;
                             case "ZwMtextFontStyleCombo":
-                                obj = this.createMtextFontStyleCombo(objCuiObj, parentElm);
+                                element = this.createMtextFontStyleCombo(objCuiObj, parentElm);
                                 break;
                             case "ZwMtextFontColorCombo":
-                                obj = this.createMtextObjectColorCombo(objCuiObj, parentElm);
+                                element = this.createMtextObjectColorCombo(objCuiObj, parentElm);
                                 break;
                             case "ZwMtextFontSizeCombo":
-                                obj = this.createMtextFontSizeCombo(objCuiObj, parentElm);
+                                element = this.createMtextFontSizeCombo(objCuiObj, parentElm);
                                 break;
                             case "ZwMtextCaseCombo":
-                                obj = this.createMtextCaseCombo(objCuiObj, parentElm);
+                                element = this.createMtextCaseCombo(objCuiObj, parentElm);
                                 break;
                             case "ZwMtextHeightModeCombo":
-                                obj = this.createMtextHeightModeCombo(objCuiObj, parentElm);
+                                element = this.createMtextHeightModeCombo(objCuiObj, parentElm);
                                 break;
                             case "ZwMtextColumnSpinner":
-                                obj = this.createMtextColumnSpinner(objCuiObj, parentElm);
+                                element = this.createMtextColumnSpinner(objCuiObj, parentElm);
                                 break;
                             case "ZwMtextTransparencyCombo":
-                                obj = this.createMtextTransparencyCombo(objCuiObj, parentElm);
+                                element = this.createMtextTransparencyCombo(objCuiObj, parentElm);
                                 break;
                         }
                     }
                     break;
                 case "RibbonItem":
-                    obj = createRibbonItem(objCuiObj, parentElm);
+                    element = createRibbonItem(objCuiObj, parentElm);
                     break;
                 case "RibbonCommandItem":
-                    obj = createRibbonCommandItem(objCuiObj, parentElm);
+                    element = createRibbonCommandItem(objCuiObj, parentElm);
                     break;
                 case "RibbonCombo":
-                    obj = createCommonRibbonCombo(objCuiObj, parentElm);
+                    element = createCommonRibbonCombo(objCuiObj, parentElm);
                     break;
                 case "QuickAccessToolbarStandardItem":
                     // The Undo and Redo items, under either Id spelling, become split buttons so
@@ -464,19 +464,19 @@ namespace RaltaRen
                         && quickaccesstoolbaritem.Id != "ID_QTRedo"
                         && quickaccesstoolbaritem.Id != "ID_QTWorkspace")
                     {             
-                        obj = createQuickAccessRibbonButton(quickaccesstoolbaritem, parentElm);
+                        element = createQuickAccessRibbonButton(quickaccesstoolbaritem, parentElm);
                     }
                     else if(quickaccesstoolbaritem.Id == "AcQATWorkspace" || quickaccesstoolbaritem.Id == "ID_QTWorkspace")
                     {
-                        obj = CreateQuickAccessCusCtrl(quickaccesstoolbaritem, parentElm);
+                        element = CreateQuickAccessCusCtrl(quickaccesstoolbaritem, parentElm);
                     }
                     else
                     {
-                        obj = createQuickAccessSplitButton(quickaccesstoolbaritem, parentElm);
+                        element = createQuickAccessSplitButton(quickaccesstoolbaritem, parentElm);
                     }
                     break;
             }
-            return obj;
+            return element;
         }
 
         protected IWPFElement createRibbonItem(CuiObject data, IWPFElement parentElm)
@@ -537,12 +537,12 @@ namespace RaltaRen
             // The tooltip style is looked up in the second merged dictionary of the ribbon root.
             // This requires the root to have at least two merged dictionaries. If the key is
             // absent, the tooltip keeps its default style.
-            object obj3 = rootCtrl.Resources.MergedDictionaries[1]["RibbonToolTipCustom"];
+            object toolTipStyle = rootCtrl.Resources.MergedDictionaries[1]["RibbonToolTipCustom"];
             System.Windows.Controls.ToolTip toolTip = new System.Windows.Controls.ToolTip();
-            if (obj3 != null)
+            if (toolTipStyle != null)
             {
                 toolTip.OverridesDefaultStyle = true;
-                toolTip.Style = obj3 as Style;
+                toolTip.Style = toolTipStyle as Style;
             }
             var commonCombo = new ZwRibbonControls.ZwCommonCombo();
             commonCombo.DataCombo = data as RibbonCombo;
