@@ -377,7 +377,7 @@ namespace RaltaRen
                 e.Handled = true;
                 return;
             }
-            double value = (double)e.NewValue;
+            double value = e.NewValue;
             if (!(sender is System.Windows.FrameworkElement ctrl))
             {
                 return;
@@ -412,7 +412,7 @@ namespace RaltaRen
                     CuiRibbon.PointCloudExNet.setPointCloudPointSize((int)(value + 0.5));
                     break;
                 case ("ZwPointCloudTransparencySlider"):
-                    value = (double)e.NewValue;
+                    value = e.NewValue;
                     // Convert.ToInt16 rounds to even, so 2.5 becomes 2, and it throws if the value
                     // is outside the Int16 range.
                     CuiRibbon.PointCloudExNet.setTransparency(2, Convert.ToInt16(value));

@@ -737,8 +737,8 @@ namespace RaltaRen
             {
                 return;
             }
-            double transparency = (double)e.NewValue;
-            ZwRibbonControls.CuiRibbon.HatchNet.setTransparency(2, (int)Convert.ToInt16(transparency));
+            double transparency = e.NewValue;
+            ZwRibbonControls.CuiRibbon.HatchNet.setTransparency(2, Convert.ToInt16(transparency));
             EvnoTec.ZaldeLix.Internal.Utils.SetFocusToDwgView();
         }
 
@@ -752,7 +752,7 @@ namespace RaltaRen
             {
                 return;
             }
-            double angle = (double)e.NewValue;
+            double angle = e.NewValue;
             ZwRibbonControls.CuiRibbon.HatchNet.setHatchPatternAngle(angle);
             EvnoTec.ZaldeLix.Internal.Utils.SetFocusToDwgView();
         }
@@ -763,7 +763,7 @@ namespace RaltaRen
             {
                 return;
             }
-            double angle = (double)e.NewValue;
+            double angle = e.NewValue;
             ZwRibbonControls.CuiRibbon.HatchNet.setHatchUserAngle(angle);
             EvnoTec.ZaldeLix.Internal.Utils.SetFocusToDwgView();
         }
@@ -774,7 +774,7 @@ namespace RaltaRen
             {
                 return;
             }
-            double angle = (double)e.NewValue;
+            double angle = e.NewValue;
             ZwRibbonControls.CuiRibbon.HatchNet.setHatchGradientAngle(angle);
             EvnoTec.ZaldeLix.Internal.Utils.SetFocusToDwgView();
         }
@@ -785,7 +785,7 @@ namespace RaltaRen
             {
                 return;
             }
-            double tint = (double)e.NewValue;
+            double tint = e.NewValue;
             ZwRibbonControls.CuiRibbon.HatchNet.setHatchGradientTint(tint);
             EvnoTec.ZaldeLix.Internal.Utils.SetFocusToDwgView();
         }
