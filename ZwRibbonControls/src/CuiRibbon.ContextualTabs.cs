@@ -947,7 +947,7 @@ namespace ZwRibbonControls
                     }
                     else
                     {
-                        wrapperObj.SetRibbonMinimize(65281);  //classic 文字，绘图，工具，修改
+                        wrapperObj.SetRibbonMinimize((int)MsgType.ReDisplayRibbonRibbon);  //classic 文字，绘图，工具，修改
                     }
                     minimizeApplicationMenu(false);
                 }
@@ -974,7 +974,7 @@ namespace ZwRibbonControls
                     }
                     else
                     {
-                        wrapperObj.SetRibbonMinimize(65284);   //isolation展示隔离菜单用
+                        wrapperObj.SetRibbonMinimize((int)MsgType.ReDisplayRibbonBoth);   //isolation展示隔离菜单用
                     }
                 }
                 minimizeApplicationMenu(false);

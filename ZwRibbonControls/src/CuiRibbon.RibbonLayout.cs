@@ -59,7 +59,7 @@ namespace ZwRibbonControls
                     if (this.Ribbon.IsMinimized)
                         wrapperObj.SetRibbonMinimize(65282);
                     else
-                        wrapperObj.SetRibbonMinimize(65281);
+                        wrapperObj.SetRibbonMinimize((int)MsgType.ReDisplayRibbonRibbon);
                     this.Ribbon.ZwIsClassic = "ribbon";
                     if (ZwUCHelp.m_pGridRibbonMenu != null)
                     {
@@ -75,7 +75,7 @@ namespace ZwRibbonControls
                     if (this.Ribbon.IsMinimized)
                         wrapperObj.SetRibbonMinimize(65285);
                     else
-                        wrapperObj.SetRibbonMinimize(65284);
+                        wrapperObj.SetRibbonMinimize((int)MsgType.ReDisplayRibbonBoth);
                     if (ZwUCHelp.m_pGridRibbonMenu != null)
                     {
                         ZwUCHelp.m_pGridRibbonMenu.Margin = new Thickness(0, 1, 1, 0);
@@ -304,7 +304,7 @@ namespace ZwRibbonControls
                         return;
                     }
                     this.Ribbon.IsMinimized = false;
-                    wrapperObj.SetRibbonMinimize(65281);
+                    wrapperObj.SetRibbonMinimize((int)MsgType.ReDisplayRibbonRibbon);
                     return;
 
                 }
@@ -317,7 +317,7 @@ namespace ZwRibbonControls
                         return;
                     }
                     this.Ribbon.IsMinimized = false;
-                    wrapperObj.SetRibbonMinimize(65284);
+                    wrapperObj.SetRibbonMinimize((int)MsgType.ReDisplayRibbonBoth);
                 }
             }
         }
@@ -440,7 +440,7 @@ namespace ZwRibbonControls
                 else if (nSysVarMenuBar == 0 && 1 == nSysVarRibbonState)//只勾选Ribbon
                 {
                     this.Ribbon.ZwIsClassic = "ribbon";
-                    wrapperObj.SetRibbonMinimize(65281);
+                    wrapperObj.SetRibbonMinimize((int)MsgType.ReDisplayRibbonRibbon);
                     minimizeApplicationMenu(false);
                     setApplicationMainIconSize(48);
                     return;
@@ -448,7 +448,7 @@ namespace ZwRibbonControls
                 else if (1 == nSysVarMenuBar && 1 == nSysVarRibbonState)
                 {
                     this.Ribbon.ZwIsClassic = "both";
-                    wrapperObj.SetRibbonMinimize(65284);
+                    wrapperObj.SetRibbonMinimize((int)MsgType.ReDisplayRibbonBoth);
                     minimizeApplicationMenu(false);
                     setApplicationMainIconSize(48);
                     return;
