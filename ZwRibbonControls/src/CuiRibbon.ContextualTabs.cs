@@ -113,15 +113,15 @@ namespace ZwRibbonControls
                             lst = ZwUCHelp.m_LITExcludeCMD;
                         }
                     }
-                    foreach (XmlNode node1 in node.ChildNodes)
+                    foreach (XmlNode commandNode in node.ChildNodes)
                     {
-                        if (node1.Attributes != null)
+                        if (commandNode.Attributes != null)
                         {
                             // Every child with attributes gives one command name, taken from its
                             // first attribute. If the very first edition node is unrecognised or
                             // has no attributes, lst is still null and the Add throws; the catch
                             // below then ends the whole load.
-                            lst.Add(node1.Attributes[0].Value.ToString());
+                            lst.Add(commandNode.Attributes[0].Value.ToString());
                         }
                     }
                 }
@@ -813,14 +813,14 @@ namespace ZwRibbonControls
             }
 
             string sCtxTabId = string.Empty;
-            RibbonTabSource rts = null;
+            RibbonTabSource tabSource = null;
             if (tab.Tag is RibbonTabSource)
             {
-                rts = tab.Tag as RibbonTabSource;
+                tabSource = tab.Tag as RibbonTabSource;
             }
-            if (rts != null)
+            if (tabSource != null)
             {
-                sCtxTabId = rts.UID;
+                sCtxTabId = tabSource.UID;
             }
             if (string.IsNullOrEmpty(sCtxTabId))
             {
@@ -845,12 +845,12 @@ namespace ZwRibbonControls
             {
                 return null;
             }
-            RibbonTabSelectors rts1 = rr.RibbonTabSelectors;
-            if (rts1 == null)
+            RibbonTabSelectors tabSelectors = rr.RibbonTabSelectors;
+            if (tabSelectors == null)
             {
                 return null;
             }
-            if (rts1.RibbonTabSelectorss == null)
+            if (tabSelectors.RibbonTabSelectorss == null)
             {
                 return null;
             }
@@ -860,11 +860,11 @@ namespace ZwRibbonControls
             {
                 if (o != null)
                 {
-                    RibbonTabSelector rts2 = o as RibbonTabSelector;
-                    if (rts2 != null)
+                    RibbonTabSelector tabSelector = o as RibbonTabSelector;
+                    if (tabSelector != null)
                     {
-                        string rule = rts2.Rule;
-                        string tabs = rts2.Tabs;
+                        string rule = tabSelector.Rule;
+                        string tabs = tabSelector.Tabs;
                         if (!string.IsNullOrEmpty(rule) && !string.IsNullOrEmpty(tabs) && string.Compare(tabs, sCtxTabId, true) == 0)
                         {
                             return rule;
@@ -923,7 +923,7 @@ namespace ZwRibbonControls
         #region CAD菜单，隔离菜单，Ribbon切换
         public void notifyShowMenubar(bool bShowMenubar)
         {
-            bool ret = false;
+            bool dialogBarMinimized = false;
             object objribState = EvnoTec.ZaldeLix.ApplicationServices.Application.GetSystemVariable("RIBBONSTATE");
             if (bShowMenubar == false)
             {
@@ -931,7 +931,7 @@ namespace ZwRibbonControls
                 // the end. The cast assumes the variable comes back as Int16 and throws otherwise.
                 if (objribState != null && (Int16)objribState == 0)
                 {
-                    ret = true;
+                    dialogBarMinimized = true;
                     minimizeRibbonDialogBar();
                 }
                 else
@@ -981,7 +981,7 @@ namespace ZwRibbonControls
             }
             // The application icon is reset to 48 except on the branch that only minimised the
             // dialog bar.
-            if (ret == false)
+            if (dialogBarMinimized == false)
             {
                 setApplicationMainIconSize(48);
             }

@@ -206,16 +206,16 @@ namespace ZwRibbonControls
             // title of 126 or more characters is cut.
             if ((Ribbon.Title.ToString().Length) > len / (FontSize / 2) + 1)
             {
-                int idx1 = -1;
-                int idx2 = -1;
-                idx1 = str.IndexOf('\\');
-                idx2 = str.LastIndexOf('\\');
+                int firstBackslash = -1;
+                int lastBackslash = -1;
+                firstBackslash = str.IndexOf('\\');
+                lastBackslash = str.LastIndexOf('\\');
                 // A path with at least two distinct backslashes keeps its first segment and its
                 // last backslash with the file name. "C:\a\b\c.dwg" becomes "C:\...\c.dwg". The
                 // result is not measured again, so it can still be wider than the space.
-                if (idx1 > 0 && idx2 > 0 && idx1 != idx2)
+                if (firstBackslash > 0 && lastBackslash > 0 && firstBackslash != lastBackslash)
                 {
-                    str = str.Substring(0, idx1 + 1) + "..." + str.Substring(idx2);
+                    str = str.Substring(0, firstBackslash + 1) + "..." + str.Substring(lastBackslash);
                 }
                 else
                     if (nPixesEachWord > 0)

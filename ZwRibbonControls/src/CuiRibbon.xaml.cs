@@ -21,8 +21,8 @@ namespace ZwRibbonControls
         {
             // TickCount is a wrapping millisecond counter, so the difference is taken as an int;
             // only a second release within 500 ms of the previous one is handled here.
-            int k = System.Environment.TickCount;
-            if (k - m_iTickCount < 500)
+            int tickCount = System.Environment.TickCount;
+            if (tickCount - m_iTickCount < 500)
             {
                 // in this way can insure user click AppMenuButton
                 Rect rect = new Rect(0, 0, ((FrameworkElement)Ribbon.ApplicationMenu).ActualWidth, ((FrameworkElement)Ribbon.ApplicationMenu).ActualHeight);
@@ -37,7 +37,7 @@ namespace ZwRibbonControls
             }
             // The tick is saved on every release, so each release starts a new 500 ms window for
             // the next one.
-            m_iTickCount = k;
+            m_iTickCount = tickCount;
         }
 
         /// <summary>
@@ -603,21 +603,21 @@ namespace ZwRibbonControls
             if (tab == null)
                 return items;
             IList pGroups = tab.Items;
-            foreach (var o in pGroups)
+            foreach (var group in pGroups)
             {
-                IList pButtons = (o as RibbonGroup).Items;
-                foreach (FrameworkElement o2 in pButtons)
+                IList pButtons = (group as RibbonGroup).Items;
+                foreach (FrameworkElement element in pButtons)
                 {
-                    if (o2 is StackPanel)
+                    if (element is StackPanel)
                     {
-                        foreach (FrameworkElement o3 in (o2 as StackPanel).Children)
+                        foreach (FrameworkElement child in (element as StackPanel).Children)
                         {
-                            if (o3 != null)
-                                items.Add(o3);
+                            if (child != null)
+                                items.Add(child);
                         }
                     }
-                    else if (o2 != null)
-                        items.Add(o2 as RibbonButton);
+                    else if (element != null)
+                        items.Add(element as RibbonButton);
                 }
             }
             return items;
@@ -631,9 +631,9 @@ namespace ZwRibbonControls
         {
             if (_ribbon.Items.Count == 0) return true;
             int nCount = 0;
-            foreach (var temp in _ribbon.Items)
+            foreach (var tab in _ribbon.Items)
             {
-                if ((temp as RibbonTab).ContextualTabGroupHeader == null)
+                if ((tab as RibbonTab).ContextualTabGroupHeader == null)
                 { nCount++; break; }
             }
             if (nCount > 0) return false;
@@ -644,11 +644,11 @@ namespace ZwRibbonControls
         {
             List<RibbonTab> pTab = new List<RibbonTab>();
             IList pCols = ribbon.Items;
-            foreach (var o in pCols)
+            foreach (var item in pCols)
             {
                 // An exact type check is used, so subclasses of RibbonTab are not counted.
-                if (o.GetType() == typeof(RibbonTab))
-                    pTab.Add(o as RibbonTab);
+                if (item.GetType() == typeof(RibbonTab))
+                    pTab.Add(item as RibbonTab);
             }
             return pTab;
         }
@@ -659,13 +659,13 @@ namespace ZwRibbonControls
 
             List<RibbonGroup> pCol = GetGroups(tab);
             RibbonGroup gp = null;
-            foreach (var temp in pCol)
+            foreach (var group in pCol)
             {
                 // Group headers are compared by their text without regard to case, and only the
                 // first match is removed.
-                if (temp.Header != null && string.Compare(temp.Header.ToString(), sGroupName, true) == 0)
+                if (group.Header != null && string.Compare(group.Header.ToString(), sGroupName, true) == 0)
                 {
-                    gp = temp;  break;
+                    gp = group;  break;
                 }
             }
             if (gp != null)
@@ -726,11 +726,11 @@ namespace ZwRibbonControls
             // A group without a header is never added.
             if (gp.Header == null) return;
             List<RibbonGroup> pCol = GetGroups(tab);
-            foreach (var temp in pCol)
+            foreach (var group in pCol)
             {
                 // The header comparison ignores case, which matches the rule RemoveGroupFromTab
                 // uses.
-                if (temp.Header != null && string.Compare(temp.Header.ToString(), gp.Header.ToString(), true) == 0) return;
+                if (group.Header != null && string.Compare(group.Header.ToString(), gp.Header.ToString(), true) == 0) return;
             }
 
             tab.Items.Add(gp);
@@ -739,11 +739,11 @@ namespace ZwRibbonControls
         {
             List<RibbonGroup> pGroups = new List<RibbonGroup>();
             IList pCols = rtab.Items;
-            foreach (var o in pCols)
+            foreach (var item in pCols)
             {
                 // An exact type check is used, so subclasses of RibbonGroup are skipped.
-                if (o.GetType() == typeof(RibbonGroup))
-                    pGroups.Add(o as RibbonGroup);
+                if (item.GetType() == typeof(RibbonGroup))
+                    pGroups.Add(item as RibbonGroup);
             }
             return pGroups;
         }
@@ -788,11 +788,11 @@ namespace ZwRibbonControls
         {
             if (m_pCurTab == null && _ribbon.Items.Count > 0)
             {
-                foreach (var temp in _ribbon.Items)
+                foreach (var tab in _ribbon.Items)
                 {//find fist one normal tab
-                    if ((temp as RibbonTab).ContextualTabGroupHeader == null)
+                    if ((tab as RibbonTab).ContextualTabGroupHeader == null)
                     {
-                        m_pCurTab = temp as RibbonTab;
+                        m_pCurTab = tab as RibbonTab;
                         break;
                     }
                 }

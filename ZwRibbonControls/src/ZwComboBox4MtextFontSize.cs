@@ -111,9 +111,9 @@ namespace ZwRibbonControls
                     // An empty box falls back to the last item in the list and sends that height
                     // to MtextNet.
                     this.SelectedIndex = this.Items.Count - 1;
-                    double os = Convert.ToDouble(this.Items.GetItemAt(this.SelectedIndex));
+                    double size = Convert.ToDouble(this.Items.GetItemAt(this.SelectedIndex));
                     CuiRibbon.MtextNet.textSizeIndex = SelectedIndex;
-                    CuiRibbon.MtextNet.setTextSize(os);
+                    CuiRibbon.MtextNet.setTextSize(size);
                     UTIL.SetFocusToDwgView();
                     decimalnum = 0;
                     previewText = string.Empty;
@@ -143,17 +143,17 @@ namespace ZwRibbonControls
                     }
                     if (bFlag)
                     {
-                        double os = editableTextBox.Text == null ? 0 : Convert.ToDouble(editableTextBox.Text);
+                        double size = editableTextBox.Text == null ? 0 : Convert.ToDouble(editableTextBox.Text);
                         // Values whose magnitude is below 0.00005 fall back to the last item.
                         // Values from 0.00005 up to 0.0001 are raised to 0.0001. Anything else is
                         // rounded to four decimals, so 3.141592 becomes "3.1416".
-                        if (Math.Abs(os) >= 0.00005)
+                        if (Math.Abs(size) >= 0.00005)
                         {
-                            if (Math.Abs(os) < 0.0001)
+                            if (Math.Abs(size) < 0.0001)
                             {
-                                os = 0.0001;
+                                size = 0.0001;
                             }
-                            string strText = string.Format("{0:0.####}", os);
+                            string strText = string.Format("{0:0.####}", size);
                             //输入值保留小数点后四位有效数值
                             editableTextBox.Text = strText;
 
@@ -163,14 +163,14 @@ namespace ZwRibbonControls
                             this.SelectedIndex = this.Items.IndexOf(editableTextBox.Text);
 
                             CuiRibbon.MtextNet.textSizeIndex = SelectedIndex;
-                            CuiRibbon.MtextNet.setTextSize(os);
+                            CuiRibbon.MtextNet.setTextSize(size);
                         }
                         else
                         {
                             this.SelectedIndex = this.Items.Count - 1;
-                            double os1 = Convert.ToDouble(this.Items.GetItemAt(this.SelectedIndex));
+                            double lastSize = Convert.ToDouble(this.Items.GetItemAt(this.SelectedIndex));
                             CuiRibbon.MtextNet.textSizeIndex = SelectedIndex;
-                            CuiRibbon.MtextNet.setTextSize(os1);
+                            CuiRibbon.MtextNet.setTextSize(lastSize);
                         }
                         UTIL.SetFocusToDwgView();
                     }
@@ -290,10 +290,10 @@ namespace ZwRibbonControls
                 // Text that is null gives 0, but text that cannot be parsed makes this throw. The
                 // loop compares the value rounded to four decimals, so 2.00004 matches an item
                 // "2".
-                double os = editableTextBox.Text == null ? 0 : Convert.ToDouble(editableTextBox.Text);
+                double size = editableTextBox.Text == null ? 0 : Convert.ToDouble(editableTextBox.Text);
                 for (int nIndex = 0; nIndex < Items.Count; nIndex++)
                 {
-                    if (!object.Equals(Convert.ToDouble(os.ToString("f4")), Convert.ToDouble(Items[nIndex])))
+                    if (!object.Equals(Convert.ToDouble(size.ToString("f4")), Convert.ToDouble(Items[nIndex])))
                     {
                         //不相等且遍历到最后一个
                         bFlag = true;
@@ -309,13 +309,13 @@ namespace ZwRibbonControls
                 }
                 if (bFlag)
                 {
-                    if (Math.Abs(os) >= 0.00005)
+                    if (Math.Abs(size) >= 0.00005)
                     {
-                        if (Math.Abs(os) < 0.0001)
+                        if (Math.Abs(size) < 0.0001)
                         {
-                            os = 0.0001;
+                            size = 0.0001;
                         }
-                        string strText = string.Format("{0:0.####}", os);
+                        string strText = string.Format("{0:0.####}", size);
                         //输入值保留小数点后四位有效数值
                         editableTextBox.Text = strText;
 
@@ -323,14 +323,14 @@ namespace ZwRibbonControls
                         this.SelectedIndex = this.Items.IndexOf(editableTextBox.Text);
 
                         CuiRibbon.MtextNet.textSizeIndex = SelectedIndex;
-                        CuiRibbon.MtextNet.setTextSize(os);
+                        CuiRibbon.MtextNet.setTextSize(size);
                     }
                     else
                     {
                         this.SelectedIndex = this.Items.Count - 1;
-                        double os1 = Convert.ToDouble(this.Items.GetItemAt(this.SelectedIndex));
+                        double lastSize = Convert.ToDouble(this.Items.GetItemAt(this.SelectedIndex));
                         CuiRibbon.MtextNet.textSizeIndex = SelectedIndex;
-                        CuiRibbon.MtextNet.setTextSize(os1);
+                        CuiRibbon.MtextNet.setTextSize(lastSize);
                     }
                 }
                 else
@@ -338,7 +338,7 @@ namespace ZwRibbonControls
                     // An exact match sends the typed value as it was, and leaves textSizeIndex
                     // unchanged.
                     this.SelectedIndex = this.Items.IndexOf(editableTextBox.Text) ;
-                    CuiRibbon.MtextNet.setTextSize(os);
+                    CuiRibbon.MtextNet.setTextSize(size);
                 }
                 UTIL.SetFocusToDwgView();
                 decimalnum = 0;
@@ -358,8 +358,8 @@ namespace ZwRibbonControls
         /// </summary>      
         public void setEditText(string sender)
         {
-            string os = sender;
-            editableTextBox.Text = os;
+            string size = sender;
+            editableTextBox.Text = size;
         }       
 
         /// <summary>
@@ -390,9 +390,9 @@ namespace ZwRibbonControls
                 return;
             }
 
-            double os = 0;
+            double size = 0;
             if (!double.TryParse(strDouble, System.Globalization.NumberStyles.Number
-                    , System.Globalization.CultureInfo.CreateSpecificCulture(""), out os))
+                    , System.Globalization.CultureInfo.CreateSpecificCulture(""), out size))
             {
                 e.CancelCommand();
                 return;

@@ -147,10 +147,10 @@ namespace ZwRibbonControls
             ScrollViewer scr = GetTemplateChild("DropDownScrollViewer") as ScrollViewer;
             if (scr == null)
                 return;
-            double os = scr.VerticalOffset;
+            double offset = scr.VerticalOffset;
             // Each wheel step or page button moves a fixed 81 units. For example, an offset of 200
             // becomes 119 when scrolling up, or 281 when scrolling down.
-            scr.ScrollToVerticalOffset(os - m_Offset);
+            scr.ScrollToVerticalOffset(offset - m_Offset);
         }
 
         /// <summary>
@@ -191,8 +191,8 @@ namespace ZwRibbonControls
             ScrollViewer scr = GetTemplateChild("DropDownScrollViewer") as ScrollViewer;
             if (scr == null)
                 return;
-            double os = scr.VerticalOffset;
-            scr.ScrollToVerticalOffset(os + m_Offset);
+            double offset = scr.VerticalOffset;
+            scr.ScrollToVerticalOffset(offset + m_Offset);
         }
         /// <summary>
         /// 向下滚动列表
