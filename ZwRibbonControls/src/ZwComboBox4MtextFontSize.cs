@@ -358,8 +358,7 @@ namespace ZwRibbonControls
         /// </summary>      
         public void setEditText(string sender)
         {
-            string size = sender;
-            editableTextBox.Text = size;
+            editableTextBox.Text = sender;
         }       
 
         /// <summary>
