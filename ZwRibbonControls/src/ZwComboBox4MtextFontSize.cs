@@ -356,9 +356,9 @@ namespace ZwRibbonControls
         /// <summary>
         /// 设置编辑的文本值
         /// </summary>      
-        public void setEditText(string sender)
+        public void setEditText(string text)
         {
-            editableTextBox.Text = sender;
+            editableTextBox.Text = text;
         }       
 
         /// <summary>
