@@ -103,8 +103,8 @@ namespace ZwRibbonControls
             {
                 return;
             }
-            double _Cuvle = sv.VerticalOffset;
-            sv.ScrollToVerticalOffset(_Cuvle - m_Offset);
+            double offset = sv.VerticalOffset;
+            sv.ScrollToVerticalOffset(offset - m_Offset);
         }
         private void PageUpButton_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
@@ -132,13 +132,13 @@ namespace ZwRibbonControls
             {
                 return;
             }
-            double _Cuvle = sv.VerticalOffset;
+            double offset = sv.VerticalOffset;
             // Assumes four items per row: 10 items give (10/4+1)*81 = 243, so the offset stops
             // before 243 and at most 162 is reached.
-            double i = (int)(this.Items.Count / 4 + 1) * m_Offset;
-            if ((_Cuvle + m_Offset) < i)
+            double listHeight = (int)(this.Items.Count / 4 + 1) * m_Offset;
+            if ((offset + m_Offset) < listHeight)
             {
-                sv.ScrollToVerticalOffset(_Cuvle + m_Offset);
+                sv.ScrollToVerticalOffset(offset + m_Offset);
             }
         }
         private void PageDownButton_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
