@@ -135,7 +135,7 @@ namespace ZwRibbonControls
             double offset = sv.VerticalOffset;
             // Assumes four items per row: 10 items give (10/4+1)*81 = 243, so the offset stops
             // before 243 and at most 162 is reached.
-            double listHeight = (int)(this.Items.Count / 4 + 1) * m_Offset;
+            double listHeight = (this.Items.Count / 4 + 1) * m_Offset;
             if ((offset + m_Offset) < listHeight)
             {
                 sv.ScrollToVerticalOffset(offset + m_Offset);
