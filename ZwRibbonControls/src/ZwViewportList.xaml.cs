@@ -82,7 +82,6 @@ namespace ZwRibbonControls {
             double fItemHeight = 22;
             double fAllHeight = fItemHeight * this.Items.Count;
             if (null != m_pop && null != m_pop.Child) {
-                var v = m_pop.Child.RenderSize;
                 if (this.Items.Count != 0) {
                     fAllHeight = m_pop.Child.RenderSize.Height;
                     if (0 != fAllHeight) {
