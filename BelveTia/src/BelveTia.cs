@@ -82,34 +82,34 @@ namespace BelveTia
         
         private void Init()
         {
-            IConnectionPoint tmp;
-            Guid tmp2;
-            byte[] tmp3 = new byte[16];
+            IConnectionPoint connectionPoint;
+            Guid eventsInterfaceId;
+            byte[] eventsInterfaceIdBytes = new byte[16];
 
-            tmp3[0] = (byte)209;
-            tmp3[1] = (byte)216;
-            tmp3[2] = (byte)165;
-            tmp3[3] = (byte)201;
-            tmp3[4] = (byte)60;
-            tmp3[5] = (byte)48;
-            tmp3[6] = (byte)91;
-            tmp3[7] = (byte)71;
-            tmp3[8] = (byte)169;
-            tmp3[9] = (byte)190;
-            tmp3[10] = (byte)165;
-            tmp3[11] = (byte)231;
-            tmp3[12] = (byte)172;
-            tmp3[13] = (byte)208;
-            tmp3[14] = (byte)150;
-            tmp3[15] = (byte)140;
+            eventsInterfaceIdBytes[0] = (byte)209;
+            eventsInterfaceIdBytes[1] = (byte)216;
+            eventsInterfaceIdBytes[2] = (byte)165;
+            eventsInterfaceIdBytes[3] = (byte)201;
+            eventsInterfaceIdBytes[4] = (byte)60;
+            eventsInterfaceIdBytes[5] = (byte)48;
+            eventsInterfaceIdBytes[6] = (byte)91;
+            eventsInterfaceIdBytes[7] = (byte)71;
+            eventsInterfaceIdBytes[8] = (byte)169;
+            eventsInterfaceIdBytes[9] = (byte)190;
+            eventsInterfaceIdBytes[10] = (byte)165;
+            eventsInterfaceIdBytes[11] = (byte)231;
+            eventsInterfaceIdBytes[12] = (byte)172;
+            eventsInterfaceIdBytes[13] = (byte)208;
+            eventsInterfaceIdBytes[14] = (byte)150;
+            eventsInterfaceIdBytes[15] = (byte)140;
 
             // Guid(byte[]) requires exactly 16 bytes and throws otherwise; this value is the event
             // interface ID that the control's connection point is looked up by.
-            tmp2 = new Guid((byte[])tmp3);
+            eventsInterfaceId = new Guid((byte[])eventsInterfaceIdBytes);
             // A failed HRESULT from FindConnectionPoint surfaces as an exception, so Init throws
             // when the control exposes no connection point for this interface.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
-            this.m_ConnectionPoint = ((IConnectionPoint)(tmp));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out connectionPoint);
+            this.m_ConnectionPoint = ((IConnectionPoint)(connectionPoint));
             this.m_aEventSinkHelpers = new ArrayList();
         }
         
