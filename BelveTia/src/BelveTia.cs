@@ -86,30 +86,30 @@ namespace BelveTia
             Guid eventsInterfaceId;
             byte[] eventsInterfaceIdBytes = new byte[16];
 
-            eventsInterfaceIdBytes[0] = (byte)209;
-            eventsInterfaceIdBytes[1] = (byte)216;
-            eventsInterfaceIdBytes[2] = (byte)165;
-            eventsInterfaceIdBytes[3] = (byte)201;
-            eventsInterfaceIdBytes[4] = (byte)60;
-            eventsInterfaceIdBytes[5] = (byte)48;
-            eventsInterfaceIdBytes[6] = (byte)91;
-            eventsInterfaceIdBytes[7] = (byte)71;
-            eventsInterfaceIdBytes[8] = (byte)169;
-            eventsInterfaceIdBytes[9] = (byte)190;
-            eventsInterfaceIdBytes[10] = (byte)165;
-            eventsInterfaceIdBytes[11] = (byte)231;
-            eventsInterfaceIdBytes[12] = (byte)172;
-            eventsInterfaceIdBytes[13] = (byte)208;
-            eventsInterfaceIdBytes[14] = (byte)150;
-            eventsInterfaceIdBytes[15] = (byte)140;
+            eventsInterfaceIdBytes[0] = 209;
+            eventsInterfaceIdBytes[1] = 216;
+            eventsInterfaceIdBytes[2] = 165;
+            eventsInterfaceIdBytes[3] = 201;
+            eventsInterfaceIdBytes[4] = 60;
+            eventsInterfaceIdBytes[5] = 48;
+            eventsInterfaceIdBytes[6] = 91;
+            eventsInterfaceIdBytes[7] = 71;
+            eventsInterfaceIdBytes[8] = 169;
+            eventsInterfaceIdBytes[9] = 190;
+            eventsInterfaceIdBytes[10] = 165;
+            eventsInterfaceIdBytes[11] = 231;
+            eventsInterfaceIdBytes[12] = 172;
+            eventsInterfaceIdBytes[13] = 208;
+            eventsInterfaceIdBytes[14] = 150;
+            eventsInterfaceIdBytes[15] = 140;
 
             // Guid(byte[]) requires exactly 16 bytes and throws otherwise; this value is the event
             // interface ID that the control's connection point is looked up by.
-            eventsInterfaceId = new Guid((byte[])eventsInterfaceIdBytes);
+            eventsInterfaceId = new Guid(eventsInterfaceIdBytes);
             // A failed HRESULT from FindConnectionPoint surfaces as an exception, so Init throws
             // when the control exposes no connection point for this interface.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out connectionPoint);
-            this.m_ConnectionPoint = ((IConnectionPoint)(connectionPoint));
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
         
