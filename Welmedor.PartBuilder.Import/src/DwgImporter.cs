@@ -309,14 +309,14 @@ namespace Welmedor.PartBuilder.Import
         private void AddCicle(CyvovelCircle circle)
         {
             double[] centerPoint = circle.Center;
-            double radial = circle.Radius;
+            double radius = circle.Radius;
             ZWPartPointsRow centerPointRow = AddPoint(centerPoint);
             // The radius is stored as a rounded numeric structure parameter and tied to the center
             // point. Radial and diametric dimensions later find it by comparing this number.
-            ZWPartStructureParasRow centerRadial = util.AddStructPara(MathUtil.Round(radial).ToString());
-            ZWEnt_CircleRow entCircleRow= util.AddCircle(centerPointRow, centerRadial, circle.Layer);
+            ZWPartStructureParasRow radiusPara = util.AddStructPara(MathUtil.Round(radius).ToString());
+            ZWEnt_CircleRow entCircleRow= util.AddCircle(centerPointRow, radiusPara, circle.Layer);
             MapPointIdAndEntId(centerPointRow.PointID,entCircleRow.EntityID);
-            MapPointIdAndStruct(centerPointRow.PointID,centerRadial);
+            MapPointIdAndStruct(centerPointRow.PointID,radiusPara);
         }
 
         private void AddLWPolyLine(CyvovelLWPolyline cyvovelLWPolyline)
@@ -413,17 +413,17 @@ namespace Welmedor.PartBuilder.Import
         {
             (double x, double y) startVector = (start[0] - center[0], start[1] - center[1]);
             (double x, double y) endVector = (end[0] - center[0], end[1] - center[1]);
-            (double x, double y) old = ((startVector.x + endVector.x) / 2, (startVector.y + endVector.y) / 2);
-            double oldLength = Math.Sqrt(old.x * old.x + old.y * old.y);
-            if (oldLength == 0)
+            (double x, double y) chordMid = ((startVector.x + endVector.x) / 2, (startVector.y + endVector.y) / 2);
+            double chordMidLength = Math.Sqrt(chordMid.x * chordMid.x + chordMid.y * chordMid.y);
+            if (chordMidLength == 0)
                 return new double[] { center[0] - startVector.y, center[1] + startVector.x, 0 };
             double ratio = Math.Sqrt(startVector.x * startVector.x + startVector.y * startVector.y) 
-                / oldLength;
+                / chordMidLength;
             if (CheckArcAngle(angle))
                 ratio *= -1;
-            old.x *= ratio;
-            old.y *= ratio;
-            return new double[] { center[0] + old.x, center[1] + old.y, 0 };
+            chordMid.x *= ratio;
+            chordMid.y *= ratio;
+            return new double[] { center[0] + chordMid.x, center[1] + chordMid.y, 0 };
         }
         #endregion
         #region 添加标注
@@ -454,23 +454,23 @@ namespace Welmedor.PartBuilder.Import
         /// </summary>
         private void CheckDimType(CyvovelDimension dim)
         {
-            bool flag = true;
+            bool linked = true;
             if (dim is CyvovelDimRotated rotated)
             {
-                flag &= AddDimRotated(rotated);
-                flag &= AssocDimRotated(rotated);
+                linked &= AddDimRotated(rotated);
+                linked &= AssocDimRotated(rotated);
             }
             if (dim is CyvovelDimRadial radial)
             {
-                flag &= AddDimRadial(radial);
-                flag &= AssocDimRadial(radial);
+                linked &= AddDimRadial(radial);
+                linked &= AssocDimRadial(radial);
             }
             if (dim is CyvovelDimDiametric diametric)
             {
-                flag &= AddDimDiametric(diametric);
-                flag &= AssocDimDiametric(diametric);
+                linked &= AddDimDiametric(diametric);
+                linked &= AssocDimDiametric(diametric);
             }
-            if(!flag) FailDim.Add(dim.TextOverride);
+            if(!linked) FailDim.Add(dim.TextOverride);
         }
 
         private bool AddDimRotated(CyvovelDimRotated rotated)
@@ -600,7 +600,7 @@ namespace Welmedor.PartBuilder.Import
         /// expression of it. Once rewritten, that radius no longer parses as a number, so a second
         /// dimension on the same circle cannot match it.
         /// </summary>
-        private bool AddDimStruct(double[] points,string paraName, double radial, double paraValue, string expression)
+        private bool AddDimStruct(double[] points,string paraName, double radius, double paraValue, string expression)
         {
             (double x, double y, double z) point = (points[0], points[1], points[2]);
             if (!dicPointToPointRow.TryGetValue(point, out ZWPartPointsRow pointRow))
@@ -613,7 +613,7 @@ namespace Welmedor.PartBuilder.Import
             }
             foreach (ZWPartStructureParasRow item in list)
             {
-                if (double.TryParse(item.Expression, out double number) && Math.Abs(number - radial) < 0.0001)
+                if (double.TryParse(item.Expression, out double number) && Math.Abs(number - radius) < 0.0001)
                 {
                     util.AddOriginalPara(paraName, paraValue);
                     item.Expression = expression;
@@ -748,12 +748,12 @@ namespace Welmedor.PartBuilder.Import
             for (int i = 0; i < pointPair.Count; i++)
             {
                 var (startRow, endRow) = pointPair[i];
-                bool flag = true;
+                bool changed = true;
                 if (angle == 0)
                 {
                     string start = startRow.PXParaExp;
                     string end = endRow.PXParaExp;
-                    flag=ChangePointByRotated(paraName, startRow.Name, angle, dicPointIdToPoint[startRow.PointID].x, dicPointIdToPoint[endRow.PointID].x, ref start, ref end);
+                    changed=ChangePointByRotated(paraName, startRow.Name, angle, dicPointIdToPoint[startRow.PointID].x, dicPointIdToPoint[endRow.PointID].x, ref start, ref end);
                     startRow.PXParaExp = start;
                     endRow.PXParaExp = end;
                 }
@@ -761,11 +761,11 @@ namespace Welmedor.PartBuilder.Import
                 {
                     string start = startRow.PYParaExp;
                     string end = endRow.PYParaExp;
-                    flag=ChangePointByRotated(paraName, startRow.Name, angle, dicPointIdToPoint[startRow.PointID].y, dicPointIdToPoint[endRow.PointID].y, ref start, ref end);
+                    changed=ChangePointByRotated(paraName, startRow.Name, angle, dicPointIdToPoint[startRow.PointID].y, dicPointIdToPoint[endRow.PointID].y, ref start, ref end);
                     startRow.PYParaExp = start;
                     endRow.PYParaExp = end;
                 }
-                if(i==0&& !flag)RepeatDim.Add(paraName);
+                if(i==0&& !changed)RepeatDim.Add(paraName);
             }
         }
         /// <summary>
@@ -826,16 +826,16 @@ namespace Welmedor.PartBuilder.Import
         {
             SortDimList();
             var allPointRow = dicPointToPointRow.Values.ToList();
-            bool flag = CheckDimList(dimXLeft, dimXRight);
-            bool flag2 = CheckDimList(dimYLeft, dimYRight);
+            bool rewriteX = CheckDimList(dimXLeft, dimXRight);
+            bool rewriteY = CheckDimList(dimYLeft, dimYRight);
             foreach (ZWPartPointsRow row in allPointRow)
             {
-                if (flag)
+                if (rewriteX)
                 {
                     string xStart = row.PXParaExp;
                     row.PXParaExp = CheckRang(xStart, "X");
                 }
-                if (flag2)
+                if (rewriteY)
                 {
                     string yStart = row.PYParaExp;
                     row.PYParaExp = CheckRang(yStart, "Y");
@@ -891,8 +891,8 @@ namespace Welmedor.PartBuilder.Import
         private static bool TryGetDimPair(Dictionary<(double, double), (string name, double measure)> dicDimInfo, Dictionary<double, List<double>> dicDimPoint, double coordValue, out (string name, double measure) dimInfo, (double, double) range)
         {
             dimInfo = (null,0);
-            bool flagLeft = false;
-            bool flagRight = false;
+            bool foundLeft = false;
+            bool foundRight = false;
             if (dicDimPoint.ContainsKey(range.Item1))
             {
                 foreach (var dimPoint in dicDimPoint[range.Item1])
@@ -901,7 +901,7 @@ namespace Welmedor.PartBuilder.Import
                         continue;
                     if (dicDimInfo.TryGetValue((range.Item1, dimPoint), out dimInfo))
                     {
-                        flagRight = true;
+                        foundRight = true;
                         break;// there only need one result.
                     }
                 }
@@ -914,13 +914,13 @@ namespace Welmedor.PartBuilder.Import
                         continue;
                     if (dicDimInfo.TryGetValue((dimPoint, range.Item2), out dimInfo))
                     {
-                        flagLeft = true;
+                        foundLeft = true;
                         break;// there only need one result.
                     }
                 }
             }
 
-            return flagLeft ^ flagRight;
+            return foundLeft ^ foundRight;
         }
 
         private string ScalePointOutDim(double coordValue, (string name, double measure) dimInfo)
@@ -1024,15 +1024,15 @@ namespace Welmedor.PartBuilder.Import
         {
             // Every coordinate is rounded before lookup, so points that differ only beyond the
             // rounding precision merge into one row.
-            double[] pointZero = p.Select(x => MathUtil.Round(x)).ToArray();
-            (double x, double y, double z) point = (pointZero[0], pointZero[1], pointZero[2]);
+            double[] roundedPoint = p.Select(x => MathUtil.Round(x)).ToArray();
+            (double x, double y, double z) point = (roundedPoint[0], roundedPoint[1], roundedPoint[2]);
             if (dicPointToPointRow.ContainsKey(point))
             {
                 return dicPointToPointRow[point];
             }
             else
             {
-                var pointRow = util.AddPoint(pointZero);
+                var pointRow = util.AddPoint(roundedPoint);
                 dicPointToPointRow.Add(point, pointRow);
                 dicPointIdToPoint.Add(pointRow.PointID, point);
                 return pointRow;

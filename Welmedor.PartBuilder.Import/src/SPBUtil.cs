@@ -368,12 +368,12 @@ namespace Welmedor.PartBuilder.Import
         /// gets one value row per call; calling it twice for the same parameter adds a second row
         /// with the same RowID.
         /// </summary>
-        private void AddPartInputParaValue(string fileNameSPB, ZWPartInputParasRow dtInputPara, double real = 0,
+        private void AddPartInputParaValue(string fileNameSPB, ZWPartInputParasRow inputParaRow, double real = 0,
             string str = null)
         {
             var paraValRow = dtParaValue.NewZWParaValueRow();
-            paraValRow.PartID = dtInputPara.PartID;
-            paraValRow.ParaID = dtInputPara.ParaID;
+            paraValRow.PartID = inputParaRow.PartID;
+            paraValRow.ParaID = inputParaRow.ParaID;
             paraValRow.RowID = 1;
             paraValRow.StrValue = str ?? String.Empty;
             paraValRow.RealValue = real;
@@ -384,26 +384,26 @@ namespace Welmedor.PartBuilder.Import
         /// <summary>
         /// 添加原始参数
         /// </summary>
-        /// <param name="s"></param>
+        /// <param name="paraName"></param>
         /// <param name="real"></param>
         /// <returns></returns>
-        public ZWPartInputParasRow AddOriginalPara(string s, double real)
+        public ZWPartInputParasRow AddOriginalPara(string paraName, double real)
         {
-            var r = dtInputPara.NewZWPartInputParasRow();
-            r.PartID = partRow.PartID;
-            r.ParaName = s;
-            r.ParaType = 0;
-            r.Position = r.ParaID;
-            r.Visible = 1;
-            r.IsKey = 0;
-            r.StrValue = String.Empty;
-            r.RealValue = 0;
-            r.FatherParaID = 0;
-            r.Description = string.Empty;
-            r.TagStr = String.Empty;
-            dtInputPara.AddZWPartInputParasRow(r);
-            AddPartInputParaValue(fileNameSPB, r, real);
-            return r;
+            var paraRow = dtInputPara.NewZWPartInputParasRow();
+            paraRow.PartID = partRow.PartID;
+            paraRow.ParaName = paraName;
+            paraRow.ParaType = 0;
+            paraRow.Position = paraRow.ParaID;
+            paraRow.Visible = 1;
+            paraRow.IsKey = 0;
+            paraRow.StrValue = String.Empty;
+            paraRow.RealValue = 0;
+            paraRow.FatherParaID = 0;
+            paraRow.Description = string.Empty;
+            paraRow.TagStr = String.Empty;
+            dtInputPara.AddZWPartInputParasRow(paraRow);
+            AddPartInputParaValue(fileNameSPB, paraRow, real);
+            return paraRow;
         }
 
         /// <summary>
@@ -449,18 +449,18 @@ namespace Welmedor.PartBuilder.Import
         /// </summary>
         private int AddEntity(EntityTypeEnum entityType, string entityName, string layerName, int entFlag = 1)
         {
-            var entRow = dtEntityTypes.Select($"EntityType = {(int)entityType}")[0] as ZWEntityTypesRow;
+            var typeRow = dtEntityTypes.Select($"EntityType = {(int)entityType}")[0] as ZWEntityTypesRow;
             var row = dtEntities.NewZWPartEntitiesRow();
             row.PartID = partRow.PartID;
             row.Name = entityName;
-            row.EntityType = entRow.EntityType;
+            row.EntityType = typeRow.EntityType;
             row.Position = row.EntityID;
             row.FilterExp = "1";
             row.IsAssist = 0;
             row.IsMatchProp = 0;
             // Unknown layer names fall back to the type's default layer instead of failing.
-            row.LayerID = dicLayer.ContainsKey(layerName) ? dicLayer[layerName] : entRow.EntityLayer;
-            row.Description = entRow.Description;
+            row.LayerID = dicLayer.ContainsKey(layerName) ? dicLayer[layerName] : typeRow.EntityLayer;
+            row.Description = typeRow.Description;
             row.NodeID = 0;
             // Callers pass 1 for geometry and 2 for dimensions.
             row.EntityFlag = entFlag;
