@@ -204,7 +204,7 @@ namespace Welmedor.PartBuilder.Import
             }
             for (int i = 0; i < sset.Count; i++)
             {
-                if (sset.Item(i) is CyvovelDimension dim && dim.Layer == "DIM_PARTBUILDER")
+                if (sset.Item(i) is CyvovelDimension dim && dim.Layer == SPBUtil.DimLayer)
                 {
                     if (!CheckDimText(dim.TextOverride))
                         return false;
@@ -240,7 +240,7 @@ namespace Welmedor.PartBuilder.Import
             CyvovelLayers layers = app.ActiveDocument.Layers;
             for (int i = 0; i < layers.Count; i++)
             {
-                if ("DIM_PARTBUILDER"==layers.Item(i).Name)
+                if (SPBUtil.DimLayer==layers.Item(i).Name)
                 {
                     return;
                 }
@@ -250,7 +250,7 @@ namespace Welmedor.PartBuilder.Import
 
         private void AddLayer()
         {
-            app.ActiveDocument.Layers.Add("DIM_PARTBUILDER").color = ZcColor.zcYellow;
+            app.ActiveDocument.Layers.Add(SPBUtil.DimLayer).color = ZcColor.zcYellow;
         }
 
         private void AddPartInfo(CyvovelSelectionSet sset, double[] viewPoint)
@@ -435,7 +435,7 @@ namespace Welmedor.PartBuilder.Import
         {
             for (int i = 0; i < sset.Count; i++)
             {
-                if (sset.Item(i) is CyvovelDimension dim && dim.Layer == "DIM_PARTBUILDER")
+                if (sset.Item(i) is CyvovelDimension dim && dim.Layer == SPBUtil.DimLayer)
                 {
                     if (dim.TextOverride == string.Empty)
                         continue;
