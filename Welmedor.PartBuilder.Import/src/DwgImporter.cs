@@ -398,7 +398,7 @@ namespace Welmedor.PartBuilder.Import
             bool ret = false;
             if (angle < 0)
                 angle += 6.2832;
-            if (angle > 3.1416)
+            if (angle > MathUtil.PI)
                 ret = true;
             return ret;
         }
@@ -493,7 +493,7 @@ namespace Welmedor.PartBuilder.Import
             int textRotate = 0;
             // Horizontal dimension: the text keeps the start point's X and is offset in Y by the
             // drawn distance. Any other angle is treated as vertical, with the text rotated 90.
-            if (angle==0)
+            if (angle==MathUtil.HorizontalAngle)
             {
                 textPointRow.PXParaExp = "P." + startPointRow.Name + ".X";
                 textPointRow.PYParaExp = $"P.{startPointRow.Name}.Y+{textPoint[1] - points[1]}";
@@ -552,7 +552,7 @@ namespace Welmedor.PartBuilder.Import
             }
             foreach (ZWPartStructureParasRow para in list)
             {
-                if (double.TryParse(para.Expression, out double number) && Math.Abs(number - dimLength / 2) < 0.0001)
+                if (double.TryParse(para.Expression, out double number) && Math.Abs(number - dimLength / 2) < MathUtil.RealRound)
                 {
                     ZWPartPointsRow textPointRow = getDimTextPositionRow(number, diametric.TextPosition, point, centerPointRow, para);
                     ZWEnt_DimDiametricRow diametricRow = util.AddDimDiametric(centerPointRow, para, textPointRow, diametric.Layer);
@@ -613,7 +613,7 @@ namespace Welmedor.PartBuilder.Import
             }
             foreach (ZWPartStructureParasRow item in list)
             {
-                if (double.TryParse(item.Expression, out double number) && Math.Abs(number - radius) < 0.0001)
+                if (double.TryParse(item.Expression, out double number) && Math.Abs(number - radius) < MathUtil.RealRound)
                 {
                     util.AddOriginalPara(paraName, paraValue);
                     item.Expression = expression;
@@ -683,7 +683,7 @@ namespace Welmedor.PartBuilder.Import
         private void DicPointAndDim(double angle, string paraName, double measure, (double, double, double) startPoint, (double, double, double) endPoint)
         {
             dicNameToPointRow.Add(paraName, (dicPointToPointRow[startPoint], dicPointToPointRow[endPoint]));
-            if (angle == 0)
+            if (angle == MathUtil.HorizontalAngle)
             {
                 double minX = Math.Min(startPoint.Item1, endPoint.Item1);
                 double maxX = Math.Max(startPoint.Item1, endPoint.Item1);
@@ -695,7 +695,7 @@ namespace Welmedor.PartBuilder.Import
                 this.dicDimXInfo[(minX, maxX)] = (paraName, measure);
             }
 
-            if (angle == 1.5708)
+            if (angle == MathUtil.VerticalAngle)
             {
                 double minY = Math.Min(startPoint.Item2, endPoint.Item2);
                 double maxY = Math.Max(startPoint.Item2, endPoint.Item2);
@@ -725,12 +725,12 @@ namespace Welmedor.PartBuilder.Import
 
         private bool CheckCollinear(double angle, (double, double, double) startPoint, (double, double, double) endPoint, List<(ZWPartPointsRow, ZWPartPointsRow)> pointPair, (double x, double y, double z) p)
         {
-            if ((angle == 0 && p.x == endPoint.Item1) || (angle == 1.5708 && p.y == endPoint.Item2))
+            if ((angle == MathUtil.HorizontalAngle && p.x == endPoint.Item1) || (angle == MathUtil.VerticalAngle && p.y == endPoint.Item2))
             {
                 pointPair.Add((dicPointToPointRow[startPoint], dicPointToPointRow[p]));
                 return true;
             }
-            if ((angle == 0 && p.x == startPoint.Item1) || (angle == 1.5708 && p.y == startPoint.Item2))
+            if ((angle == MathUtil.HorizontalAngle && p.x == startPoint.Item1) || (angle == MathUtil.VerticalAngle && p.y == startPoint.Item2))
             {
                 pointPair.Add((dicPointToPointRow[p], dicPointToPointRow[endPoint]));
                 return true;
@@ -749,7 +749,7 @@ namespace Welmedor.PartBuilder.Import
             {
                 var (startRow, endRow) = pointPair[i];
                 bool changed = true;
-                if (angle == 0)
+                if (angle == MathUtil.HorizontalAngle)
                 {
                     string start = startRow.PXParaExp;
                     string end = endRow.PXParaExp;
@@ -757,7 +757,7 @@ namespace Welmedor.PartBuilder.Import
                     startRow.PXParaExp = start;
                     endRow.PXParaExp = end;
                 }
-                if (angle == 1.5708)
+                if (angle == MathUtil.VerticalAngle)
                 {
                     string start = startRow.PYParaExp;
                     string end = endRow.PYParaExp;
@@ -809,11 +809,11 @@ namespace Welmedor.PartBuilder.Import
         private string GetAxis(double angle)
         {
             string ret = string.Empty;
-            if (angle == 0)
+            if (angle == MathUtil.HorizontalAngle)
             {
                 ret = "X";
             }
-            if (angle == 1.5708)
+            if (angle == MathUtil.VerticalAngle)
             {
                 ret = "Y";
             }
