@@ -13,8 +13,8 @@ namespace Welmedor.PartBuilder.Data.Controller
             // copied row to destPartRow.PartID. The result is null only when no entity table comes
             // back for the source part. Otherwise it is a list, possibly empty, of the part IDs
             // that copied base-part references (type 27) point to in the destination library.
-            DataSetModel.ZWPartEntitiesDataTable objPET = GetPartEntity(sourceSPB, partId);
-            if (objPET == null)
+            DataSetModel.ZWPartEntitiesDataTable sourceEntities = GetPartEntity(sourceSPB, partId);
+            if (sourceEntities == null)
             {
                 // Nothing is written to destSPB on this path, and callers must handle null
                 // separately from an empty list.
@@ -25,17 +25,17 @@ namespace Welmedor.PartBuilder.Data.Controller
             // Entities are handled one at a time, and each row is written by its own Update call.
             // If any call throws partway through, the rows already written stay in destSPB,
             // because this method opens no transaction.
-            foreach (DataSetModel.ZWPartEntitiesRow petr in objPET)
+            foreach (DataSetModel.ZWPartEntitiesRow entityRow in sourceEntities)
             {
-                int entityId = petr.EntityID;
-                int entityType = petr.EntityType;
+                int entityId = entityRow.EntityID;
+                int entityType = entityRow.EntityType;
 
                 // Type codes that no case covers, such as 9 or 10, fall through to default and are
                 // skipped without any notice.
                 switch (entityType)
                 {
                     case 1:
-                        DataSetModel.ZWEnt_LineDataTable objLineDT = GetEntityLine(sourceSPB, petr);
+                        DataSetModel.ZWEnt_LineDataTable objLineDT = GetEntityLine(sourceSPB, entityRow);
                         // A row is copied only when exactly one row matches. When there are no
                         // matches, or more than one, the line is skipped. The same single-row rule
                         // applies to every primary entity table below.
@@ -59,7 +59,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         break;
                     case 2:
-                        DataSetModel.ZWEnt_CircleDataTable objCircleDT = GetEntityCircle(sourceSPB, petr);
+                        DataSetModel.ZWEnt_CircleDataTable objCircleDT = GetEntityCircle(sourceSPB, entityRow);
                         if (objCircleDT != null && objCircleDT.Rows.Count == 1)
                         {
                             foreach (DataRow circleRow in objCircleDT)
@@ -74,7 +74,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         break;
                     case 3:
-                        DataSetModel.ZWEnt_ArcDataTable objArcDT = GetEntityArc(sourceSPB, petr);
+                        DataSetModel.ZWEnt_ArcDataTable objArcDT = GetEntityArc(sourceSPB, entityRow);
                         if (objArcDT != null && objArcDT.Rows.Count == 1)
                         {
                             foreach (DataRow arcRow in objArcDT)
@@ -89,7 +89,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         break;
                     case 4:
-                        DataSetModel.ZWEnt_EllipseDataTable objEllipseDT = GetEntityEllipse(sourceSPB, petr);
+                        DataSetModel.ZWEnt_EllipseDataTable objEllipseDT = GetEntityEllipse(sourceSPB, entityRow);
                         if (objEllipseDT != null && objEllipseDT.Rows.Count == 1)
                         {
                             foreach (DataRow ellipseRow in objEllipseDT)
@@ -106,8 +106,8 @@ namespace Welmedor.PartBuilder.Data.Controller
                     case 5:
                         // The value -1 is what GetPartPointsList receives when no polyline row was
                         // copied.
-                        int eid1 = -1;
-                        DataSetModel.ZWEnt_2dPolylineDataTable objPolyline2dDT = GetEntity2dPolyline(sourceSPB, petr);
+                        int polyline2dPointListId = -1;
+                        DataSetModel.ZWEnt_2dPolylineDataTable objPolyline2dDT = GetEntity2dPolyline(sourceSPB, entityRow);
                         if (objPolyline2dDT != null && objPolyline2dDT.Rows.Count == 1)
                         {
                             foreach (DataRow poly2dRow in objPolyline2dDT)
@@ -115,7 +115,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                                 // Column 3 of the polyline row holds the ID used to look up its
                                 // point list. int.Parse throws if that column does not hold an
                                 // integer, and the exception ends the whole paste.
-                                eid1 = int.Parse(string.Format("{0}", poly2dRow[3]));
+                                polyline2dPointListId = int.Parse(string.Format("{0}", poly2dRow[3]));
                                 DataSetModel.ZWEnt_2dPolylineDataTable p2dDT = new DataSetModel.ZWEnt_2dPolylineDataTable();
                                 DataSetModel.ZWEnt_2dPolylineRow toPolyline2dRow = p2dDT.NewZWEnt_2dPolylineRow();
                                 toPolyline2dRow.ItemArray = poly2dRow.ItemArray;
@@ -125,8 +125,8 @@ namespace Welmedor.PartBuilder.Data.Controller
                             }
                         }
                         // The point list is looked up even when the polyline row was skipped. In
-                        // that case eid1 is still -1.
-                        DataSetModel.ZWPartPointIdListDataTable objPartPointIdList1dt = GetPartPointsList(sourceSPB, petr.PartID, petr.EntityID, eid1);
+                        // that case polyline2dPointListId is still -1.
+                        DataSetModel.ZWPartPointIdListDataTable objPartPointIdList1dt = GetPartPointsList(sourceSPB, entityRow.PartID, entityRow.EntityID, polyline2dPointListId);
                         if (objPartPointIdList1dt != null)
                         {
                             // A polyline can have many point rows, so every returned row is copied
@@ -147,15 +147,15 @@ namespace Welmedor.PartBuilder.Data.Controller
                         break;
                     case 6:
                         // The value -1 is passed on when no 3D polyline row was copied.
-                        int eid2 = -1;
-                        DataSetModel.ZWEnt_3dPolylineDataTable objPolyline3dDT = GetEntity3dPolyline(sourceSPB, petr);
+                        int polyline3dPointListId = -1;
+                        DataSetModel.ZWEnt_3dPolylineDataTable objPolyline3dDT = GetEntity3dPolyline(sourceSPB, entityRow);
                         if (objPolyline3dDT != null && objPolyline3dDT.Rows.Count == 1)
                         {
                             foreach (DataRow poly3dRow in objPolyline3dDT)
                             {
                                 // As with 2D polylines, column 3 holds the key for the point list.
                                 // A value that is not an integer throws here.
-                                eid2 = int.Parse(string.Format("{0}", poly3dRow[3]));
+                                polyline3dPointListId = int.Parse(string.Format("{0}", poly3dRow[3]));
                                 DataSetModel.ZWEnt_3dPolylineDataTable p3dDT = new DataSetModel.ZWEnt_3dPolylineDataTable();
                                 DataSetModel.ZWEnt_3dPolylineRow toPolyline3dRow = p3dDT.NewZWEnt_3dPolylineRow();
                                 toPolyline3dRow.ItemArray = poly3dRow.ItemArray;
@@ -164,9 +164,9 @@ namespace Welmedor.PartBuilder.Data.Controller
                                 Update3dPolyline(destSPB, p3dDT);
                             }
                         }
-                        // This lookup runs even when the 3D polyline row was skipped, using eid2
+                        // This lookup runs even when the 3D polyline row was skipped, using polyline3dPointListId
                         // as it stands.
-                        DataSetModel.ZWPartPointIdListDataTable objPartPointIdList2dt = GetPartPointsList(sourceSPB, petr.PartID, petr.EntityID, eid2);
+                        DataSetModel.ZWPartPointIdListDataTable objPartPointIdList2dt = GetPartPointsList(sourceSPB, entityRow.PartID, entityRow.EntityID, polyline3dPointListId);
                         if (objPartPointIdList2dt != null)
                         {
                             foreach (DataRow ldrow in objPartPointIdList2dt)
@@ -181,7 +181,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         break;
                     case 7:
-                        DataSetModel.ZWEnt_TextDataTable objTextDT = GetEntityText(sourceSPB, petr);
+                        DataSetModel.ZWEnt_TextDataTable objTextDT = GetEntityText(sourceSPB, entityRow);
                         if (objTextDT != null && objTextDT.Rows.Count == 1)
                         {
                             foreach (DataRow txtRow in objTextDT)
@@ -196,7 +196,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         break;
                     case 8:
-                        DataSetModel.ZWEnt_MTextDataTable objMTextDT = GetEntityMText(sourceSPB, petr);
+                        DataSetModel.ZWEnt_MTextDataTable objMTextDT = GetEntityMText(sourceSPB, entityRow);
                         if (objMTextDT != null && objMTextDT.Rows.Count == 1)
                         {
                             foreach (DataRow mTxtRow in objMTextDT)
@@ -211,7 +211,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         break;
                     case 11:
-                        DataSetModel.ZWEnt_BlkRefDataTable objBlkRefDT = GetEntityBlkRef(sourceSPB, petr);
+                        DataSetModel.ZWEnt_BlkRefDataTable objBlkRefDT = GetEntityBlkRef(sourceSPB, entityRow);
                         if (objBlkRefDT != null && objBlkRefDT.Rows.Count == 1)
                         {
                             foreach (DataRow blkRefRow in objBlkRefDT)
@@ -228,17 +228,17 @@ namespace Welmedor.PartBuilder.Data.Controller
                     case 12:
                         // The value -1 is what GetPartEntityIdList receives when no group row was
                         // copied.
-                        int eid3 = -1;
+                        int groupEntityListId = -1;
                         // Group data is fetched by PartID and EntityID rather than by the entity
                         // row, unlike most other types.
-                        DataSetModel.ZWEnt_GroupDataTable objGroupPara = GetPartGropuPara(sourceSPB, petr.PartID, entityId);
+                        DataSetModel.ZWEnt_GroupDataTable objGroupPara = GetPartGropuPara(sourceSPB, entityRow.PartID, entityId);
                         if (objGroupPara != null && objGroupPara.Rows.Count == 1)
                         {
                             foreach (DataRow legrow in objGroupPara)
                             {
                                 // Column 2 of the group row supplies the key for the group's
                                 // member ID list. A value that is not an integer throws here.
-                                eid3 = int.Parse(string.Format("{0}", legrow[2]));
+                                groupEntityListId = int.Parse(string.Format("{0}", legrow[2]));
                                 DataSetModel.ZWEnt_GroupDataTable gDT = new DataSetModel.ZWEnt_GroupDataTable();
                                 DataSetModel.ZWEnt_GroupRow toGroupRow = gDT.NewZWEnt_GroupRow();
                                 toGroupRow.ItemArray = legrow.ItemArray;
@@ -250,7 +250,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         // Member rows are copied unchanged except for PartID, so they keep
                         // pointing at source EntityIDs. They stay valid only because every member
                         // entity is copied with its EntityID intact.
-                        DataSetModel.ZWEntityIdListDataTable objIDListPG3 = GetPartEntityIdList(sourceSPB, petr.PartID, petr.EntityID, eid3);
+                        DataSetModel.ZWEntityIdListDataTable objIDListPG3 = GetPartEntityIdList(sourceSPB, entityRow.PartID, entityRow.EntityID, groupEntityListId);
                         if (objIDListPG3 != null)
                         {
                             foreach (DataSetModel.ZWEntityIdListRow idListPG3 in objIDListPG3)
@@ -265,7 +265,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         break;
                     case 13:
-                        DataSetModel.ZWEnt_HatchDataTable objHatchDT = GetEntityHatch(sourceSPB, petr);
+                        DataSetModel.ZWEnt_HatchDataTable objHatchDT = GetEntityHatch(sourceSPB, entityRow);
                         if (objHatchDT != null && objHatchDT.Rows.Count == 1)
                         {
                             foreach (DataRow hatchRow in objHatchDT)
@@ -280,8 +280,8 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         // Hatch ID lists are looked up by PartID and EntityID alone, with no extra
                         // key taken from the hatch row.
-                        DataSetModel.ZWEntityIdListDataTable objIDListHatch = GetPartEntityIdList(sourceSPB, petr.PartID,
-                                                                                                  petr.EntityID);
+                        DataSetModel.ZWEntityIdListDataTable objIDListHatch = GetPartEntityIdList(sourceSPB, entityRow.PartID,
+                                                                                                  entityRow.EntityID);
                         if (objIDListHatch != null)
                         {
                             // Each boundary ID row is copied whether or not the hatch row itself
@@ -300,17 +300,17 @@ namespace Welmedor.PartBuilder.Data.Controller
                     case 14:
                         // Here the fallback is 0, not -1, so a skipped leader row queries the
                         // point list with key 0.
-                        int eid4 = 0;
+                        int leaderPointListId = 0;
                         // Leader data is fetched by PartID and EntityID, in the same way as
                         // groups.
-                        DataSetModel.ZWEnt_LeaderDataTable objLeaderPara = GetPartLeaderPara(sourceSPB, petr.PartID, entityId);
+                        DataSetModel.ZWEnt_LeaderDataTable objLeaderPara = GetPartLeaderPara(sourceSPB, entityRow.PartID, entityId);
                         if (objLeaderPara != null && objLeaderPara.Rows.Count == 1)
                         {
                             foreach (DataRow legrow in objLeaderPara)
                             {
                                 // Column 2 of the leader row gives the point-list key. A value
                                 // that is not an integer throws here.
-                                eid4 = int.Parse(string.Format("{0}", legrow[2]));
+                                leaderPointListId = int.Parse(string.Format("{0}", legrow[2]));
                                 DataSetModel.ZWEnt_LeaderDataTable lDT = new DataSetModel.ZWEnt_LeaderDataTable();
                                 DataSetModel.ZWEnt_LeaderRow toLeaderRow = lDT.NewZWEnt_LeaderRow();
                                 toLeaderRow.ItemArray = legrow.ItemArray;
@@ -320,9 +320,9 @@ namespace Welmedor.PartBuilder.Data.Controller
                             }
                         }
                         // A leader carries two child lists. This one is keyed only by the entity,
-                        // and the point list below uses eid4.
-                        DataSetModel.ZWEntityIdListDataTable objIDListLeader = GetPartEntityIdList(sourceSPB, petr.PartID,
-                                                                                                   petr.EntityID);
+                        // and the point list below uses leaderPointListId.
+                        DataSetModel.ZWEntityIdListDataTable objIDListLeader = GetPartEntityIdList(sourceSPB, entityRow.PartID,
+                                                                                                   entityRow.EntityID);
                         if (objIDListLeader != null)
                         {
                             foreach (DataSetModel.ZWEntityIdListRow idListLeader in objIDListLeader)
@@ -337,7 +337,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         // The point rows are copied after the ID list. Each keeps its source IDs,
                         // and only PartID is remapped.
-                        DataSetModel.ZWPartPointIdListDataTable objPartPointIdList4 = GetPartPointsList(sourceSPB, petr.PartID, petr.EntityID, eid4);
+                        DataSetModel.ZWPartPointIdListDataTable objPartPointIdList4 = GetPartPointsList(sourceSPB, entityRow.PartID, entityRow.EntityID, leaderPointListId);
                         if (objPartPointIdList4 != null)
                         {
                             foreach (DataRow ldrow in objPartPointIdList4)
@@ -355,7 +355,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         // Every dimension type (15 to 21) copies three tables: its own row, a
                         // shared common-text row and a shared common-style row. Each one is copied
                         // only when exactly one row matches.
-                        DataSetModel.ZWEnt_DimRotatedDataTable objDimRotatedDT = GetEntityDimRotated(sourceSPB, petr);
+                        DataSetModel.ZWEnt_DimRotatedDataTable objDimRotatedDT = GetEntityDimRotated(sourceSPB, entityRow);
                         if (objDimRotatedDT != null && objDimRotatedDT.Rows.Count == 1)
                         {
                             foreach (DataRow dimRotatedRow in objDimRotatedDT)
@@ -370,7 +370,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         // Common text is looked up through the entity row. It is copied whether or
                         // not the dimension row itself was written.
-                        DataSetModel.ZWEnt_DimCommonTextDataTable objDimCommonTextDT = GetEntityDimCommonText(sourceSPB, petr);
+                        DataSetModel.ZWEnt_DimCommonTextDataTable objDimCommonTextDT = GetEntityDimCommonText(sourceSPB, entityRow);
                         if (objDimCommonTextDT != null && objDimCommonTextDT.Rows.Count == 1)
                         {
                             foreach (DataRow dimCommonTextRow in objDimCommonTextDT)
@@ -385,7 +385,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         // Common style is looked up by PartID and EntityID rather than by the
                         // entity row.
-                        DataSetModel.ZWEnt_DimCommonStyleDataTable objDimCommonStyleDT = GetEntityDimCommonStyle(sourceSPB, petr.PartID, entityId);
+                        DataSetModel.ZWEnt_DimCommonStyleDataTable objDimCommonStyleDT = GetEntityDimCommonStyle(sourceSPB, entityRow.PartID, entityId);
                         if (objDimCommonStyleDT != null && objDimCommonStyleDT.Rows.Count == 1)
                         {
                             foreach (DataRow dimCommonStyleRow in objDimCommonStyleDT)
@@ -401,7 +401,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         break;
                     case 16:
                         // The aligned dimension follows the same three-table pattern as case 15.
-                        DataSetModel.ZWEnt_DimAlignedDataTable objDimAlignedDT = GetEntityDimAligned(sourceSPB, petr);
+                        DataSetModel.ZWEnt_DimAlignedDataTable objDimAlignedDT = GetEntityDimAligned(sourceSPB, entityRow);
                         if (objDimAlignedDT != null && objDimAlignedDT.Rows.Count == 1)
                         {
                             foreach (DataRow dimAlignedRow in objDimAlignedDT)
@@ -416,7 +416,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         // Common text for an aligned dimension is copied the same way, keyed by
                         // the entity row.
-                        DataSetModel.ZWEnt_DimCommonTextDataTable objDimCommonTextDT2 = GetEntityDimCommonText(sourceSPB, petr);
+                        DataSetModel.ZWEnt_DimCommonTextDataTable objDimCommonTextDT2 = GetEntityDimCommonText(sourceSPB, entityRow);
                         if (objDimCommonTextDT2 != null && objDimCommonTextDT2.Rows.Count == 1)
                         {
                             foreach (DataRow dimCommonTextRow in objDimCommonTextDT2)
@@ -430,7 +430,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                             }
                         }
                         // Common style is again keyed by PartID and EntityID.
-                        DataSetModel.ZWEnt_DimCommonStyleDataTable objDimCommonStyleDT2 = GetEntityDimCommonStyle(sourceSPB, petr.PartID, entityId);
+                        DataSetModel.ZWEnt_DimCommonStyleDataTable objDimCommonStyleDT2 = GetEntityDimCommonStyle(sourceSPB, entityRow.PartID, entityId);
                         if (objDimCommonStyleDT2 != null && objDimCommonStyleDT2.Rows.Count == 1)
                         {
                             foreach (DataRow dimCommonStyleRow in objDimCommonStyleDT2)
@@ -447,7 +447,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                     case 17:
                         // The diametric dimension row is followed by the shared text and style
                         // rows.
-                        DataSetModel.ZWEnt_DimDiametricDataTable objDiametricDT = GetEntityDimDiametric(sourceSPB, petr);
+                        DataSetModel.ZWEnt_DimDiametricDataTable objDiametricDT = GetEntityDimDiametric(sourceSPB, entityRow);
                         if (objDiametricDT != null && objDiametricDT.Rows.Count == 1)
                         {
                             foreach (DataRow dmRow in objDiametricDT)
@@ -461,7 +461,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                             }
                         }
                         // This is the shared text for a diametric dimension.
-                        DataSetModel.ZWEnt_DimCommonTextDataTable objDimCommonTextDT3 = GetEntityDimCommonText(sourceSPB, petr);
+                        DataSetModel.ZWEnt_DimCommonTextDataTable objDimCommonTextDT3 = GetEntityDimCommonText(sourceSPB, entityRow);
                         if (objDimCommonTextDT3 != null && objDimCommonTextDT3.Rows.Count == 1)
                         {
                             foreach (DataRow dimCommonTextRow in objDimCommonTextDT3)
@@ -476,7 +476,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         // This is the shared style for a diametric dimension, keyed by PartID and
                         // EntityID.
-                        DataSetModel.ZWEnt_DimCommonStyleDataTable objDimCommonStyleDT3 = GetEntityDimCommonStyle(sourceSPB, petr.PartID, entityId);
+                        DataSetModel.ZWEnt_DimCommonStyleDataTable objDimCommonStyleDT3 = GetEntityDimCommonStyle(sourceSPB, entityRow.PartID, entityId);
                         if (objDimCommonStyleDT3 != null && objDimCommonStyleDT3.Rows.Count == 1)
                         {
                             foreach (DataRow dimCommonStyleRow in objDimCommonStyleDT3)
@@ -492,7 +492,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         break;
                     case 18:
                         // The radial dimension row is followed by the shared text and style rows.
-                        DataSetModel.ZWEnt_DimRadialDataTable objRadialDT = GetEntityDimRadial(sourceSPB, petr);
+                        DataSetModel.ZWEnt_DimRadialDataTable objRadialDT = GetEntityDimRadial(sourceSPB, entityRow);
                         if (objRadialDT != null && objRadialDT.Rows.Count == 1)
                         {
                             foreach (DataRow dmRow in objRadialDT)
@@ -506,7 +506,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                             }
                         }
                         // This is the shared text for a radial dimension.
-                        DataSetModel.ZWEnt_DimCommonTextDataTable objDimCommonTextDT4 = GetEntityDimCommonText(sourceSPB, petr);
+                        DataSetModel.ZWEnt_DimCommonTextDataTable objDimCommonTextDT4 = GetEntityDimCommonText(sourceSPB, entityRow);
                         if (objDimCommonTextDT4 != null && objDimCommonTextDT4.Rows.Count == 1)
                         {
                             foreach (DataRow dimCommonTextRow in objDimCommonTextDT4)
@@ -520,7 +520,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                             }
                         }
                         // This is the shared style for a radial dimension.
-                        DataSetModel.ZWEnt_DimCommonStyleDataTable objDimCommonStyleDT4 = GetEntityDimCommonStyle(sourceSPB, petr.PartID, entityId);
+                        DataSetModel.ZWEnt_DimCommonStyleDataTable objDimCommonStyleDT4 = GetEntityDimCommonStyle(sourceSPB, entityRow.PartID, entityId);
                         if (objDimCommonStyleDT4 != null && objDimCommonStyleDT4.Rows.Count == 1)
                         {
                             foreach (DataRow dimCommonStyleRow in objDimCommonStyleDT4)
@@ -537,7 +537,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                     case 19:
                         // The three-point angular dimension row is followed by the shared text and
                         // style rows.
-                        DataSetModel.ZWEnt_Dim3PointAngularDataTable obj3PointAngularDT = GetEntityDim3PointAngular(sourceSPB, petr);
+                        DataSetModel.ZWEnt_Dim3PointAngularDataTable obj3PointAngularDT = GetEntityDim3PointAngular(sourceSPB, entityRow);
                         if (obj3PointAngularDT != null && obj3PointAngularDT.Rows.Count == 1)
                         {
                             foreach (DataRow dmRow in obj3PointAngularDT)
@@ -551,7 +551,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                             }
                         }
                         // This is the shared text for a three-point angular dimension.
-                        DataSetModel.ZWEnt_DimCommonTextDataTable objDimCommonTextDT5 = GetEntityDimCommonText(sourceSPB, petr);
+                        DataSetModel.ZWEnt_DimCommonTextDataTable objDimCommonTextDT5 = GetEntityDimCommonText(sourceSPB, entityRow);
                         if (objDimCommonTextDT5 != null && objDimCommonTextDT5.Rows.Count == 1)
                         {
                             foreach (DataRow dimCommonTextRow in objDimCommonTextDT5)
@@ -565,7 +565,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                             }
                         }
                         // This is the shared style for a three-point angular dimension.
-                        DataSetModel.ZWEnt_DimCommonStyleDataTable objDimCommonStyleDT5 = GetEntityDimCommonStyle(sourceSPB, petr.PartID, entityId);
+                        DataSetModel.ZWEnt_DimCommonStyleDataTable objDimCommonStyleDT5 = GetEntityDimCommonStyle(sourceSPB, entityRow.PartID, entityId);
                         if (objDimCommonStyleDT5 != null && objDimCommonStyleDT5.Rows.Count == 1)
                         {
                             foreach (DataRow dimCommonStyleRow in objDimCommonStyleDT5)
@@ -582,7 +582,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                     case 20:
                         // The two-line angular dimension row is followed by the shared text and
                         // style rows.
-                        DataSetModel.ZWEnt_Dim2LineAngularDataTable obj2LineAngularDT = GetEntityDim2LineAngular(sourceSPB, petr);
+                        DataSetModel.ZWEnt_Dim2LineAngularDataTable obj2LineAngularDT = GetEntityDim2LineAngular(sourceSPB, entityRow);
                         if (obj2LineAngularDT != null && obj2LineAngularDT.Rows.Count == 1)
                         {
                             foreach (DataRow dmRow in obj2LineAngularDT)
@@ -596,7 +596,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                             }
                         }
                         // This is the shared text for a two-line angular dimension.
-                        DataSetModel.ZWEnt_DimCommonTextDataTable objDimCommonTextDT6 = GetEntityDimCommonText(sourceSPB, petr);
+                        DataSetModel.ZWEnt_DimCommonTextDataTable objDimCommonTextDT6 = GetEntityDimCommonText(sourceSPB, entityRow);
                         if (objDimCommonTextDT6 != null && objDimCommonTextDT6.Rows.Count == 1)
                         {
                             foreach (DataRow dimCommonTextRow in objDimCommonTextDT6)
@@ -610,7 +610,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                             }
                         }
                         // This is the shared style for a two-line angular dimension.
-                        DataSetModel.ZWEnt_DimCommonStyleDataTable objDimCommonStyleDT6 = GetEntityDimCommonStyle(sourceSPB, petr.PartID, entityId);
+                        DataSetModel.ZWEnt_DimCommonStyleDataTable objDimCommonStyleDT6 = GetEntityDimCommonStyle(sourceSPB, entityRow.PartID, entityId);
                         if (objDimCommonStyleDT6 != null && objDimCommonStyleDT6.Rows.Count == 1)
                         {
                             foreach (DataRow dimCommonStyleRow in objDimCommonStyleDT6)
@@ -627,7 +627,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                     case 21:
                         // The ordinate dimension row is followed by the shared text and style
                         // rows.
-                        DataSetModel.ZWEnt_DimOrdinateDataTable objOrdinateDT = GetEntityDimOrdinate(sourceSPB, petr);
+                        DataSetModel.ZWEnt_DimOrdinateDataTable objOrdinateDT = GetEntityDimOrdinate(sourceSPB, entityRow);
                         if (objOrdinateDT != null && objOrdinateDT.Rows.Count == 1)
                         {
                             foreach (DataRow dmRow in objOrdinateDT)
@@ -641,7 +641,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                             }
                         }
                         // This is the shared text for an ordinate dimension.
-                        DataSetModel.ZWEnt_DimCommonTextDataTable objDimCommonTextDT7 = GetEntityDimCommonText(sourceSPB, petr);
+                        DataSetModel.ZWEnt_DimCommonTextDataTable objDimCommonTextDT7 = GetEntityDimCommonText(sourceSPB, entityRow);
                         if (objDimCommonTextDT7 != null && objDimCommonTextDT7.Rows.Count == 1)
                         {
                             foreach (DataRow dimCommonTextRow in objDimCommonTextDT7)
@@ -655,7 +655,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                             }
                         }
                         // This is the shared style for an ordinate dimension.
-                        DataSetModel.ZWEnt_DimCommonStyleDataTable objDimCommonStyleDT7 = GetEntityDimCommonStyle(sourceSPB, petr.PartID, entityId);
+                        DataSetModel.ZWEnt_DimCommonStyleDataTable objDimCommonStyleDT7 = GetEntityDimCommonStyle(sourceSPB, entityRow.PartID, entityId);
                         if (objDimCommonStyleDT7 != null && objDimCommonStyleDT7.Rows.Count == 1)
                         {
                             foreach (DataRow dimCommonStyleRow in objDimCommonStyleDT7)
@@ -673,15 +673,15 @@ namespace Welmedor.PartBuilder.Data.Controller
                         // Transforms (22 to 26) each copy one transform row plus the list of
                         // entity IDs they act on. The value -1 is the list key used when no
                         // transform row was copied.
-                        int eid5 = -1;
-                        DataSetModel.ZWEntTrans_MoveDataTable objMoveDT = GetEntityTrans_Move(sourceSPB, petr);
+                        int moveEntityListId = -1;
+                        DataSetModel.ZWEntTrans_MoveDataTable objMoveDT = GetEntityTrans_Move(sourceSPB, entityRow);
                         if (objMoveDT != null && objMoveDT.Rows.Count == 1)
                         {
                             foreach (DataRow moveRow in objMoveDT)
                             {
                                 // Column 2 of the transform row is the key for its target ID list.
                                 // A value that is not an integer throws here.
-                                eid5 = int.Parse(string.Format("{0}", moveRow[2]));
+                                moveEntityListId = int.Parse(string.Format("{0}", moveRow[2]));
                                 DataSetModel.ZWEntTrans_MoveDataTable tfrmDT = new DataSetModel.ZWEntTrans_MoveDataTable();
                                 DataSetModel.ZWEntTrans_MoveRow toTrfmRow = tfrmDT.NewZWEntTrans_MoveRow();
                                 toTrfmRow.ItemArray = moveRow.ItemArray;
@@ -692,8 +692,8 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         // Target IDs are copied with their source values, so they resolve only
                         // against entities that were copied with the same EntityIDs.
-                        DataSetModel.ZWEntityIdListDataTable objIDListMove = GetPartEntityIdList(sourceSPB, petr.PartID,
-                                                                                                 petr.EntityID, eid5);
+                        DataSetModel.ZWEntityIdListDataTable objIDListMove = GetPartEntityIdList(sourceSPB, entityRow.PartID,
+                                                                                                 entityRow.EntityID, moveEntityListId);
                         if (objIDListMove != null)
                         {
                             foreach (DataSetModel.ZWEntityIdListRow moveidListRow in objIDListMove)
@@ -709,15 +709,15 @@ namespace Welmedor.PartBuilder.Data.Controller
                         break;
                     case 23:
                         // The value -1 is used as the list key when no polar array row was copied.
-                        int eid6 = -1;
-                        DataSetModel.ZWEntTrans_PolarArrayDataTable objPolarArrayDT = GetEntityTrans_PolarArray(sourceSPB, petr);
+                        int polarArrayEntityListId = -1;
+                        DataSetModel.ZWEntTrans_PolarArrayDataTable objPolarArrayDT = GetEntityTrans_PolarArray(sourceSPB, entityRow);
                         if (objPolarArrayDT != null && objPolarArrayDT.Rows.Count == 1)
                         {
                             foreach (DataRow polarArrayRow in objPolarArrayDT)
                             {
                                 // Column 2 of the polar array row keys the list of entities being
                                 // arrayed.
-                                eid6 = int.Parse(string.Format("{0}", polarArrayRow[2]));
+                                polarArrayEntityListId = int.Parse(string.Format("{0}", polarArrayRow[2]));
                                 DataSetModel.ZWEntTrans_PolarArrayDataTable tfrmDT = new DataSetModel.ZWEntTrans_PolarArrayDataTable();
                                 DataSetModel.ZWEntTrans_PolarArrayRow toTrfmRow = tfrmDT.NewZWEntTrans_PolarArrayRow();
                                 toTrfmRow.ItemArray = polarArrayRow.ItemArray;
@@ -726,10 +726,10 @@ namespace Welmedor.PartBuilder.Data.Controller
                                 UpdateTrans_PolarArray(destSPB, tfrmDT);
                             }
                         }
-                        // The ID list is fetched even when the array row was skipped, using eid6
+                        // The ID list is fetched even when the array row was skipped, using polarArrayEntityListId
                         // as it stands.
-                        DataSetModel.ZWEntityIdListDataTable objIDListPolarArray = GetPartEntityIdList(sourceSPB, petr.PartID,
-                                                                                                       petr.EntityID, eid6);
+                        DataSetModel.ZWEntityIdListDataTable objIDListPolarArray = GetPartEntityIdList(sourceSPB, entityRow.PartID,
+                                                                                                       entityRow.EntityID, polarArrayEntityListId);
                         if (objIDListPolarArray != null)
                         {
                             foreach (DataSetModel.ZWEntityIdListRow parrayidListRow in objIDListPolarArray)
@@ -746,15 +746,15 @@ namespace Welmedor.PartBuilder.Data.Controller
                     case 24:
                         // The value -1 is used as the list key when no rectangular array row was
                         // copied.
-                        int eid7 = -1;
-                        DataSetModel.ZWEntTrans_RectArrayDataTable objRectArrayDT = GetEntityTrans_RectArray(sourceSPB, petr);
+                        int rectArrayEntityListId = -1;
+                        DataSetModel.ZWEntTrans_RectArrayDataTable objRectArrayDT = GetEntityTrans_RectArray(sourceSPB, entityRow);
                         if (objRectArrayDT != null && objRectArrayDT.Rows.Count == 1)
                         {
                             foreach (DataRow rectArrayRow in objRectArrayDT)
                             {
                                 // Column 2 of the rectangular array row keys the list of entities
                                 // being arrayed.
-                                eid7 = int.Parse(string.Format("{0}", rectArrayRow[2]));
+                                rectArrayEntityListId = int.Parse(string.Format("{0}", rectArrayRow[2]));
                                 DataSetModel.ZWEntTrans_RectArrayDataTable tfrmDT = new DataSetModel.ZWEntTrans_RectArrayDataTable();
                                 DataSetModel.ZWEntTrans_RectArrayRow toTrfmRow = tfrmDT.NewZWEntTrans_RectArrayRow();
                                 toTrfmRow.ItemArray = rectArrayRow.ItemArray;
@@ -763,8 +763,8 @@ namespace Welmedor.PartBuilder.Data.Controller
                                 UpdateTrans_RectArray(destSPB, tfrmDT);
                             }
                         }
-                        DataSetModel.ZWEntityIdListDataTable objIDListRectArray = GetPartEntityIdList(sourceSPB, petr.PartID,
-                                                                                                      petr.EntityID, eid7);
+                        DataSetModel.ZWEntityIdListDataTable objIDListRectArray = GetPartEntityIdList(sourceSPB, entityRow.PartID,
+                                                                                                      entityRow.EntityID, rectArrayEntityListId);
                         if (objIDListRectArray != null)
                         {
                             foreach (DataSetModel.ZWEntityIdListRow rectaridListRow in objIDListRectArray)
@@ -780,14 +780,14 @@ namespace Welmedor.PartBuilder.Data.Controller
                         break;
                     case 25:
                         // The value -1 is used as the list key when no rotate row was copied.
-                        int eid8 = -1;
-                        DataSetModel.ZWEntTrans_RotateDataTable objRotateDT = GetEntityTrans_Rotate(sourceSPB, petr);
+                        int rotateEntityListId = -1;
+                        DataSetModel.ZWEntTrans_RotateDataTable objRotateDT = GetEntityTrans_Rotate(sourceSPB, entityRow);
                         if (objRotateDT != null && objRotateDT.Rows.Count == 1)
                         {
                             foreach (DataRow rotateRow in objRotateDT)
                             {
                                 // Column 2 of the rotate row keys the list of rotated entities.
-                                eid8 = int.Parse(string.Format("{0}", rotateRow[2]));
+                                rotateEntityListId = int.Parse(string.Format("{0}", rotateRow[2]));
                                 DataSetModel.ZWEntTrans_RotateDataTable trfmDT = new DataSetModel.ZWEntTrans_RotateDataTable();
                                 DataSetModel.ZWEntTrans_RotateRow toTrfmRow = trfmDT.NewZWEntTrans_RotateRow();
                                 toTrfmRow.ItemArray = rotateRow.ItemArray;
@@ -796,8 +796,8 @@ namespace Welmedor.PartBuilder.Data.Controller
                                 UpdateTrans_Rotate(destSPB, trfmDT);
                             }
                         }
-                        DataSetModel.ZWEntityIdListDataTable objIDListRotate = GetPartEntityIdList(sourceSPB, petr.PartID,
-                                                                                                   petr.EntityID, eid8);
+                        DataSetModel.ZWEntityIdListDataTable objIDListRotate = GetPartEntityIdList(sourceSPB, entityRow.PartID,
+                                                                                                   entityRow.EntityID, rotateEntityListId);
                         if (objIDListRotate != null)
                         {
                             foreach (DataSetModel.ZWEntityIdListRow rotIdListRow in objIDListRotate)
@@ -813,14 +813,14 @@ namespace Welmedor.PartBuilder.Data.Controller
                         break;
                     case 26:
                         // The value -1 is used as the list key when no mirror row was copied.
-                        int eid9 = -1;
-                        DataSetModel.ZWEntTrans_MirrorDataTable objMirrorDT = GetEntityTrans_Mirror(sourceSPB, petr);
+                        int mirrorEntityListId = -1;
+                        DataSetModel.ZWEntTrans_MirrorDataTable objMirrorDT = GetEntityTrans_Mirror(sourceSPB, entityRow);
                         if (objMirrorDT != null && objMirrorDT.Rows.Count == 1)
                         {
                             foreach (DataRow mirrorRow in objMirrorDT)
                             {
                                 // Column 2 of the mirror row keys the list of mirrored entities.
-                                eid9 = int.Parse(string.Format("{0}", mirrorRow[2]));
+                                mirrorEntityListId = int.Parse(string.Format("{0}", mirrorRow[2]));
                                 DataSetModel.ZWEntTrans_MirrorDataTable tfrmDT = new DataSetModel.ZWEntTrans_MirrorDataTable();
                                 DataSetModel.ZWEntTrans_MirrorRow toTrfmRow = tfrmDT.NewZWEntTrans_MirrorRow();
                                 toTrfmRow.ItemArray = mirrorRow.ItemArray;
@@ -829,8 +829,8 @@ namespace Welmedor.PartBuilder.Data.Controller
                                 UpdateTrans_Mirror(destSPB, tfrmDT);
                             }
                         }
-                        DataSetModel.ZWEntityIdListDataTable objIDListMirror = GetPartEntityIdList(sourceSPB, petr.PartID,
-                                                                                                   petr.EntityID, eid9);
+                        DataSetModel.ZWEntityIdListDataTable objIDListMirror = GetPartEntityIdList(sourceSPB, entityRow.PartID,
+                                                                                                   entityRow.EntityID, mirrorEntityListId);
                         if (objIDListMirror != null)
                         {
                             foreach (DataSetModel.ZWEntityIdListRow idlistmirror in objIDListMirror)
@@ -847,7 +847,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                     case 27:
                         // A base-part entity references another part, and that reference ID is
                         // valid only inside its own library.
-                        DataSetModel.ZWEntBasePartDataTable objBasePartDT = GetEntityBasePart(sourceSPB, petr);
+                        DataSetModel.ZWEntBasePartDataTable objBasePartDT = GetEntityBasePart(sourceSPB, entityRow);
                         if (objBasePartDT != null && objBasePartDT.Rows.Count == 1)
                         {
                             foreach (DataSetModel.ZWEntBasePartRow basePartRow in objBasePartDT)
@@ -911,7 +911,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         // Input parameters are copied even when the base-part row was dropped for
                         // lack of a name match, so they can end up in destSPB without their
                         // base-part row.
-                        DataSetModel.ZWEntBasePartInputParaDataTable objBasePartInputPara = GetEntityBasePartInputPara(sourceSPB, petr);
+                        DataSetModel.ZWEntBasePartInputParaDataTable objBasePartInputPara = GetEntityBasePartInputPara(sourceSPB, entityRow);
                         // A base part can have several input parameters, so every row is copied
                         // rather than requiring exactly one.
                         if (objBasePartInputPara != null && objBasePartInputPara.Rows.Count >= 1)
@@ -928,7 +928,7 @@ namespace Welmedor.PartBuilder.Data.Controller
                         }
                         // Selected-view rows are copied under the same conditions as the input
                         // parameters, independent of the base-part row.
-                        DataSetModel.ZWEntBasePartSelViewDataTable objBasePartSelView = GetEntityBasePartSelView(sourceSPB, petr);
+                        DataSetModel.ZWEntBasePartSelViewDataTable objBasePartSelView = GetEntityBasePartSelView(sourceSPB, entityRow);
                         // Row counts are never negative, so this condition reduces to the null
                         // check and every returned row is copied.
                         if (objBasePartSelView != null && objBasePartSelView.Rows.Count >= 0)
