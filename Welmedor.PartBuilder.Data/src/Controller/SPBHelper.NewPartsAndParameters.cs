@@ -609,8 +609,8 @@ namespace Welmedor.PartBuilder.Data.Controller
             foreach (var inputPara in dtInputPara)
             {
                 //查找是否存在
-                var temp = dtStructurePara.FirstOrDefault(iterateRow => { return !iterateRow.IsNameNull() && iterateRow.Name == inputPara.ParaName; });
-                if (temp != null) continue;
+                var existing = dtStructurePara.FirstOrDefault(iterateRow => { return !iterateRow.IsNameNull() && iterateRow.Name == inputPara.ParaName; });
+                if (existing != null) continue;
 
                 //都以外部参数引出
                 var structRow = dtStructurePara.NewZWPartStructureParasRow();

@@ -197,22 +197,22 @@ namespace Welmedor.PartBuilder.Data.Controller
         public static int ComputeNext(DataTable dataTable, string fieldName)
         {
             // The result starts at 1, so an empty table or a column holding only nulls gives 1.
-            int num = 1;
+            int next = 1;
             // fieldName is inserted into the expression as it stands. A column name with spaces or
             // special characters has to be bracketed by the caller.
             string expression = string.Format("Max({0})", fieldName);
             // Compute returns DBNull when there is nothing to aggregate. That case is caught by
             // the check below.
-            object obj2 = dataTable.Compute(expression, "");
+            object max = dataTable.Compute(expression, "");
 
-            if (Convert.IsDBNull(obj2) == false)
+            if (Convert.IsDBNull(max) == false)
             {
                 // The unboxing cast only works when the column is typed Int32. A column of any
                 // other numeric type throws InvalidCastException here. Example: values 1, 4 and 7
                 // give 8.
-                num = ((int)obj2) + 1;
+                next = ((int)max) + 1;
             }
-            return num;
+            return next;
         }
 
         /// <summary>
@@ -553,21 +553,21 @@ namespace Welmedor.PartBuilder.Data.Controller
             // A part is treated as having at most one script row. Only the first row is read and
             // overwritten.
             DataSetModel.ZWPartScriptsDataTable dt = ta.GetDataByPartID(zWPartsRow.PartID);
-            DataSetModel.ZWPartScriptsRow dr2 = null;
+            DataSetModel.ZWPartScriptsRow scriptRow = null;
             if (dt.Count > 0)
             {
-                dr2 = dt.Rows[0] as DataSetModel.ZWPartScriptsRow;
+                scriptRow = dt.Rows[0] as DataSetModel.ZWPartScriptsRow;
             }
             else
             {
                 // When no script row exists yet, a new one is created for the part. Update then
                 // inserts it instead of updating it.
-                dr2 = dt.NewZWPartScriptsRow();
-                dr2.PartID = zWPartsRow.PartID;
-                dt.AddZWPartScriptsRow(dr2);
+                scriptRow = dt.NewZWPartScriptsRow();
+                scriptRow.PartID = zWPartsRow.PartID;
+                dt.AddZWPartScriptsRow(scriptRow);
 
             }
-            dr2.VbScripts = script;
+            scriptRow.VbScripts = script;
             ta.Update(dt);
         }
 
