@@ -153,9 +153,9 @@ namespace Welmedor.PartBuilder.Data.Controller
 
         public static void CreateINI(string fileNameINI)
         {
-            string EMB_dat = AppDomain.CurrentDomain.BaseDirectory + "zwmpartbuilder.ini";
+            string emptyIni = AppDomain.CurrentDomain.BaseDirectory + "zwmpartbuilder.ini";
             Directory.CreateDirectory(Path.GetDirectoryName(fileNameINI));
-            File.Copy(EMB_dat, fileNameINI);
+            File.Copy(emptyIni, fileNameINI);
         }
 
         public static int CreateSPB(string nameSPB, string fileNameSPB)
