@@ -97,12 +97,12 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                         // OutOption is a bit mask: bit value 1 selects block output, 2 selects
                         // group, 4 selects hide. For example, 5 checks block and hide. Other set
                         // bits are ignored here.
-                        int type1 = outputOption & 1;
-                        int type2 = outputOption & 2;
-                        int type3 = outputOption & 4;
-                        chkIsBlock.Checked = type1 == 1 ? true : false;
-                        chkIsGroup.Checked = type2 == 2 ? true : false;
-                        chkIsHide.Checked = type3 == 4 ? true : false;
+                        int blockBit = outputOption & 1;
+                        int groupBit = outputOption & 2;
+                        int hideBit = outputOption & 4;
+                        chkIsBlock.Checked = blockBit == 1 ? true : false;
+                        chkIsGroup.Checked = groupBit == 2 ? true : false;
+                        chkIsHide.Checked = hideBit == 4 ? true : false;
                     }
                     DtPolarArrayData = DtPolarArrayData;
                 }
@@ -271,13 +271,13 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
                     // This packs the three check boxes into the same bit mask that ShowEntity
                     // decodes, so the values 1, 2 and 4 must stay in step with the tests there.
-                    int type1 = chkIsBlock.Checked ? 1 : 0;
-                    int type2 = chkIsGroup.Checked ? 2 : 0;
-                    int type3 = chkIsHide.Checked ? 4 : 0;
+                    int blockBit = chkIsBlock.Checked ? 1 : 0;
+                    int groupBit = chkIsGroup.Checked ? 2 : 0;
+                    int hideBit = chkIsHide.Checked ? 4 : 0;
                     int totalType = 0;
-                    if (type1 == 1) totalType++;
-                    if (type2 == 2) totalType += 2;
-                    if (type3 == 4) totalType += 4;
+                    if (blockBit == 1) totalType++;
+                    if (groupBit == 2) totalType += 2;
+                    if (hideBit == 4) totalType += 4;
                     dr.OutOption = totalType;
 
                     SPBHelper.UpdateEntityTrans_PolarArray(entityTreeNodeInfo.fileNameSPB, dr);

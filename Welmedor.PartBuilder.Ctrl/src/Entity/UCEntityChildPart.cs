@@ -776,13 +776,13 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                             if (paraID >= 0 && settingID >= 0)
                             {
                                 ZWEntBasePartInputParaDataTable entBasePartInputPara = new ZWEntBasePartInputParaDataTable();
-                                ZWEntBasePartInputParaRow newRow1 = entBasePartInputPara.NewZWEntBasePartInputParaRow();
-                                newRow1.PartID = e.entityRow.PartID;
-                                newRow1.EntityID = e.entityRow.EntityID;
-                                newRow1.ParaID = paraID;
-                                newRow1.ParaValue = settingID;
-                                newRow1.TagStr = string.Empty;
-                                entBasePartInputPara.AddZWEntBasePartInputParaRow(newRow1);
+                                ZWEntBasePartInputParaRow inputParaRow = entBasePartInputPara.NewZWEntBasePartInputParaRow();
+                                inputParaRow.PartID = e.entityRow.PartID;
+                                inputParaRow.EntityID = e.entityRow.EntityID;
+                                inputParaRow.ParaID = paraID;
+                                inputParaRow.ParaValue = settingID;
+                                inputParaRow.TagStr = string.Empty;
+                                entBasePartInputPara.AddZWEntBasePartInputParaRow(inputParaRow);
                                 // Each mapping is saved through its own single-row table.
                                 SPBHelper.UpdateBasePartInputPara(e.fileNameSPB, entBasePartInputPara);
                             }
@@ -984,13 +984,13 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                             if (paraID >= 0 && settingID >= 0)
                             {
                                 ZWEntBasePartInputParaDataTable entBasePartInputPara = new ZWEntBasePartInputParaDataTable();
-                                ZWEntBasePartInputParaRow newRow1 = entBasePartInputPara.NewZWEntBasePartInputParaRow();
-                                newRow1.PartID = entityTreeNodeInfo.entityRow.PartID;
-                                newRow1.EntityID = entityTreeNodeInfo.entityRow.EntityID;
-                                newRow1.ParaID = paraID;
-                                newRow1.ParaValue = settingID;
-                                newRow1.TagStr = string.Empty;
-                                entBasePartInputPara.AddZWEntBasePartInputParaRow(newRow1);
+                                ZWEntBasePartInputParaRow inputParaRow = entBasePartInputPara.NewZWEntBasePartInputParaRow();
+                                inputParaRow.PartID = entityTreeNodeInfo.entityRow.PartID;
+                                inputParaRow.EntityID = entityTreeNodeInfo.entityRow.EntityID;
+                                inputParaRow.ParaID = paraID;
+                                inputParaRow.ParaValue = settingID;
+                                inputParaRow.TagStr = string.Empty;
+                                entBasePartInputPara.AddZWEntBasePartInputParaRow(inputParaRow);
                                 SPBHelper.UpdateBasePartInputPara(entityTreeNodeInfo.fileNameSPB, entBasePartInputPara);
                             }
                         }

@@ -85,8 +85,8 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 				ZWPartPointsTreeDataTable partpoints = SPBHelper.GetPartPointsTree(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID);
 				this.cboCenter.FillPoints(entityNodeInfo.treeNodeInfo.partRow.Name, entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID, partpoints);
 				
-				ZWPartStructureParasDataTable spid = SPBHelper.GetPartStructPara(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID);
-				this.cboRadius.FillStructureParams(spid);//结构参数的数据
+				ZWPartStructureParasDataTable dtStructPara = SPBHelper.GetPartStructPara(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID);
+				this.cboRadius.FillStructureParams(dtStructPara);//结构参数的数据
 
 				// The cloned combos copy cboCenter's tree, so cboCenter must be filled first or
 				// the other point lists would be empty and every GetPointName lookup below would

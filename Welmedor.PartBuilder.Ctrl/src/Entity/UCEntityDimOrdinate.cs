@@ -194,47 +194,47 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 SPBHelper.UpdateDimOrdinate(e.fileNameSPB, DtOrdinate);
 
                 //通用标注文字
-                ZWEnt_DimCommonTextRow row1 = DtDimCommonText.NewZWEnt_DimCommonTextRow();
-                row1.PartID = e.entityRow.PartID;
-                row1.EntityID = e.entityRow.EntityID;
-                row1.TextPosition = 1;
+                ZWEnt_DimCommonTextRow dimCommonTextRow = DtDimCommonText.NewZWEnt_DimCommonTextRow();
+                dimCommonTextRow.PartID = e.entityRow.PartID;
+                dimCommonTextRow.EntityID = e.entityRow.EntityID;
+                dimCommonTextRow.TextPosition = 1;
                 // "<>" is the same default as the first entry of cboTextString.
-                row1.TextString = "<>";
-                row1.isExpression = 0;
-                row1.isRotateText = 0;
-                row1.TextRotation = 0F;
-                row1.isHaveTolNo = 0;
-                row1.str_DimTolNo = string.Empty;
-                row1.isHaveTolVal = 0;
-                row1.fTopTol = 0F;
-                row1.fBottomTol = 0F;
-                row1.isHaveFollow = 0;
-                row1.str_DimFollow = string.Empty;
-                row1.str_DimFront = string.Empty;
-                row1.str_TolUnit = string.Empty;
-                row1.isRectText = 0;
-                row1.dimdec = 0;
-                row1.dimtdec = 0;
-                DtDimCommonText.AddZWEnt_DimCommonTextRow(row1);
+                dimCommonTextRow.TextString = "<>";
+                dimCommonTextRow.isExpression = 0;
+                dimCommonTextRow.isRotateText = 0;
+                dimCommonTextRow.TextRotation = 0F;
+                dimCommonTextRow.isHaveTolNo = 0;
+                dimCommonTextRow.str_DimTolNo = string.Empty;
+                dimCommonTextRow.isHaveTolVal = 0;
+                dimCommonTextRow.fTopTol = 0F;
+                dimCommonTextRow.fBottomTol = 0F;
+                dimCommonTextRow.isHaveFollow = 0;
+                dimCommonTextRow.str_DimFollow = string.Empty;
+                dimCommonTextRow.str_DimFront = string.Empty;
+                dimCommonTextRow.str_TolUnit = string.Empty;
+                dimCommonTextRow.isRectText = 0;
+                dimCommonTextRow.dimdec = 0;
+                dimCommonTextRow.dimtdec = 0;
+                DtDimCommonText.AddZWEnt_DimCommonTextRow(dimCommonTextRow);
                 SPBHelper.UpdateDimCommonText(e.fileNameSPB, DtDimCommonText);
 
                 //通用标注样式
-                ZWEnt_DimCommonStyleRow row2 = DtDimCommonStyle.NewZWEnt_DimCommonStyleRow();
-                row2.PartID = e.entityRow.PartID;
-                row2.EntityID = e.entityRow.EntityID;
+                ZWEnt_DimCommonStyleRow dimCommonStyleRow = DtDimCommonStyle.NewZWEnt_DimCommonStyleRow();
+                dimCommonStyleRow.PartID = e.entityRow.PartID;
+                dimCommonStyleRow.EntityID = e.entityRow.EntityID;
                 // This DimType value is written for every new entity of this editor.
-                row2.DimType = 8;
-                row2.iOutIndex = 0;
-                row2.iInIndex = 0;
-                row2.isHasLAngle = 0;
-                row2.dLAngle = 0F;
-                row2.DimJust = 0;
-                row2.DimDad = 1;
-                row2.HasFirstArr = 1;
-                row2.HasSecondArr = 1;
-                row2.HasFirstLine = 1;
-                row2.HasSecondLine = 1;
-                DtDimCommonStyle.AddZWEnt_DimCommonStyleRow(row2);
+                dimCommonStyleRow.DimType = 8;
+                dimCommonStyleRow.iOutIndex = 0;
+                dimCommonStyleRow.iInIndex = 0;
+                dimCommonStyleRow.isHasLAngle = 0;
+                dimCommonStyleRow.dLAngle = 0F;
+                dimCommonStyleRow.DimJust = 0;
+                dimCommonStyleRow.DimDad = 1;
+                dimCommonStyleRow.HasFirstArr = 1;
+                dimCommonStyleRow.HasSecondArr = 1;
+                dimCommonStyleRow.HasFirstLine = 1;
+                dimCommonStyleRow.HasSecondLine = 1;
+                DtDimCommonStyle.AddZWEnt_DimCommonStyleRow(dimCommonStyleRow);
                 SPBHelper.UpdateDimCommonStyle(e.fileNameSPB, DtDimCommonStyle);
             }
             catch (Exception ex)

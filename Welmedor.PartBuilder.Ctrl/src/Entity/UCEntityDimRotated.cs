@@ -255,60 +255,60 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 DtDimCommonStyle.Clear();
 
                 // 回旋类尺寸
-                ZWEnt_DimRotatedRow row1 = DtDimRotated.NewZWEnt_DimRotatedRow();
-                row1.PartID = e.entityRow.PartID;
-                row1.EntityID = e.entityRow.EntityID;
+                ZWEnt_DimRotatedRow dimRotatedRow = DtDimRotated.NewZWEnt_DimRotatedRow();
+                dimRotatedRow.PartID = e.entityRow.PartID;
+                dimRotatedRow.EntityID = e.entityRow.EntityID;
                 // All three points start at id 1, and the angle starts at 0.
-                row1.ExtLine1Point = 1;
-                row1.ExtLine2Point = 1;
-                row1.DimLinePoint = 1;
-                row1.Rotation = 0;
-                DtDimRotated.AddZWEnt_DimRotatedRow(row1);
+                dimRotatedRow.ExtLine1Point = 1;
+                dimRotatedRow.ExtLine2Point = 1;
+                dimRotatedRow.DimLinePoint = 1;
+                dimRotatedRow.Rotation = 0;
+                DtDimRotated.AddZWEnt_DimRotatedRow(dimRotatedRow);
                 SPBHelper.UpdateDimRotated(e.fileNameSPB, DtDimRotated);
 
                 // 尺寸实体的文本
-                ZWEnt_DimCommonTextRow row2 = DtDimCommonText.NewZWEnt_DimCommonTextRow();
-                row2.PartID = e.entityRow.PartID;
-                row2.EntityID = e.entityRow.EntityID;
-                row2.TextPosition = 1;
+                ZWEnt_DimCommonTextRow dimCommonTextRow = DtDimCommonText.NewZWEnt_DimCommonTextRow();
+                dimCommonTextRow.PartID = e.entityRow.PartID;
+                dimCommonTextRow.EntityID = e.entityRow.EntityID;
+                dimCommonTextRow.TextPosition = 1;
                 // "<>" matches the first entry offered in cboTextString.
-                row2.TextString = "<>";
-                row2.isExpression = 0;
-                row2.isRotateText = 0;
-                row2.TextRotation = 0;
-                row2.isHaveTolNo = 0;
-                row2.str_DimTolNo = string.Empty;
-                row2.isHaveTolVal = 0;
-                row2.fTopTol = 0;
-                row2.fBottomTol = 0;
-                row2.isHaveFollow = 0;
-                row2.str_DimFollow = string.Empty;
-                row2.str_DimFront = string.Empty;
-                row2.str_TolUnit = string.Empty;
-                row2.isRectText = 0;
-                row2.dimdec = 0;
-                row2.dimtdec = 0;
-                DtDimCommonText.AddZWEnt_DimCommonTextRow(row2);
+                dimCommonTextRow.TextString = "<>";
+                dimCommonTextRow.isExpression = 0;
+                dimCommonTextRow.isRotateText = 0;
+                dimCommonTextRow.TextRotation = 0;
+                dimCommonTextRow.isHaveTolNo = 0;
+                dimCommonTextRow.str_DimTolNo = string.Empty;
+                dimCommonTextRow.isHaveTolVal = 0;
+                dimCommonTextRow.fTopTol = 0;
+                dimCommonTextRow.fBottomTol = 0;
+                dimCommonTextRow.isHaveFollow = 0;
+                dimCommonTextRow.str_DimFollow = string.Empty;
+                dimCommonTextRow.str_DimFront = string.Empty;
+                dimCommonTextRow.str_TolUnit = string.Empty;
+                dimCommonTextRow.isRectText = 0;
+                dimCommonTextRow.dimdec = 0;
+                dimCommonTextRow.dimtdec = 0;
+                DtDimCommonText.AddZWEnt_DimCommonTextRow(dimCommonTextRow);
                 SPBHelper.UpdateDimCommonText(e.fileNameSPB, DtDimCommonText);
 
                 // 尺寸实体的风格
-                ZWEnt_DimCommonStyleRow row3 = DtDimCommonStyle.NewZWEnt_DimCommonStyleRow();
-                row3.PartID = e.entityRow.PartID;
-                row3.EntityID = e.entityRow.EntityID;
-                row3.DimType = 0;
-                row3.iOutIndex = 0; 
-                row3.iInIndex = 0;
-                row3.isHasLAngle = 0;
-                row3.dLAngle = 0f;
-                row3.DimJust = 0;
+                ZWEnt_DimCommonStyleRow dimCommonStyleRow = DtDimCommonStyle.NewZWEnt_DimCommonStyleRow();
+                dimCommonStyleRow.PartID = e.entityRow.PartID;
+                dimCommonStyleRow.EntityID = e.entityRow.EntityID;
+                dimCommonStyleRow.DimType = 0;
+                dimCommonStyleRow.iOutIndex = 0; 
+                dimCommonStyleRow.iInIndex = 0;
+                dimCommonStyleRow.isHasLAngle = 0;
+                dimCommonStyleRow.dLAngle = 0f;
+                dimCommonStyleRow.DimJust = 0;
                 // The new style row turns on both arrows and both extension lines.
-                row3.DimDad = 1;
-                row3.HasFirstArr = 1;
-                row3.HasSecondArr = 1;
-                row3.HasFirstLine = 1;
-                row3.HasSecondLine = 1;
+                dimCommonStyleRow.DimDad = 1;
+                dimCommonStyleRow.HasFirstArr = 1;
+                dimCommonStyleRow.HasSecondArr = 1;
+                dimCommonStyleRow.HasFirstLine = 1;
+                dimCommonStyleRow.HasSecondLine = 1;
 
-                DtDimCommonStyle.AddZWEnt_DimCommonStyleRow(row3);
+                DtDimCommonStyle.AddZWEnt_DimCommonStyleRow(dimCommonStyleRow);
                 SPBHelper.UpdateDimCommonStyle(e.fileNameSPB, DtDimCommonStyle);
             }
             catch (Exception ex)

@@ -36,21 +36,21 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
             // The column widths are fractions of the list width at construction time. For example,
             // a 300 px list gives 75, 100 and 100 px.
-            ColumnHeader head1 = new ColumnHeader();
-            ColumnHeader head2 = new ColumnHeader();
-            ColumnHeader head3 = new ColumnHeader();
+            ColumnHeader nameHeader = new ColumnHeader();
+            ColumnHeader isExpressionHeader = new ColumnHeader();
+            ColumnHeader expressionHeader = new ColumnHeader();
 
-            head1.Text = propName;
-            head1.Width = lstvPropFliterExp.Width / 4;
+            nameHeader.Text = propName;
+            nameHeader.Width = lstvPropFliterExp.Width / 4;
 
-            head2.Text = propIsExpression;
-            head2.Width = lstvPropFliterExp.Width / 3;
+            isExpressionHeader.Text = propIsExpression;
+            isExpressionHeader.Width = lstvPropFliterExp.Width / 3;
 
-            head3.Text = propExpression;
-            head3.Width = lstvPropFliterExp.Width / 3;
+            expressionHeader.Text = propExpression;
+            expressionHeader.Width = lstvPropFliterExp.Width / 3;
 
             lstvPropFliterExp.BorderStyle = BorderStyle.FixedSingle;
-            lstvPropFliterExp.Columns.AddRange(new ColumnHeader[] { head1, head2, head3 });
+            lstvPropFliterExp.Columns.AddRange(new ColumnHeader[] { nameHeader, isExpressionHeader, expressionHeader });
             lstvPropFliterExp.Dock = DockStyle.Fill;
             lstvPropFliterExp.FullRowSelect = true;
             lstvPropFliterExp.GridLines = true;
@@ -101,20 +101,20 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 cboBlock.FillBlockParams(entityNodeInfo.fileNameSPB);
 
                 //填充点位下拉图
-                ZWPartPointsTreeDataTable t = SPBHelper.GetPartPointsTree(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID);
+                ZWPartPointsTreeDataTable dtPointsTree = SPBHelper.GetPartPointsTree(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID);
 
                 cboInsertion.FillPoints(
                     entityNodeInfo.treeNodeInfo.partRow.Name,
                     entityNodeInfo.fileNameSPB,
                     entityNodeInfo.entityRow.PartID,
-                     t);
+                     dtPointsTree);
 
                 //填充结构参数
-                ZWPartStructureParasDataTable tt = SPBHelper.GetPartStructPara(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID);
-                if (tt != null)
+                ZWPartStructureParasDataTable dtStructPara = SPBHelper.GetPartStructPara(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow.PartID);
+                if (dtStructPara != null)
                 {
-                    cboRotation.FillStructureParams(tt);
-                    cboScaleFactor.FillStructureParams(tt);
+                    cboRotation.FillStructureParams(dtStructPara);
+                    cboScaleFactor.FillStructureParams(dtStructPara);
                 }
 
                 ZWEnt_BlkRefDataTable dtBlkRef = SPBHelper.GetEntityBlkRef(entityNodeInfo.fileNameSPB, entityNodeInfo.entityRow);
