@@ -1090,10 +1090,10 @@ namespace Welmedor.PartBuilder.Ctrl
                         int DirectoryID = destinationParentInfo.directoryInfo.directoryRow.ID; ;
                         // A cut within one library moves the existing row to the new folder, so
                         // the part keeps its ID.
-                        ZWPartsDataTable dtNew2 = SPBHelper.GetParts(destinationParentInfo.fileNameSPB,  sourceParentInfo.partRow.PartID);
-                        if (dtNew2 != null && dtNew2.Rows.Count == 1)
+                        ZWPartsDataTable dtCutPart = SPBHelper.GetParts(destinationParentInfo.fileNameSPB,  sourceParentInfo.partRow.PartID);
+                        if (dtCutPart != null && dtCutPart.Rows.Count == 1)
                         {
-                             foreach (ZWPartsRow row in dtNew2)
+                             foreach (ZWPartsRow row in dtCutPart)
                              {
                                    SPBHelper.UpdatePartDirectory(destinationParentInfo.fileNameSPB, row.PartID, DirectoryID);
                                    TreeNode   tN = AddPartNode2(destinationParentInfo.fileNameINI, destinationParentInfo.fileNameSPB, cNode, row);
@@ -1149,12 +1149,12 @@ namespace Welmedor.PartBuilder.Ctrl
                         {
                             copyChildPart(cNode, sourceParentInfo, destinationParentInfo);
                             String partName = sourceParentInfo.partRow.Name;
-                            ZWPartsRow partRow2 = PastPart2Directory(partName, sourceParentInfo.fileNameSPB, sourceParentInfo.partRow.PartID, destinationParentInfo.fileNameSPB, destinationParentInfo.directoryInfo.directoryRow.ID);
+                            ZWPartsRow pastedPartRow = PastPart2Directory(partName, sourceParentInfo.fileNameSPB, sourceParentInfo.partRow.PartID, destinationParentInfo.fileNameSPB, destinationParentInfo.directoryInfo.directoryRow.ID);
 
-                            if (partRow2 != null)
+                            if (pastedPartRow != null)
                             {
-                                partRow2.Name = partName;
-                                TreeNode tN = AddPartNode2(destinationParentInfo.fileNameINI, destinationParentInfo.fileNameSPB, cNode, partRow2);
+                                pastedPartRow.Name = partName;
+                                TreeNode tN = AddPartNode2(destinationParentInfo.fileNameINI, destinationParentInfo.fileNameSPB, cNode, pastedPartRow);
                                 cNode.Expand();
                                 this.SelectedNode = tN;
                             }
@@ -1238,8 +1238,8 @@ namespace Welmedor.PartBuilder.Ctrl
                     string refPartName = refPartRow.Name;
 
                     // 检查是否在库中已经存在
-                    ZWPartsRow partRow2 = SPBHelper.GetPartsRow(dirNodeInfo.fileNameSPB, refPartName);
-                    if (partRow2 != null) continue;
+                    ZWPartsRow existingPartRow = SPBHelper.GetPartsRow(dirNodeInfo.fileNameSPB, refPartName);
+                    if (existingPartRow != null) continue;
 
                     // 在 curNode 下创建子节点菜单
                     List<int> refIdList = new List<int>();
@@ -1929,8 +1929,8 @@ namespace Welmedor.PartBuilder.Ctrl
 
                 // A sub-part whose name already exists in the destination library is skipped. This
                 // matches by name, not by ID, and its own references are not followed.
-                ZWPartsRow prow2 = SPBHelper.GetPartsRow(dirInfo.fileNameSPB, refPartName);
-                if (prow2 != null) continue;
+                ZWPartsRow existingPartRow = SPBHelper.GetPartsRow(dirInfo.fileNameSPB, refPartName);
+                if (existingPartRow != null) continue;
 
                 // step 2: 构造中间目录，首先根据 对象ID 按照相对位置构建 目标节点
                 // 直到 SPB 根节点结束
@@ -2061,10 +2061,10 @@ namespace Welmedor.PartBuilder.Ctrl
             {
                 itemNode = itemNode.Parent;
 
-                PartTreeNodeInfo itemNodeInfo2 = itemNode.Tag as PartTreeNodeInfo;
-                if (itemNodeInfo2 == null) continue;
+                PartTreeNodeInfo itemNodeInfo = itemNode.Tag as PartTreeNodeInfo;
+                if (itemNodeInfo == null) continue;
 
-                if (itemNodeInfo2.nodeType == PartTreeNodeType.SPBRoot)
+                if (itemNodeInfo.nodeType == PartTreeNodeType.SPBRoot)
                     break;
             }
 

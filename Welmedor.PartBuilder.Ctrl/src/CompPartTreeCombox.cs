@@ -287,13 +287,13 @@ namespace Welmedor.PartBuilder.Ctrl
             {
                 return;
             }
-            var info1 = (PartTreeNodeInfo)tnFirstLeft.Tag;
-            if (info1 != null && info1.partRow != null)
+            var info = (PartTreeNodeInfo)tnFirstLeft.Tag;
+            if (info != null && info.partRow != null)
             {
-                RefEntityId = info1.partRow.PartID;
-                RefEntityText = info1.partRow.Name;
+                RefEntityId = info.partRow.PartID;
+                RefEntityText = info.partRow.Name;
                 this.Text = RefEntityText;
-                NodeInfo = info1;
+                NodeInfo = info;
                 // Selecting here raises treeView_AfterSelect. For a leaf that handler sets Text
                 // and NodeInfo again and closes the popup.
                 treeView.SelectedNode = tnFirstLeft;
@@ -314,8 +314,8 @@ namespace Welmedor.PartBuilder.Ctrl
             {
                 return;
             }
-            var info1 = (PartTreeNodeInfo)tn.Tag;
-            if (info1 != null && info1.partRow != null)
+            var info = (PartTreeNodeInfo)tn.Tag;
+            if (info != null && info.partRow != null)
             {
                 tn.Remove();
             }
@@ -363,10 +363,10 @@ namespace Welmedor.PartBuilder.Ctrl
             {
                 return null;
             }
-            var info1 = (PartTreeNodeInfo)tnParent.Tag;
-            if (info1 != null && info1.partRow != null)
+            var info = (PartTreeNodeInfo)tnParent.Tag;
+            if (info != null && info.partRow != null)
             {
-                if (info1.nodeType == PartTreeNodeType.Part && info1.partRow.PartID == partId)
+                if (info.nodeType == PartTreeNodeType.Part && info.partRow.PartID == partId)
                 {
                     return tnParent;
                 }
@@ -388,10 +388,10 @@ namespace Welmedor.PartBuilder.Ctrl
             {
                 return null;
             }
-            var info1 = (PartTreeNodeInfo)tnParent.Tag;
-            if (info1 != null && info1.partRow != null)
+            var info = (PartTreeNodeInfo)tnParent.Tag;
+            if (info != null && info.partRow != null)
             {
-                if (info1.nodeType == PartTreeNodeType.Part)
+                if (info.nodeType == PartTreeNodeType.Part)
                 {
                     return tnParent;
                 }
@@ -439,10 +439,10 @@ namespace Welmedor.PartBuilder.Ctrl
                 // -1 means no node has this text.
                 return -1;
             }
-            var info1 = (PartTreeNodeInfo)tn.Tag;
-            if (info1 != null && info1.partRow != null)
+            var info = (PartTreeNodeInfo)tn.Tag;
+            if (info != null && info.partRow != null)
             {
-                return info1.partRow.PartID;
+                return info.partRow.PartID;
             }
             else
             {
@@ -493,10 +493,10 @@ namespace Welmedor.PartBuilder.Ctrl
             {
                 return null;
             }
-            var info1 = (PartTreeNodeInfo)tn.Tag;
-            if (info1 != null && info1.partRow != null)
+            var info = (PartTreeNodeInfo)tn.Tag;
+            if (info != null && info.partRow != null)
             {
-                return info1.partRow.Name;
+                return info.partRow.Name;
             }
             else
             {
