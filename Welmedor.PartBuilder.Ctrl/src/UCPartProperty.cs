@@ -138,14 +138,14 @@ namespace Welmedor.PartBuilder.Ctrl
 			// nothing happens.
 			if (row == null || string.IsNullOrEmpty(this.partNodeInfo.fileNameSPB) || this.partNodeInfo.partRow.PartID < 0)
 				return;
-			string str = string.Empty;
+			string expression = string.Empty;
 			if (!((DataRow)row).IsNull("Value"))
-				str = row.Value;
+				expression = row.Value;
 			frmFilterExp frmFilterExp = new frmFilterExp();
 			frmFilterExp.spbFile = this.partNodeInfo.fileNameSPB;
 			frmFilterExp.partID = this.partNodeInfo.partRow.PartID;
 			frmFilterExp.paramType = "1111";
-			frmFilterExp.filterExp = str;
+			frmFilterExp.filterExp = expression;
 			// If ShowParams returns false, the dialog is never shown and the row is left
 			// unchanged.
 			if (!frmFilterExp.ShowParams() || frmFilterExp.ShowDialog() != DialogResult.OK)
@@ -173,15 +173,15 @@ namespace Welmedor.PartBuilder.Ctrl
 			Welmedor.PartBuilder.Data.DataSetModel.ZWPartPrptysRow row = current.Row as Welmedor.PartBuilder.Data.DataSetModel.ZWPartPrptysRow;
 			if (row == null || string.IsNullOrEmpty(this.partNodeInfo.fileNameSPB) || this.partNodeInfo.partRow.PartID < 0)
 				return false;
-			string str = string.Empty;
+			string expression = string.Empty;
 			if (!((DataRow)row).IsNull("Value"))
-				str = row.Value;
-			if (string.IsNullOrEmpty(str))
+				expression = row.Value;
+			if (string.IsNullOrEmpty(expression))
 				return false;
 			string aResult = string.Empty;
 			this._calculatorHelper.SPBFile = this.partNodeInfo.fileNameSPB;
 			this._calculatorHelper.PartID = this.partNodeInfo.partRow.PartID;
-			this._calculatorHelper.Formula = str;
+			this._calculatorHelper.Formula = expression;
 			if (this._calculatorHelper.CheckFormulaParam(ref aResult) == 0)
 			{
 				MessageBox.Show(aResult);

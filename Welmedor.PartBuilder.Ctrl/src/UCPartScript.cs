@@ -68,14 +68,14 @@ namespace Welmedor.PartBuilder.Ctrl
 		/// </summary>
 		private bool CheckScriptResult()
 		{
-			bool flag = true;
+			bool isValid = true;
 			string errorMessage = this.CheckScript();
 			if (!string.IsNullOrEmpty(errorMessage))
 			{
 				MessageBox.Show(errorMessage);
-				flag = false;
+				isValid = false;
 			}
-			return flag;
+			return isValid;
 		}
 
 		/// <summary>

@@ -349,10 +349,10 @@ namespace Welmedor.PartBuilder.Ctrl
                     this.lstOuterBorder.ValueMember = "objectValue";
                     this.lstOuterBorder.Items.Add(new ListBoxItem { textValue = treeNode.Text, objectValue = entityTreeNodeInfo });
                     lsvtEntityBorder.Nodes.Remove(lsvtEntityBorder.SelectedNode);
-                    int refEntityId0 = 0;
+                    int boundaryId = 0;
                     int entityId = entityTreeNodeInfo.entityRow.EntityID;
                     // Key 0 marks the outer boundary.
-                    this.refEntityIdList.Add(refEntityId0, entityId);
+                    this.refEntityIdList.Add(boundaryId, entityId);
                 }
             }
         }
@@ -381,7 +381,7 @@ namespace Welmedor.PartBuilder.Ctrl
 
                     rootNode.Nodes.Add(treeNode);
 
-                    int refEntityId0 = 0;
+                    int boundaryId = 0;
                     int entityId = entityTreeNodeInfo.entityRow.EntityID;
                     // Removes only the single (0, entityId) pair. The break ends enumeration right
                     // after the dictionary changes.
@@ -389,7 +389,7 @@ namespace Welmedor.PartBuilder.Ctrl
                     {
                         int keyRefEntityId = refEntityIdListKeyValuePair.Key; // OuterBoundaryId(0) or InnerBoundaryId(n)
                         int valueEntityId = refEntityIdListKeyValuePair.Value;
-                        if (keyRefEntityId == refEntityId0 && entityId == valueEntityId)
+                        if (keyRefEntityId == boundaryId && entityId == valueEntityId)
                         {
                             this.refEntityIdList.Remove(keyRefEntityId, valueEntityId);
                             break;
@@ -419,9 +419,9 @@ namespace Welmedor.PartBuilder.Ctrl
                     {
                         // The combo item's Id string holds the boundary number, so the entity is
                         // paired under the selected inner boundary.
-                        int refEntityId0 = int.Parse(smartComboxItem.Id);
+                        int boundaryId = int.Parse(smartComboxItem.Id);
                         int entityId = entityTreeNodeInfo.entityRow.EntityID;
-                        this.refEntityIdList.Add(refEntityId0, entityId);
+                        this.refEntityIdList.Add(boundaryId, entityId);
                     }
                 }
             }
@@ -449,13 +449,13 @@ namespace Welmedor.PartBuilder.Ctrl
                     var smartComboxItem = (SmartComboxItem)this.cboInnerBorder.SelectedItem;
                     if (smartComboxItem != null)
                     {
-                        int refEntityId0 = int.Parse(smartComboxItem.Id);
+                        int boundaryId = int.Parse(smartComboxItem.Id);
                         int entityId = entityTreeNodeInfo.entityRow.EntityID;
                         foreach (KeyValuePair<int, int> refEntityIdListKeyValuePair in this.refEntityIdList.KeyValuePairs)
                         {
                             int keyRefEntityId = refEntityIdListKeyValuePair.Key; // InnerBoundaryId(n)
                             int valueEntityId = refEntityIdListKeyValuePair.Value;
-                            if (keyRefEntityId == refEntityId0 && entityId == valueEntityId)
+                            if (keyRefEntityId == boundaryId && entityId == valueEntityId)
                             {
                                 this.refEntityIdList.Remove(keyRefEntityId, valueEntityId);
                                 break;
