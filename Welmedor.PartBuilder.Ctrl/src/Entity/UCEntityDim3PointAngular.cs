@@ -298,13 +298,13 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 				dimStyleRow.EntityID = e.entityRow.EntityID;
 				
 				dimStyleRow.DimType = 0;
-                dimStyleRow.DimType = 6;
+                dimStyleRow.DimType = (int)CommonValues.WelmedorCommonValues.DIMTEXTTYPE.ANGLE_TEXT;
 				dimStyleRow.iOutIndex = 0;
 				dimStyleRow.iInIndex = 0;
 				dimStyleRow.isHasLAngle = 0;
 				dimStyleRow.dLAngle = 0;
-				dimStyleRow.DimJust = 0;
-				dimStyleRow.DimDad = 1;
+				dimStyleRow.DimJust = (int)JUSTIFY.LEFT;
+				dimStyleRow.DimDad = (int)JUSTIFY.UP;
 				dimStyleRow.HasFirstArr = 1;
 				dimStyleRow.HasSecondArr = 1;
 				dimStyleRow.HasFirstLine = 1;

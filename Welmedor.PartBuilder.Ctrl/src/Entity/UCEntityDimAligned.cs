@@ -210,14 +210,14 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 ZWEnt_DimCommonStyleRow commonStyle = DtDimCommonStyle.NewZWEnt_DimCommonStyleRow();
                 commonStyle.PartID = e.entityRow.PartID;
                 commonStyle.EntityID = e.entityRow.EntityID;
-                commonStyle.DimType = 0;
+                commonStyle.DimType = (int)CommonValues.WelmedorCommonValues.DIMTEXTTYPE.LENGTH_TEXT;
                 commonStyle.iOutIndex = 0;
                 commonStyle.iInIndex = 0;
                 commonStyle.isHasLAngle = 0;
                 commonStyle.dLAngle = 0;
-                commonStyle.DimJust = 0;
+                commonStyle.DimJust = (int)JUSTIFY.LEFT;
                 // The new style defaults to both arrows and both extension lines shown.
-                commonStyle.DimDad = 1;
+                commonStyle.DimDad = (int)JUSTIFY.UP;
                 commonStyle.HasFirstArr = 1;
                 commonStyle.HasSecondArr = 1;
                 commonStyle.HasFirstLine = 1;

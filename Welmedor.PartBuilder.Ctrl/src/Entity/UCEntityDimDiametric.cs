@@ -241,13 +241,13 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 drStyle.EntityID = e.entityRow.EntityID;
                 // Style defaults are DimType 1, DimDad 1 and both arrows and both lines on;
                 // everything else starts at zero.
-                drStyle.DimType = 1;
+                drStyle.DimType = (int)CommonValues.WelmedorCommonValues.DIMTEXTTYPE.DIAMETTRIC_TEXT;
                 drStyle.iOutIndex = 0;
                 drStyle.iInIndex = 0;
                 drStyle.isHasLAngle = 0;
                 drStyle.dLAngle = 0;
-                drStyle.DimJust = 0;
-                drStyle.DimDad = 1;
+                drStyle.DimJust = (int)JUSTIFY.LEFT;
+                drStyle.DimDad = (int)JUSTIFY.UP;
                 drStyle.HasFirstArr = 1;
                 drStyle.HasSecondArr = 1;
                 drStyle.HasFirstLine = 1;

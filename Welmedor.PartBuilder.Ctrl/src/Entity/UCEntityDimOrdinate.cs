@@ -223,13 +223,13 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 dimCommonStyleRow.PartID = e.entityRow.PartID;
                 dimCommonStyleRow.EntityID = e.entityRow.EntityID;
                 // This DimType value is written for every new entity of this editor.
-                dimCommonStyleRow.DimType = 8;
+                dimCommonStyleRow.DimType = (int)CommonValues.WelmedorCommonValues.DIMTEXTTYPE.ORDINATE_TEXT;
                 dimCommonStyleRow.iOutIndex = 0;
                 dimCommonStyleRow.iInIndex = 0;
                 dimCommonStyleRow.isHasLAngle = 0;
                 dimCommonStyleRow.dLAngle = 0F;
-                dimCommonStyleRow.DimJust = 0;
-                dimCommonStyleRow.DimDad = 1;
+                dimCommonStyleRow.DimJust = (int)JUSTIFY.LEFT;
+                dimCommonStyleRow.DimDad = (int)JUSTIFY.UP;
                 dimCommonStyleRow.HasFirstArr = 1;
                 dimCommonStyleRow.HasSecondArr = 1;
                 dimCommonStyleRow.HasFirstLine = 1;

@@ -302,13 +302,13 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 ZWEnt_DimCommonStyleRow dimCommonStyleRow = DtDimCommonStyle.NewZWEnt_DimCommonStyleRow();
                 dimCommonStyleRow.PartID = e.entityRow.PartID;
                 dimCommonStyleRow.EntityID = e.entityRow.EntityID;
-                dimCommonStyleRow.DimType = 2;
+                dimCommonStyleRow.DimType = (int)CommonValues.WelmedorCommonValues.DIMTEXTTYPE.RADIAL_TEXT;
                 dimCommonStyleRow.iOutIndex = 0;
                 dimCommonStyleRow.iInIndex = 0;
                 dimCommonStyleRow.isHasLAngle = 0;
                 dimCommonStyleRow.dLAngle = 0;
-                dimCommonStyleRow.DimJust = 0;
-                dimCommonStyleRow.DimDad = 1;
+                dimCommonStyleRow.DimJust = (int)JUSTIFY.LEFT;
+                dimCommonStyleRow.DimDad = (int)JUSTIFY.UP;
                 dimCommonStyleRow.HasFirstArr = 1;
                 dimCommonStyleRow.HasSecondArr = 1;
                 dimCommonStyleRow.HasFirstLine = 1;

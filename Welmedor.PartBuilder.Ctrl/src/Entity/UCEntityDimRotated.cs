@@ -295,14 +295,14 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                 ZWEnt_DimCommonStyleRow dimCommonStyleRow = DtDimCommonStyle.NewZWEnt_DimCommonStyleRow();
                 dimCommonStyleRow.PartID = e.entityRow.PartID;
                 dimCommonStyleRow.EntityID = e.entityRow.EntityID;
-                dimCommonStyleRow.DimType = 0;
+                dimCommonStyleRow.DimType = (int)CommonValues.WelmedorCommonValues.DIMTEXTTYPE.LENGTH_TEXT;
                 dimCommonStyleRow.iOutIndex = 0; 
                 dimCommonStyleRow.iInIndex = 0;
                 dimCommonStyleRow.isHasLAngle = 0;
                 dimCommonStyleRow.dLAngle = 0f;
-                dimCommonStyleRow.DimJust = 0;
+                dimCommonStyleRow.DimJust = (int)JUSTIFY.LEFT;
                 // The new style row turns on both arrows and both extension lines.
-                dimCommonStyleRow.DimDad = 1;
+                dimCommonStyleRow.DimDad = (int)JUSTIFY.UP;
                 dimCommonStyleRow.HasFirstArr = 1;
                 dimCommonStyleRow.HasSecondArr = 1;
                 dimCommonStyleRow.HasFirstLine = 1;
