@@ -91,8 +91,7 @@ namespace Welmedor.PartBuilder.Ctrl
             {
                 // The value is unchanged here, so the setter does not redraw the ticks.
                 OutOption = outOption;
-                PropertyChangedEventArgs e2 = new PropertyChangedEventArgs("OutOption");
-                PropertyChanged(this, e2);
+                PropertyChanged(this, new PropertyChangedEventArgs("OutOption"));
             }
         }
     }

@@ -264,7 +264,7 @@ namespace Welmedor.PartBuilder.Ctrl
       ParaTreeNodeInfo info = newNode.Tag as ParaTreeNodeInfo;
       // Rebuilt on every opening so the items match the node type.
       this.contextMenuStrip1.Items.Clear();
-      switch (((ParaTreeNodeInfo)info).nodeType)
+      switch (info.nodeType)
       {
         case ParaTreeNodeType.Root:
           this.contextMenuStrip1.Items.Add(ToolStripMenuItemAddDir);

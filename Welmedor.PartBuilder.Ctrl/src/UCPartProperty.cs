@@ -62,7 +62,7 @@ namespace Welmedor.PartBuilder.Ctrl
 				// Reloads the rows from the file on each call, replacing any rows shown for an
 				// earlier part.
 				this.dtPrptys = SPBHelper.GetPartPrptys(nodeInfo.fileNameSPB, nodeInfo.partRow);
-				CommonHelper.SetDataSource(this.dataSetModel_ZWPartPrptysDataTableDataGridView, this.dataSetModel_ZWPartPrptysDataTableBindingSource, (System.Data.DataTable)this.dtPrptys);
+				CommonHelper.SetDataSource(this.dataSetModel_ZWPartPrptysDataTableDataGridView, this.dataSetModel_ZWPartPrptysDataTableBindingSource, this.dtPrptys);
 				this.dataGridViewTextBoxColumn4.ListItems = LookUpData.ListYesNo;
 				foreach (System.Windows.Forms.DataGridViewColumn dataGridViewColumn in this.dataSetModel_ZWPartPrptysDataTableDataGridView.Columns)
 					dataGridViewColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -139,7 +139,7 @@ namespace Welmedor.PartBuilder.Ctrl
 			if (row == null || string.IsNullOrEmpty(this.partNodeInfo.fileNameSPB) || this.partNodeInfo.partRow.PartID < 0)
 				return;
 			string expression = string.Empty;
-			if (!((DataRow)row).IsNull("Value"))
+			if (!row.IsNull("Value"))
 				expression = row.Value;
 			frmFilterExp frmFilterExp = new frmFilterExp();
 			frmFilterExp.spbFile = this.partNodeInfo.fileNameSPB;
@@ -174,7 +174,7 @@ namespace Welmedor.PartBuilder.Ctrl
 			if (row == null || string.IsNullOrEmpty(this.partNodeInfo.fileNameSPB) || this.partNodeInfo.partRow.PartID < 0)
 				return false;
 			string expression = string.Empty;
-			if (!((DataRow)row).IsNull("Value"))
+			if (!row.IsNull("Value"))
 				expression = row.Value;
 			if (string.IsNullOrEmpty(expression))
 				return false;
