@@ -349,16 +349,16 @@ namespace Welmedor.PartBuilder.Ctrl
         /// </summary>
         public ArrayList GetRefPointId()
         {
-            ArrayList al = new ArrayList();
+            ArrayList pointIds = new ArrayList();
             for (int i = 0; i < lstSelectedPoints.Items.Count; i++)
             {
                 SmartComboxItem item = (SmartComboxItem)((ListBoxItem)lstSelectedPoints.Items[i]).objectValue;
                 if (item != null)
                 {
-                    al.Add(item.Tag);
+                    pointIds.Add(item.Tag);
                 }
             }
-            return al;
+            return pointIds;
         }
 
         private void btnRight_Click(object sender, EventArgs e)

@@ -520,13 +520,13 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
             // cannot be checked and is treated as failed.
             if (string.IsNullOrEmpty(spbFile) || partId < 0) return false;
 
-            string esp = txtTextString.Text;
-            if (string.IsNullOrEmpty(esp)) return false;
+            string formula = txtTextString.Text;
+            if (string.IsNullOrEmpty(formula)) return false;
 
             string warningMsg = string.Empty;
             _calculatorHelper.SPBFile = spbFile;
             _calculatorHelper.PartID = partId;
-            _calculatorHelper.Formula = esp;
+            _calculatorHelper.Formula = formula;
             // A result of 0 means the formula failed; the warning text is shown and focus returns
             // to the text box so the user can correct it.
             if (_calculatorHelper.CheckFormulaParam(ref warningMsg) == 0)

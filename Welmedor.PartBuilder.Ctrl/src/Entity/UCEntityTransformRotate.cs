@@ -207,9 +207,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 
 		private void baseSaveEntity()
 		{
-			ArrayList al = this.ucSelectEntity.GetRefEntityId();
+			ArrayList refEntityIds = this.ucSelectEntity.GetRefEntityId();
 			// An empty selection aborts the save, leaving the stored list and settings untouched.
-			if (al.Count <= 0)
+			if (refEntityIds.Count <= 0)
 			{
 				string entityName = entityTreeNodeInfo.entityRow.Name;
 				MessageBox.Show(string.Format("{0}"+Properties.CtrlResources.Message13, entityName));
@@ -220,9 +220,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 			// duplicates reference rows.
 			SPBHelper.DeleteEntityIdList(entityTreeNodeInfo.fileNameSPB, entityTreeNodeInfo.entityRow, this.ucSelectEntity.EntityListId);
 
-			for (int i = 0; i < al.Count; i++)
+			for (int i = 0; i < refEntityIds.Count; i++)
 			{
-				int refEnityId = int.Parse(al[i].ToString());
+				int refEnityId = int.Parse(refEntityIds[i].ToString());
 				// Negative ids in the selection are skipped and never written.
 				if (refEnityId >= 0)
 				{

@@ -130,12 +130,12 @@ namespace Welmedor.PartBuilder.Ctrl.Forms
                     strSql = "select  * from   [sheet1$]";
                 }
 
-                using (OleDbConnection conn_0 = new OleDbConnection(constr))
+                using (OleDbConnection connection = new OleDbConnection(constr))
                 {
-                    using (OleDbDataAdapter odda = new OleDbDataAdapter(strSql, conn_0))
+                    using (OleDbDataAdapter adapter = new OleDbDataAdapter(strSql, connection))
                     {
                         DataTable dt = new DataTable();
-                        odda.Fill(dt);
+                        adapter.Fill(dt);
                         dgv.DataSource = dt;
                         if (dgv == dataGridViewTableData)
                         {
