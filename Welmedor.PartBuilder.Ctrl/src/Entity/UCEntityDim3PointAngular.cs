@@ -298,13 +298,13 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 				dimStyleRow.EntityID = e.entityRow.EntityID;
 				
 				dimStyleRow.DimType = 0;
-                dimStyleRow.DimType = 6;
+                dimStyleRow.DimType = (int)CommonValues.WelmedorCommonValues.DIMTEXTTYPE.ANGLE_TEXT;
 				dimStyleRow.iOutIndex = 0;
 				dimStyleRow.iInIndex = 0;
 				dimStyleRow.isHasLAngle = 0;
 				dimStyleRow.dLAngle = 0;
-				dimStyleRow.DimJust = 0;
-				dimStyleRow.DimDad = 1;
+				dimStyleRow.DimJust = (int)JUSTIFY.LEFT;
+				dimStyleRow.DimDad = (int)JUSTIFY.UP;
 				dimStyleRow.HasFirstArr = 1;
 				dimStyleRow.HasSecondArr = 1;
 				dimStyleRow.HasFirstLine = 1;
@@ -520,13 +520,13 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
             // cannot be checked and is treated as failed.
             if (string.IsNullOrEmpty(spbFile) || partId < 0) return false;
 
-            string esp = txtTextString.Text;
-            if (string.IsNullOrEmpty(esp)) return false;
+            string formula = txtTextString.Text;
+            if (string.IsNullOrEmpty(formula)) return false;
 
             string warningMsg = string.Empty;
             _calculatorHelper.SPBFile = spbFile;
             _calculatorHelper.PartID = partId;
-            _calculatorHelper.Formula = esp;
+            _calculatorHelper.Formula = formula;
             // A result of 0 means the formula failed; the warning text is shown and focus returns
             // to the text box so the user can correct it.
             if (_calculatorHelper.CheckFormulaParam(ref warningMsg) == 0)
