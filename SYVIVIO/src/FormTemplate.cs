@@ -15,13 +15,13 @@ namespace SYVIVIO
         /// <summary>
         /// The template named by the second argument is selected when the list is loaded.
         /// </summary>
-        private string text = "";
+        private string initialTemplate = "";
 
-        public FormTemplate(string standard, string text)
+        public FormTemplate(string standard, string initialTemplate)
         {
             InitializeComponent();
             this.standard = standard;
-            this.text = text;
+            this.initialTemplate = initialTemplate;
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace SYVIVIO
             TableHelper.InitDataGridView(dgvTemplate);
             foreach (DataGridViewRow row in dgvTemplate.Rows)
             {
-                if (row.Cells[0].Value.ToString() == text)
+                if (row.Cells[0].Value.ToString() == initialTemplate)
                 {
                     dgvTemplate.CurrentCell = row.Cells[0];
                 }

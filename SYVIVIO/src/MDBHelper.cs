@@ -29,9 +29,9 @@ namespace SYVIVIO
         /// <summary>
         /// 构造函数
         /// </summary>
-        public MDBHelper(string arg)
+        public MDBHelper(string standard)
         {
-            Standard = arg;
+            Standard = standard;
         }
         /// <summary>
         /// 打开数据库

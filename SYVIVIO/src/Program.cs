@@ -13,12 +13,12 @@ namespace SYVIVIO
         [STAThread]
         static void Main(string[] args)
         {
-            bool flag;
+            bool createdNew;
             // The mutex is named after the product name. Only the instance that creates it gets
-            // flag set to true.
-            using (System.Threading.Mutex mutex = new System.Threading.Mutex(true, Application.ProductName, out flag))
+            // createdNew set to true.
+            using (System.Threading.Mutex mutex = new System.Threading.Mutex(true, Application.ProductName, out createdNew))
             {
-                if (flag)
+                if (createdNew)
                 {
                     string strStandard = "";
                     try
@@ -33,17 +33,17 @@ namespace SYVIVIO
                         strStandard = "GB";
                     }
 
-                    string strText = "";
+                    string strTemplate = "";
                     if(args.Length > 1)
                     {
-                        // The second argument is optional text passed to the form. It stays ""
+                        // The second argument optionally names the template to select. It stays ""
                         // when absent.
-                        strText = args[1] ?? "";
+                        strTemplate = args[1] ?? "";
                     }
                     
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
-                    Application.Run(new FormTemplate(strStandard,strText));
+                    Application.Run(new FormTemplate(strStandard,strTemplate));
                 }
                 else
                 {

@@ -4,23 +4,23 @@ namespace SYVIVIO
     class TableHelper
     {
         // DataGridView 스타일 초기화 함수
-        public static void InitDataGridView(DataGridView dt)
+        public static void InitDataGridView(DataGridView dgv)
         {
-            for( int i = 0; i < dt.RowCount; i++)
+            for( int i = 0; i < dgv.RowCount; i++)
             {
                 // Labels are one-based: row index 0 shows "1".
-                dt.Rows[i].HeaderCell.Value = string.Format(string.Format("{0}",i+1));
+                dgv.Rows[i].HeaderCell.Value = string.Format(string.Format("{0}",i+1));
             }
             
-            foreach (DataGridViewColumn col in dt.Columns)
+            foreach (DataGridViewColumn col in dgv.Columns)
             {
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
 
-            dt.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
+            dgv.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
             // Set after numbering, so it does not retroactively strip the new-row placeholder; if
             // that row existed, it already received a number above.
-            dt.AllowUserToAddRows = false;
+            dgv.AllowUserToAddRows = false;
         }
     }
     

@@ -36,9 +36,9 @@ namespace SYVIVIO
         /// <summary>
         /// 构造函数
         /// </summary>
-        public TempHelper(string arg)
+        public TempHelper(string standard)
         {
-            Standard = arg;
+            Standard = standard;
         }
         /// <summary>
         /// 打开数据库
@@ -154,15 +154,15 @@ namespace SYVIVIO
         public void TableToMdb(DataTable dt, string tableName)
         {
             //重建表
-            string strtable = null;
+            string columnDefs = null;
             // Every column becomes varchar(255) and names are used unquoted. For columns A and B
             // this gives "CREATE TABLE t(A varchar(255),B varchar(255))". A table with no columns
-            // leaves strtable null, and the Substring below then throws.
+            // leaves columnDefs null, and the Substring below then throws.
             for (int i = 0; i < dt.Columns.Count; i++)
             {
-                strtable = strtable + dt.Columns[i].ToString() + " varchar(255)" + ",";
+                columnDefs = columnDefs + dt.Columns[i].ToString() + " varchar(255)" + ",";
             }
-            string CreateTable = "CREATE TABLE " + tableName + "(" + strtable.Substring(0, strtable.Length - 1) + ")";
+            string createTable = "CREATE TABLE " + tableName + "(" + columnDefs.Substring(0, columnDefs.Length - 1) + ")";
 
             //删除表操作
             try
@@ -170,8 +170,8 @@ namespace SYVIVIO
                 // Dropping fails when the table does not exist yet. That error is swallowed, and
                 // the create in finally runs regardless. If the create fails, its error
                 // propagates.
-                string DroptTable = "DROP TABLE " + tableName;
-                ExecuteByTransaction(DroptTable);
+                string dropTable = "DROP TABLE " + tableName;
+                ExecuteByTransaction(dropTable);
             }
             catch
             {
@@ -179,7 +179,7 @@ namespace SYVIVIO
             }
             finally
             {
-                ExecuteByTransaction(CreateTable);
+                ExecuteByTransaction(createTable);
             }
 
             //生成插入的语句
@@ -190,25 +190,25 @@ namespace SYVIVIO
             // own value array. With no rows, an empty transaction is committed.
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                string strA = "";
-                string strB = "";
+                string columns = "";
+                string marks = "";
                 object[] values = new object[dt.Columns.Count];
                 for (int j = 0; j < dt.Columns.Count; j++)
                 {
-                    strA = strA + dt.Columns[j].ToString() + ",";
-                    strB = strB + "?" + ",";
+                    columns = columns + dt.Columns[j].ToString() + ",";
+                    marks = marks + "?" + ",";
                     // Cells are stored as text. DBNull.ToString() gives "", so null cells become
                     // empty strings.
                     values[j] = dt.Rows[i][j].ToString();
                 }
-                string insert = "insert into " + tableName + "(" + strA.Substring(0, strA.Length - 1) + ") values (" + strB.Substring(0, strB.Length - 1) + ")";
+                string insert = "insert into " + tableName + "(" + columns.Substring(0, columns.Length - 1) + ") values (" + marks.Substring(0, marks.Length - 1) + ")";
                 insertList.Add(insert);
                 valueList.Add(values);
             }
             ExecuteByTransaction(insertList, valueList);
         }
 
-        private void ExecuteByTransaction(string insert)
+        private void ExecuteByTransaction(string sql)
         {
             //创建连接
             using (OleDbConnection connection = new OleDbConnection(GetConnectString()))
@@ -216,10 +216,10 @@ namespace SYVIVIO
                 //打开连接
                 connection.Open();
                 //对连接创建OleDbTransaction对象
-                OleDbTransaction mytrans = connection.BeginTransaction();
+                OleDbTransaction transaction = connection.BeginTransaction();
                 // Each DDL statement runs in its own committed transaction on a fresh connection.
-                new OleDbCommand(insert, connection, mytrans).ExecuteNonQuery();
-                mytrans.Commit();
+                new OleDbCommand(sql, connection, transaction).ExecuteNonQuery();
+                transaction.Commit();
             }
         }
 
@@ -231,12 +231,12 @@ namespace SYVIVIO
                 //打开连接
                 connection.Open();
                 //对连接创建OleDbTransaction对象
-                OleDbTransaction mytrans = connection.BeginTransaction();
+                OleDbTransaction transaction = connection.BeginTransaction();
                 // OleDb parameters are positional, so the order of values must match the order of
                 // the columns in the statement. The "?" names are not used for binding.
                 for (int k = 0; k < insertList.Count; k++)
                 {
-                    OleDbCommand cmd = new OleDbCommand(insertList[k], connection, mytrans);
+                    OleDbCommand cmd = new OleDbCommand(insertList[k], connection, transaction);
                     foreach (object value in valueList[k])
                     {
                         cmd.Parameters.AddWithValue("?", value);
@@ -245,7 +245,7 @@ namespace SYVIVIO
                 }
                 // If any insert throws, Commit is skipped. The transaction is then not committed
                 // when the connection is disposed, leaving the table recreated but empty.
-                mytrans.Commit();
+                transaction.Commit();
             }
         }
         #endregion
