@@ -9,7 +9,7 @@ namespace SYVIVIO
             for( int i = 0; i < dgv.RowCount; i++)
             {
                 // Labels are one-based: row index 0 shows "1".
-                dgv.Rows[i].HeaderCell.Value = string.Format(string.Format("{0}",i+1));
+                dgv.Rows[i].HeaderCell.Value = string.Format("{0}",i+1);
             }
             
             foreach (DataGridViewColumn col in dgv.Columns)
