@@ -48,45 +48,45 @@ namespace MIVOLOR
         /// </summary>
         private void btnScreening_Click(object sender, EventArgs e)
         {
-            FormScreening cs = new FormScreening();
-            cs.SelectTemplate = selectTemplate;
-            cs.Standard = this.standard;
+            FormScreening screening = new FormScreening();
+            screening.SelectTemplate = selectTemplate;
+            screening.Standard = this.standard;
             // ShowDialog blocks until the filter dialog closes. That dialog gets the same template
             // name and Standard that this form uses.
-            cs.ShowDialog();
+            screening.ShowDialog();
         }
         /// <summary>
         /// 分类定义 单击事件
         /// </summary>
         private void btnClassification_Click(object sender, EventArgs e)
         {
-            FormClassification cls = new FormClassification();
-            cls.SelectTemplate = selectTemplate;
-            cls.Standard = this.standard;
+            FormClassification classification = new FormClassification();
+            classification.SelectTemplate = selectTemplate;
+            classification.Standard = this.standard;
             // This dialog is modal and gets the same template name and Standard.
-            cls.ShowDialog();
+            classification.ShowDialog();
         }
         /// <summary>
         /// 统计定义 单击事件
         /// </summary>
         private void btnStatistical_Click(object sender, EventArgs e)
         {
-            FormStatistical cls = new FormStatistical();
-            cls.SelectTemplate = selectTemplate;
-            cls.Standard = this.standard;
+            FormStatistical statistical = new FormStatistical();
+            statistical.SelectTemplate = selectTemplate;
+            statistical.Standard = this.standard;
             // This dialog is modal and gets the same template name and Standard.
-            cls.ShowDialog();
+            statistical.ShowDialog();
         }
         /// <summary>
         /// 排序定义 单击事件
         /// </summary>
         private void btnSort_Click(object sender, EventArgs e)
         {
-            FormSort cls = new FormSort();
-            cls.SelectTemplate = selectTemplate;
-            cls.Standard = this.standard;
+            FormSort sort = new FormSort();
+            sort.SelectTemplate = selectTemplate;
+            sort.Standard = this.standard;
             // This dialog is modal and gets the same template name and Standard.
-            cls.ShowDialog();
+            sort.ShowDialog();
         }
 
 
@@ -122,10 +122,10 @@ namespace MIVOLOR
             // order, so each ListBox position matches the stored order that the move buttons
             // depend on.
             string sqlData = "select InRecName from InputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') order by InRecIndex ASC";
-            DataTable dataTdata = mDBHelper.GetDataTable(sqlData);
-            for (int i = 0; i < dataTdata.Rows.Count; i++)
+            DataTable dtData = mDBHelper.GetDataTable(sqlData);
+            for (int i = 0; i < dtData.Rows.Count; i++)
             {
-                this.lstData.Items.Add(dataTdata.Rows[i]["InRecName"].ToString()); 
+                this.lstData.Items.Add(dtData.Rows[i]["InRecName"].ToString()); 
             }
             // Output fields are listed in OutRecIndex order for the same reason.
             string sqlOut = "select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') order by OutRecIndex ASC";
@@ -221,13 +221,13 @@ namespace MIVOLOR
                 }
                 int InRecIndex = 0;
                 string sqlIndex = "select Max(InRecIndex) from InputTable where TabID =(select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "')";
-                DataTable dateable = mDBHelper.GetDataTable(sqlIndex);
+                DataTable maxIndex = mDBHelper.GetDataTable(sqlIndex);
                 // Max over no rows gives DBNull, whose ToString is empty, so the first field of a
                 // template gets index 0. Otherwise the new index is max + 1; for example, existing
                 // indexes 0, 1 and 4 give 5.
-                if (dateable.Rows[0][0].ToString() != "")
+                if (maxIndex.Rows[0][0].ToString() != "")
                 {
-                    InRecIndex = int.Parse(dateable.Rows[0][0].ToString()) + 1;
+                    InRecIndex = int.Parse(maxIndex.Rows[0][0].ToString()) + 1;
                 }
                 string recType = "";
                 // The stored type is the radio button caption, so RecType holds exactly 文本 or 数字,
@@ -246,8 +246,8 @@ namespace MIVOLOR
                 // before anything is inserted.
                 int tabID = int.Parse(mDBHelper.GetDataTable(sqlTabID).Rows[0][0].ToString());
                 // A new input field starts with Operator1, Condition and Operator2 all set to 0.
-                string sql1 = "insert into InputTable(TabID,InRecName,InRecIndex,RecType,Operator1,Condition,Operator2) values ('" + tabID + "','" + SqlText(this.txtData.Text.Trim()) + "','" + InRecIndex + "','" + SqlText(recType) + "','" + num + "','" + num + "','" + num + "')";
-                 mDBHelper.ExecuteNonQury(sql1);
+                string sqlInsert = "insert into InputTable(TabID,InRecName,InRecIndex,RecType,Operator1,Condition,Operator2) values ('" + tabID + "','" + SqlText(this.txtData.Text.Trim()) + "','" + InRecIndex + "','" + SqlText(recType) + "','" + num + "','" + num + "','" + num + "')";
+                 mDBHelper.ExecuteNonQury(sqlInsert);
                 // The list is appended to directly rather than reloaded. The new field has the
                 // highest index, so the end of the list is its stored position.
                 this.lstData.Items.Add(this.txtData.Text.Trim());
@@ -278,12 +278,12 @@ namespace MIVOLOR
                 }
                 int outRecIndex = 0;
                 string sqlIndex = "select Max(OutRecIndex) from OutputTable where TabID =(select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "')";
-                DataTable dateable = mDBHelper.GetDataTable(sqlIndex);
+                DataTable maxIndex = mDBHelper.GetDataTable(sqlIndex);
                 // Same rule as for input fields: 0 for an empty template, otherwise the current
                 // maximum OutRecIndex plus 1.
-                if (dateable.Rows[0][0].ToString() != "")
+                if (maxIndex.Rows[0][0].ToString() != "")
                 {
-                    outRecIndex = int.Parse(dateable.Rows[0][0].ToString()) + 1;
+                    outRecIndex = int.Parse(maxIndex.Rows[0][0].ToString()) + 1;
                 }
                 string recType = "";
                 if (this.rdoOutText.Checked)
@@ -297,8 +297,8 @@ namespace MIVOLOR
                 string sqlTabID = "select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "'";
                 int tabID = int.Parse(mDBHelper.GetDataTable(sqlTabID).Rows[0][0].ToString());
                 // A new output field gets fixed starting values for ConditionDef and Expression.
-                string sql1 = "insert into OutputTable(TabID,OutRecName,OutRecIndex,RecType,ConditionDef,Expression) values ('" + tabID + "','" + SqlText(this.txtOut.Text.Trim()) + "','" + outRecIndex + "','" + SqlText(recType) + "','无关系','%N')";
-                mDBHelper.ExecuteNonQury(sql1);
+                string sqlInsert = "insert into OutputTable(TabID,OutRecName,OutRecIndex,RecType,ConditionDef,Expression) values ('" + tabID + "','" + SqlText(this.txtOut.Text.Trim()) + "','" + outRecIndex + "','" + SqlText(recType) + "','无关系','%N')";
+                mDBHelper.ExecuteNonQury(sqlInsert);
                 this.lstOut.Items.Add(this.txtOut.Text.Trim());
                 this.txtOut.Clear();
             }
@@ -331,10 +331,10 @@ namespace MIVOLOR
                     // Rebuild the list from the database rather than editing it in place, so it
                     // shows the stored order after the change.
                     string sqlData = "select InRecName from InputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') order by InRecIndex ASC";
-                    DataTable dataTdata = mDBHelper.GetDataTable(sqlData);
-                    for (int i = 0; i < dataTdata.Rows.Count; i++)
+                    DataTable dtData = mDBHelper.GetDataTable(sqlData);
+                    for (int i = 0; i < dtData.Rows.Count; i++)
                     {
-                        this.lstData.Items.Add(dataTdata.Rows[i]["InRecName"].ToString());
+                        this.lstData.Items.Add(dtData.Rows[i]["InRecName"].ToString());
                     }
                 }
             }
@@ -405,10 +405,10 @@ namespace MIVOLOR
                         this.txtData.Clear();
                     }
                     string sqlData = "select InRecName from InputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') order by InRecIndex ASC";
-                    DataTable dataTdata = mDBHelper.GetDataTable(sqlData);
-                    for (int i = 0; i < dataTdata.Rows.Count; i++)
+                    DataTable dtData = mDBHelper.GetDataTable(sqlData);
+                    for (int i = 0; i < dtData.Rows.Count; i++)
                     {
-                        this.lstData.Items.Add(dataTdata.Rows[i]["InRecName"].ToString());
+                        this.lstData.Items.Add(dtData.Rows[i]["InRecName"].ToString());
                     }
                 }
             }
@@ -459,23 +459,23 @@ namespace MIVOLOR
         /// </summary>
         private void btnDataSelect_Click(object sender, EventArgs e)
         {
-            FormInsert Form3 = new FormInsert();
+            FormInsert insert = new FormInsert();
             // Lst tells FormInsert which field table to work on.
-            Form3.Lst = "InputTable";
-            Form3.Standard = this.standard;
-            Form3.SelectTemplate = this.selectTemplate;
-            Form3.ShowDialog();
+            insert.Lst = "InputTable";
+            insert.Standard = this.standard;
+            insert.SelectTemplate = this.selectTemplate;
+            insert.ShowDialog();
         }
         /// <summary>
         /// OutSelect
         /// </summary>
         private void btnOutSelect_Click(object sender, EventArgs e)
         {
-            FormInsert Form3 = new FormInsert();
-            Form3.Lst = "OutputTable";
-            Form3.Standard = this.standard;
-            Form3.SelectTemplate = this.selectTemplate;
-            Form3.ShowDialog();
+            FormInsert insert = new FormInsert();
+            insert.Lst = "OutputTable";
+            insert.Standard = this.standard;
+            insert.SelectTemplate = this.selectTemplate;
+            insert.ShowDialog();
         }
         #endregion
 
@@ -490,40 +490,40 @@ namespace MIVOLOR
             {
                 string sel = this.lstData.SelectedItem.ToString();
                 int selectedIndex = this.lstData.SelectedIndex;
-                int num = selectedIndex - 1;
-                if (num >= 0)
+                int neighbourIndex = selectedIndex - 1;
+                if (neighbourIndex >= 0)
                 {
-                    string name = this.lstData.Items[num].ToString();
+                    string name = this.lstData.Items[neighbourIndex].ToString();
                     string sqlSel = "select InRecIndex from InputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and InRecName = '" + SqlText(sel) + "'";
                     string sqlName = "select InRecIndex from InputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and InRecName = '" + SqlText(name) + "'";
-                    DataTable data1 = mDBHelper.GetDataTable(sqlSel);
-                    DataTable data2 = mDBHelper.GetDataTable(sqlName);
-                    int index1 = int.Parse(data1.Rows[0][0].ToString());
-                    int index2 = int.Parse(data2.Rows[0][0].ToString());
+                    DataTable dataSel = mDBHelper.GetDataTable(sqlSel);
+                    DataTable dataName = mDBHelper.GetDataTable(sqlName);
+                    int indexSel = int.Parse(dataSel.Rows[0][0].ToString());
+                    int indexName = int.Parse(dataName.Rows[0][0].ToString());
                     // Swap the stored InRecIndex values of the selected field and the field above
                     // it. Example: the selected field has 7 and the neighbour has 3; afterwards
                     // the selected field has 3 and the neighbour has 7. Swapping stored values,
                     // rather than writing list positions, keeps the order right even when
                     // deletions have left gaps in the indexes.
-                    int index = index1;
-                    index1 = index2;
-                    index2 = index;
-                    string sqlSel1 = "update InputTable set InRecIndex = '" + index1 + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and InRecName = '" + SqlText(sel) + "'";
-                    string sqlName1 = "update InputTable set InRecIndex = '" + index2 + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and InRecName = '" + SqlText(name) + "'";
-                     mDBHelper.ExecuteNonQury(sqlSel1);
-                     mDBHelper.ExecuteNonQury(sqlName1);
+                    int swap = indexSel;
+                    indexSel = indexName;
+                    indexName = swap;
+                    string sqlSetSel = "update InputTable set InRecIndex = '" + indexSel + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and InRecName = '" + SqlText(sel) + "'";
+                    string sqlSetName = "update InputTable set InRecIndex = '" + indexName + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and InRecName = '" + SqlText(name) + "'";
+                     mDBHelper.ExecuteNonQury(sqlSetSel);
+                     mDBHelper.ExecuteNonQury(sqlSetName);
                     this.lstData.Items.Clear();
                     this.txtData.Clear();
                     string sqlData = "select InRecName from InputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') order by InRecIndex ASC";
-                    DataTable dataTdata = mDBHelper.GetDataTable(sqlData);
-                    for (int i = 0; i < dataTdata.Rows.Count; i++)
+                    DataTable dtData = mDBHelper.GetDataTable(sqlData);
+                    for (int i = 0; i < dtData.Rows.Count; i++)
                     {
-                        this.lstData.Items.Add(dataTdata.Rows[i]["InRecName"].ToString());
+                        this.lstData.Items.Add(dtData.Rows[i]["InRecName"].ToString());
                     }
-                    // After the reload the moved field sits at position num. Reselecting it lets
+                    // After the reload the moved field sits at position neighbourIndex. Reselecting it lets
                     // repeated clicks keep moving the same field. txtData was cleared above, so
                     // the text box no longer shows the name.
-                    this.lstData.SelectedItem = this.lstData.Items[num];
+                    this.lstData.SelectedItem = this.lstData.Items[neighbourIndex];
                     return;
                 }
                 MessageBox.Show("已到顶端，不能上移", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -539,36 +539,36 @@ namespace MIVOLOR
             {
                 string sel = this.lstData.SelectedItem.ToString();
                 int selectedIndex = this.lstData.SelectedIndex;
-                int num = selectedIndex + 1;
-                // num equal to Items.Count means the selection is already the last field, so there
+                int neighbourIndex = selectedIndex + 1;
+                // neighbourIndex equal to Items.Count means the selection is already the last field, so there
                 // is no neighbour to swap with.
-                if (num < this.lstData.Items.Count)
+                if (neighbourIndex < this.lstData.Items.Count)
                 {
-                    string name = this.lstData.Items[num].ToString();
+                    string name = this.lstData.Items[neighbourIndex].ToString();
                     string sqlSel = "select InRecIndex from InputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and InRecName = '" + SqlText(sel) + "'";
                     string sqlName = "select InRecIndex from InputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and InRecName = '" + SqlText(name) + "'";
-                    DataTable data1 = mDBHelper.GetDataTable(sqlSel);
-                    DataTable data2 = mDBHelper.GetDataTable(sqlName);
-                    int index1 = int.Parse(data1.Rows[0][0].ToString());
-                    int index2 = int.Parse(data2.Rows[0][0].ToString());
-                    int index = index1;
-                    index1 = index2;
-                    index2 = index;
-                    string sqlSel1 = "update InputTable set InRecIndex = '" + index1 + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and InRecName = '" + SqlText(sel) + "'";
-                    string sqlName1 = "update InputTable set InRecIndex = '" + index2 + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and InRecName = '" + SqlText(name) + "'";
-                     mDBHelper.ExecuteNonQury(sqlSel1);
-                     mDBHelper.ExecuteNonQury(sqlName1);
+                    DataTable dataSel = mDBHelper.GetDataTable(sqlSel);
+                    DataTable dataName = mDBHelper.GetDataTable(sqlName);
+                    int indexSel = int.Parse(dataSel.Rows[0][0].ToString());
+                    int indexName = int.Parse(dataName.Rows[0][0].ToString());
+                    int swap = indexSel;
+                    indexSel = indexName;
+                    indexName = swap;
+                    string sqlSetSel = "update InputTable set InRecIndex = '" + indexSel + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and InRecName = '" + SqlText(sel) + "'";
+                    string sqlSetName = "update InputTable set InRecIndex = '" + indexName + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and InRecName = '" + SqlText(name) + "'";
+                     mDBHelper.ExecuteNonQury(sqlSetSel);
+                     mDBHelper.ExecuteNonQury(sqlSetName);
                     this.lstData.Items.Clear();
                     this.txtData.Clear();
                     string sqlData = "select InRecName from InputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') order by InRecIndex ASC";
-                    DataTable dataTdata = mDBHelper.GetDataTable(sqlData);
-                    for (int i = 0; i < dataTdata.Rows.Count; i++)
+                    DataTable dtData = mDBHelper.GetDataTable(sqlData);
+                    for (int i = 0; i < dtData.Rows.Count; i++)
                     {
-                        this.lstData.Items.Add(dataTdata.Rows[i]["InRecName"].ToString());
+                        this.lstData.Items.Add(dtData.Rows[i]["InRecName"].ToString());
                     }
-                    // The moved field is now at position num; reselect it so the next click moves
+                    // The moved field is now at position neighbourIndex; reselect it so the next click moves
                     // it again.
-                    this.lstData.SelectedItem = this.lstData.Items[num];
+                    this.lstData.SelectedItem = this.lstData.Items[neighbourIndex];
                     return;
                 }
                 MessageBox.Show("已到底端，不能下移", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -584,23 +584,23 @@ namespace MIVOLOR
             {
                 string sel = this.lstOut.SelectedItem.ToString();
                 int selectedIndex = this.lstOut.SelectedIndex;
-                int num = selectedIndex - 1;
-                if (num >= 0)
+                int neighbourIndex = selectedIndex - 1;
+                if (neighbourIndex >= 0)
                 {
-                    string name = this.lstOut.Items[num].ToString();
+                    string name = this.lstOut.Items[neighbourIndex].ToString();
                     string sqlSel = "select OutRecIndex from OutputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and OutRecName = '" + SqlText(sel) + "'";
                     string sqlName = "select OutRecIndex from OutputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and OutRecName = '" + SqlText(name) + "'";
-                    DataTable data1 = mDBHelper.GetDataTable(sqlSel);
-                    DataTable data2 = mDBHelper.GetDataTable(sqlName);
-                    int index1 = int.Parse(data1.Rows[0][0].ToString());
-                    int index2 = int.Parse(data2.Rows[0][0].ToString());
-                    int index = index1;
-                    index1 = index2;
-                    index2 = index;
-                    string sqlSel1 = "update OutputTable set OutRecIndex = '" + index1 + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and OutRecName = '" + SqlText(sel) + "'";
-                    string sqlName1 = "update OutputTable set OutRecIndex = '" + index2 + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and OutRecName = '" + SqlText(name) + "'";
-                     mDBHelper.ExecuteNonQury(sqlSel1);
-                     mDBHelper.ExecuteNonQury(sqlName1);
+                    DataTable dataSel = mDBHelper.GetDataTable(sqlSel);
+                    DataTable dataName = mDBHelper.GetDataTable(sqlName);
+                    int indexSel = int.Parse(dataSel.Rows[0][0].ToString());
+                    int indexName = int.Parse(dataName.Rows[0][0].ToString());
+                    int swap = indexSel;
+                    indexSel = indexName;
+                    indexName = swap;
+                    string sqlSetSel = "update OutputTable set OutRecIndex = '" + indexSel + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and OutRecName = '" + SqlText(sel) + "'";
+                    string sqlSetName = "update OutputTable set OutRecIndex = '" + indexName + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and OutRecName = '" + SqlText(name) + "'";
+                     mDBHelper.ExecuteNonQury(sqlSetSel);
+                     mDBHelper.ExecuteNonQury(sqlSetName);
                     this.lstOut.Items.Clear();
                     this.txtOut.Clear();
                     string sqlOut = "select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') order by OutRecIndex ASC";
@@ -609,9 +609,9 @@ namespace MIVOLOR
                     {
                         this.lstOut.Items.Add(dataOut.Rows[i]["OutRecName"].ToString());
                     }
-                    // The moved field is now at position num; reselect it so the next click moves
+                    // The moved field is now at position neighbourIndex; reselect it so the next click moves
                     // it again.
-                    this.lstOut.SelectedItem = this.lstOut.Items[num];
+                    this.lstOut.SelectedItem = this.lstOut.Items[neighbourIndex];
                     return;
                 }
                 MessageBox.Show("已到顶端，不能上移", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -627,23 +627,23 @@ namespace MIVOLOR
             {
                 string sel = this.lstOut.SelectedItem.ToString();
                 int selectedIndex = this.lstOut.SelectedIndex;
-                int num = selectedIndex + 1;
-                if (num < this.lstOut.Items.Count)
+                int neighbourIndex = selectedIndex + 1;
+                if (neighbourIndex < this.lstOut.Items.Count)
                 {
-                    string name = this.lstOut.Items[num].ToString();
+                    string name = this.lstOut.Items[neighbourIndex].ToString();
                     string sqlSel = "select OutRecIndex from OutputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and OutRecName = '" + SqlText(sel) + "'";
                     string sqlName = "select OutRecIndex from OutputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and OutRecName = '" + SqlText(name) + "'";
-                    DataTable data1 = mDBHelper.GetDataTable(sqlSel);
-                    DataTable data2 = mDBHelper.GetDataTable(sqlName);
-                    int index1 = int.Parse(data1.Rows[0][0].ToString());
-                    int index2 = int.Parse(data2.Rows[0][0].ToString());
-                    int index = index1;
-                    index1 = index2;
-                    index2 = index;
-                    string sqlSel1 = "update OutputTable set OutRecIndex = '" + index1 + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and OutRecName = '" + SqlText(sel) + "'";
-                    string sqlName1 = "update OutputTable set OutRecIndex = '" + index2 + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and OutRecName = '" + SqlText(name) + "'";
-                     mDBHelper.ExecuteNonQury(sqlSel1);
-                     mDBHelper.ExecuteNonQury(sqlName1);
+                    DataTable dataSel = mDBHelper.GetDataTable(sqlSel);
+                    DataTable dataName = mDBHelper.GetDataTable(sqlName);
+                    int indexSel = int.Parse(dataSel.Rows[0][0].ToString());
+                    int indexName = int.Parse(dataName.Rows[0][0].ToString());
+                    int swap = indexSel;
+                    indexSel = indexName;
+                    indexName = swap;
+                    string sqlSetSel = "update OutputTable set OutRecIndex = '" + indexSel + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and OutRecName = '" + SqlText(sel) + "'";
+                    string sqlSetName = "update OutputTable set OutRecIndex = '" + indexName + "' where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') and OutRecName = '" + SqlText(name) + "'";
+                     mDBHelper.ExecuteNonQury(sqlSetSel);
+                     mDBHelper.ExecuteNonQury(sqlSetName);
                     this.lstOut.Items.Clear();
                     this.txtOut.Clear();
                     string sqlOut = "select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "') order by OutRecIndex ASC";
@@ -652,9 +652,9 @@ namespace MIVOLOR
                     {
                         this.lstOut.Items.Add(dataOut.Rows[i]["OutRecName"].ToString());
                     }
-                    // The moved field is now at position num; reselect it so the next click moves
+                    // The moved field is now at position neighbourIndex; reselect it so the next click moves
                     // it again.
-                    this.lstOut.SelectedItem = this.lstOut.Items[num];
+                    this.lstOut.SelectedItem = this.lstOut.Items[neighbourIndex];
                     return;
                 }
                 MessageBox.Show("已到底端，不能下移", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -705,11 +705,11 @@ namespace MIVOLOR
                 return;
             }
             // The width gained since the last event is split between the two side-by-side group
-            // boxes. Example: widening from 682 to 782 gives num = 100, so each box gains 50. A
+            // boxes. Example: widening from 682 to 782 gives widthGain = 100, so each box gains 50. A
             // 101-pixel change also gives each box 50, because of integer division.
-            int num = this.ClientSize.Width - this.formSize.Width;
-            this.groupBox2.Size = new Size(this.groupBox2.Size.Width + num / 2, this.groupBox2.Size.Height);//group横向大小
-            this.groupBox3.Size = new Size(this.groupBox3.Size.Width + num / 2, this.groupBox3.Size.Height);//group横向大小
+            int widthGain = this.ClientSize.Width - this.formSize.Width;
+            this.groupBox2.Size = new Size(this.groupBox2.Size.Width + widthGain / 2, this.groupBox2.Size.Height);//group横向大小
+            this.groupBox3.Size = new Size(this.groupBox3.Size.Width + widthGain / 2, this.groupBox3.Size.Height);//group横向大小
 
             // Store the new size as the baseline so the next event applies only the further
             // change, not the total since the form opened.
