@@ -240,13 +240,12 @@ namespace MIVOLOR
                 {
                     recType = this.rdoDataNumber.Text;
                 }
-                int num = 0;
                 string sqlTabID = "select TableID from TabName where TabName = '" + SqlText(this.selectTemplate) + "'";
                 // Assumes the template name is present in TabName. With no row, Rows[0] throws
                 // before anything is inserted.
                 int tabID = int.Parse(mDBHelper.GetDataTable(sqlTabID).Rows[0][0].ToString());
                 // A new input field starts with Operator1, Condition and Operator2 all set to 0.
-                string sqlInsert = "insert into InputTable(TabID,InRecName,InRecIndex,RecType,Operator1,Condition,Operator2) values ('" + tabID + "','" + SqlText(this.txtData.Text.Trim()) + "','" + InRecIndex + "','" + SqlText(recType) + "','" + num + "','" + num + "','" + num + "')";
+                string sqlInsert = "insert into InputTable(TabID,InRecName,InRecIndex,RecType,Operator1,Condition,Operator2) values ('" + tabID + "','" + SqlText(this.txtData.Text.Trim()) + "','" + InRecIndex + "','" + SqlText(recType) + "','0','0','0')";
                  mDBHelper.ExecuteNonQury(sqlInsert);
                 // The list is appended to directly rather than reloaded. The new field has the
                 // highest index, so the end of the list is its stored position.
