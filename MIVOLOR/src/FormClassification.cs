@@ -24,17 +24,17 @@ namespace MIVOLOR
         private void FormClassification_Load(object sender, EventArgs e)
         {
             MDBHelper mdb = new MDBHelper(standard);
-            DataTable dt = mdb.GetDataTable("select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = ?) order by OutRecIndex ASC", selectTemplate);
-            DataTable dt2 = mdb.GetDataTable("select ClassKey1,ClassKey2,ClassKey3 from TabName where TabName = ?", selectTemplate);
+            DataTable dtFields = mdb.GetDataTable("select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = ?) order by OutRecIndex ASC", selectTemplate);
+            DataTable dtKeys = mdb.GetDataTable("select ClassKey1,ClassKey2,ClassKey3 from TabName where TabName = ?", selectTemplate);
             ComboBox[] combos = { comboFirst, comboSecond, comboThird };
             for (int i = 0; i < combos.Length; i++)
             {
                 combos[i].Items.Add("*无*");
-                foreach (DataRow row in dt.Rows)
+                foreach (DataRow row in dtFields.Rows)
                 {
                     combos[i].Items.Add(row["OutRecName"].ToString());
                 }
-                combos[i].Text = dt2.Rows[0][i].ToString();
+                combos[i].Text = dtKeys.Rows[0][i].ToString();
             }
         }
 

@@ -73,37 +73,37 @@ namespace MIVOLOR
             // Ordering by OutRecIndex makes the list and the combos follow the template's output
             // order.
             string sql = "select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = '" + Escape(selectTemplate) + "') order by OutRecIndex ASC";
-            DataTable dt = mdb.GetDataTable(sql);
-            string sql2 = "select * from TabName where TabName = '" + Escape(selectTemplate) + "'";
-            DataTable dt2 = mdb.GetDataTable(sql2);
+            DataTable dtFields = mdb.GetDataTable(sql);
+            string sqlTemplate = "select * from TabName where TabName = '" + Escape(selectTemplate) + "'";
+            DataTable dtTemplate = mdb.GetDataTable(sqlTemplate);
             // The none entry is added first so Items[0] is always it. The selection handlers reset
             // a key by reading Items[0].
             comboFirst.Items.Add("*无*");
             comboSecond.Items.Add("*无*");
             comboThird.Items.Add("*无*");
-            for (int i = 0; i < dt.Rows.Count; i++)
+            for (int i = 0; i < dtFields.Rows.Count; i++)
             {
-                lstOut.Items.Add(dt.Rows[i]["OutRecName"].ToString());
+                lstOut.Items.Add(dtFields.Rows[i]["OutRecName"].ToString());
                 // Fields already used as ClassKey1 to ClassKey3 stay out of the sort choices but
-                // still show in lstOut. dt2.Rows[0] needs a TabName row for SelectTemplate, or
+                // still show in lstOut. dtTemplate.Rows[0] needs a TabName row for SelectTemplate, or
                 // this throws.
-                if (dt.Rows[i]["OutRecName"].ToString() != dt2.Rows[0]["ClassKey1"].ToString()
-                    && dt.Rows[i]["OutRecName"].ToString() != dt2.Rows[0]["ClassKey2"].ToString()
-                    && dt.Rows[i]["OutRecName"].ToString() != dt2.Rows[0]["ClassKey3"].ToString())
+                if (dtFields.Rows[i]["OutRecName"].ToString() != dtTemplate.Rows[0]["ClassKey1"].ToString()
+                    && dtFields.Rows[i]["OutRecName"].ToString() != dtTemplate.Rows[0]["ClassKey2"].ToString()
+                    && dtFields.Rows[i]["OutRecName"].ToString() != dtTemplate.Rows[0]["ClassKey3"].ToString())
                 {
-                    comboFirst.Items.Add(dt.Rows[i]["OutRecName"].ToString());
-                    comboSecond.Items.Add(dt.Rows[i]["OutRecName"].ToString());
-                    comboThird.Items.Add(dt.Rows[i]["OutRecName"].ToString());
+                    comboFirst.Items.Add(dtFields.Rows[i]["OutRecName"].ToString());
+                    comboSecond.Items.Add(dtFields.Rows[i]["OutRecName"].ToString());
+                    comboThird.Items.Add(dtFields.Rows[i]["OutRecName"].ToString());
                 }
 
             }
-            comboFirst.Text = dt2.Rows[0]["Key1"].ToString();
-            comboSecond.Text = dt2.Rows[0]["Key2"].ToString();
-            comboThird.Text = dt2.Rows[0]["Key3"].ToString();
-            txtFirst.Text = dt2.Rows[0]["Space1"].ToString();
-            txtSecond.Text = dt2.Rows[0]["Space2"].ToString();
-            txtThird.Text = dt2.Rows[0]["Space3"].ToString();
-            if (Convert.ToBoolean(dt2.Rows[0]["Order1"]))
+            comboFirst.Text = dtTemplate.Rows[0]["Key1"].ToString();
+            comboSecond.Text = dtTemplate.Rows[0]["Key2"].ToString();
+            comboThird.Text = dtTemplate.Rows[0]["Key3"].ToString();
+            txtFirst.Text = dtTemplate.Rows[0]["Space1"].ToString();
+            txtSecond.Text = dtTemplate.Rows[0]["Space2"].ToString();
+            txtThird.Text = dtTemplate.Rows[0]["Space3"].ToString();
+            if (Convert.ToBoolean(dtTemplate.Rows[0]["Order1"]))
             {
                 rdoFirstIncreasing.Checked = true;
             }
@@ -111,7 +111,7 @@ namespace MIVOLOR
             {
                 rdoFirstDecline.Checked = true;
             }
-            if (Convert.ToBoolean(dt2.Rows[0]["Order2"]))
+            if (Convert.ToBoolean(dtTemplate.Rows[0]["Order2"]))
             {
                 rdoSecondIncreasing.Checked = true;
             }
@@ -119,7 +119,7 @@ namespace MIVOLOR
             {
                 rdoSecondDecline.Checked = true;
             }
-            if (Convert.ToBoolean(dt2.Rows[0]["Order3"]))
+            if (Convert.ToBoolean(dtTemplate.Rows[0]["Order3"]))
             {
                 rdoThirdIncreasing.Checked = true;
             }
@@ -129,12 +129,12 @@ namespace MIVOLOR
             }
             // Later key groups are disabled when an earlier key is none, matching what the
             // selection handlers do.
-            if (dt2.Rows[0]["Key1"].ToString() == "*无*")
+            if (dtTemplate.Rows[0]["Key1"].ToString() == "*无*")
             {
                 groupBox3.Enabled = false;
                 groupBox4.Enabled = false;
             }
-            if (dt2.Rows[0]["Key2"].ToString() == "*无*")
+            if (dtTemplate.Rows[0]["Key2"].ToString() == "*无*")
             {
                 groupBox4.Enabled = false;
             }
@@ -148,60 +148,60 @@ namespace MIVOLOR
 
         private void btnFirstAdd_Click(object sender, EventArgs e)
         {
-            int a = 0;
-            a = Int32.Parse(txtFirst.Text);
-            txtFirst.Text = (a + 1).ToString();
+            int lines = 0;
+            lines = Int32.Parse(txtFirst.Text);
+            txtFirst.Text = (lines + 1).ToString();
         }
 
         private void btnFirstDelete_Click(object sender, EventArgs e)
         {
-            int a = 0;
-            a = Int32.Parse(txtFirst.Text);
+            int lines = 0;
+            lines = Int32.Parse(txtFirst.Text);
             // At zero the count stays zero, so the down button never makes it negative.
-            if (a == 0)
+            if (lines == 0)
             {
                 txtFirst.Text = "0";
                 return;
             }
-            txtFirst.Text = (a - 1).ToString();
+            txtFirst.Text = (lines - 1).ToString();
         }
 
         private void btnSecondAdd_Click(object sender, EventArgs e)
         {
-            int a = 0;
-            a = Int32.Parse(txtSecond.Text);
-            txtSecond.Text = (a + 1).ToString();
+            int lines = 0;
+            lines = Int32.Parse(txtSecond.Text);
+            txtSecond.Text = (lines + 1).ToString();
         }
 
         private void btnSecondDelect_Click(object sender, EventArgs e)
         {
-            int a = 0;
-            a = Int32.Parse(txtSecond.Text);
-            if (a == 0)
+            int lines = 0;
+            lines = Int32.Parse(txtSecond.Text);
+            if (lines == 0)
             {
                 txtSecond.Text = "0";
                 return;
             }
-            txtSecond.Text = (a - 1).ToString();
+            txtSecond.Text = (lines - 1).ToString();
         }
 
         private void btnThirdAdd_Click(object sender, EventArgs e)
         {
-            int a = 0;
-            a = Int32.Parse(txtThird.Text);
-            txtThird.Text = (a + 1).ToString();
+            int lines = 0;
+            lines = Int32.Parse(txtThird.Text);
+            txtThird.Text = (lines + 1).ToString();
         }
 
         private void btnThirdDelete_Click(object sender, EventArgs e)
         {
-            int a = 0;
-            a = Int32.Parse(txtThird.Text);
-            if (a == 0)
+            int lines = 0;
+            lines = Int32.Parse(txtThird.Text);
+            if (lines == 0)
             {
                 txtThird.Text = "0";
                 return;
             }
-            txtThird.Text = (a - 1).ToString();
+            txtThird.Text = (lines - 1).ToString();
             
         }
 
