@@ -21,13 +21,13 @@ namespace Welmedor.PartBuilder.Main
             // Every selection change on the inner tree, including ones made from code, updates the
             // main form and dialogs.
             this.ucPartExplorer1.ucPartTree1.cmpPartTree1.AfterSelect += 
-                new TreeViewEventHandler( treeView1_AfterSelect );
+                new TreeViewEventHandler( cmpPartTree1_AfterSelect );
         }
         protected override void OnRightToLeftLayoutChanged( EventArgs e )
         {
         //do not allow layout change!
         }
-        private void treeView1_AfterSelect( object sender , TreeViewEventArgs e )
+        private void cmpPartTree1_AfterSelect( object sender , TreeViewEventArgs e )
         {
             //点击根节点时 不处理
             PartTreeNodeInfo part = e.Node.Tag as PartTreeNodeInfo;

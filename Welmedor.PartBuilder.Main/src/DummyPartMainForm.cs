@@ -284,11 +284,11 @@ namespace Welmedor.PartBuilder.Main
         private void DummyPartMainForm_Load(object sender, EventArgs e)
         {
             // Creates the path service object and uses it only to get a folder path.
-            ZWPATHSERVICELib.ZWPath callPathObj;
-            callPathObj = new ZWPATHSERVICELib.ZWPath();
+            ZWPATHSERVICELib.ZWPath pathService;
+            pathService = new ZWPATHSERVICELib.ZWPath();
             // The file name is appended by plain concatenation, so CurUserConfigDir must end with
             // a directory separator. This must produce the same path as in FormClosing.
-            string strLayoutFile = callPathObj.CurUserConfigDir + "Welmedor.PartBuilder.Main.Config";
+            string strLayoutFile = pathService.CurUserConfigDir + "Welmedor.PartBuilder.Main.Config";
 
             if (File.Exists(strLayoutFile))
             {
@@ -320,9 +320,9 @@ namespace Welmedor.PartBuilder.Main
             }
 
             // This path must match the one built in Load, or a saved layout is never read back.
-            ZWPATHSERVICELib.ZWPath callPathObj;
-            callPathObj = new ZWPATHSERVICELib.ZWPath();
-            string strLayoutFile = callPathObj.CurUserConfigDir + "Welmedor.PartBuilder.Main.Config";
+            ZWPATHSERVICELib.ZWPath pathService;
+            pathService = new ZWPATHSERVICELib.ZWPath();
+            string strLayoutFile = pathService.CurUserConfigDir + "Welmedor.PartBuilder.Main.Config";
 
             if (m_bSaveLayout)
             {
@@ -347,9 +347,9 @@ namespace Welmedor.PartBuilder.Main
             }
             //找不到上次保存的ini,就创建默认的ini
             {
-                ZWPATHSERVICELib.ZWPath callPathObj;
-                callPathObj = new ZWPATHSERVICELib.ZWPath();
-                strIniPath = callPathObj.AllUserDocumentsFixedStyleDir + @"spblib\zwmpartbuilder.ini";
+                ZWPATHSERVICELib.ZWPath pathService;
+                pathService = new ZWPATHSERVICELib.ZWPath();
+                strIniPath = pathService.AllUserDocumentsFixedStyleDir + @"spblib\zwmpartbuilder.ini";
             }
 
             // The fallback path is not written to Settings. Only a file picked through the Open
@@ -390,19 +390,19 @@ namespace Welmedor.PartBuilder.Main
 
         private void menuItemOpenINI_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
-            ZWPATHSERVICELib.ZWPath callPathObj;
-            callPathObj = new ZWPATHSERVICELib.ZWPath();
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            ZWPATHSERVICELib.ZWPath pathService;
+            pathService = new ZWPATHSERVICELib.ZWPath();
             // This is the same spblib folder that OpenLastIni falls back to for the default index
             // file.
-            openFileDialog1.InitialDirectory = callPathObj.AllUserDocumentsFixedStyleDir + @"spblib";
-            openFileDialog1.Filter = "INI files (*.ini)|*.ini";
-            openFileDialog1.FilterIndex = 1;
-            openFileDialog1.RestoreDirectory = true;
+            openFileDialog.InitialDirectory = pathService.AllUserDocumentsFixedStyleDir + @"spblib";
+            openFileDialog.Filter = "INI files (*.ini)|*.ini";
+            openFileDialog.FilterIndex = 1;
+            openFileDialog.RestoreDirectory = true;
 
-            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string strIniPath = openFileDialog1.FileName;
+                string strIniPath = openFileDialog.FileName;
                 // The path is stored only after OpenINI returns. If opening throws, the previous
                 // path stays as the one reopened at the next start.
                 m_solutionExplorer.ucPartExplorer1.OpenINI(strIniPath);
@@ -615,14 +615,14 @@ namespace Welmedor.PartBuilder.Main
 
         private void menuItemTools_BlockManager_Click(object sender, EventArgs e)
         {
-            DummyBlockManage dbm = new DummyBlockManage();
-            dbm.ShowDialog();
+            DummyBlockManage blockManage = new DummyBlockManage();
+            blockManage.ShowDialog();
         }
 
         private void menuItemTools_DatabaseCommonProperty_Click(object sender, EventArgs e)
         {
-            DummyCommonProperty dcp = new DummyCommonProperty();
-            dcp.ShowDialog();
+            DummyCommonProperty commonProperty = new DummyCommonProperty();
+            commonProperty.ShowDialog();
         }
 
         private void menuItemTools_ZipDatabase_Click(object sender, EventArgs e)
@@ -680,8 +680,8 @@ namespace Welmedor.PartBuilder.Main
 
         private void menuItemHelp_About_Click(object sender, EventArgs e)
         {
-            AboutDialog ad = new AboutDialog();
-            ad.ShowDialog(this);
+            AboutDialog about = new AboutDialog();
+            about.ShowDialog(this);
         }
 
         private void menuItemHelp_VisitHomePage_Click(object sender, EventArgs e)

@@ -31,18 +31,18 @@ namespace Welmedor.PartBuilder.Main
         [STAThread]
         static void Main(string[] args)
         {
-            ZWPATHSERVICELib.ZWPath aa = new ZWPATHSERVICELib.ZWPath();
+            ZWPATHSERVICELib.ZWPath pathService = new ZWPATHSERVICELib.ZWPath();
 
 
             //设置语言
             string language = "en-US";
             // Defaults to en-US. A zh-CN or zh-TW system culture is kept as is; any other system
             // culture falls back to English.
-            string sysLanuage = Thread.CurrentThread.CurrentCulture.Name;
+            string sysLanguage = Thread.CurrentThread.CurrentCulture.Name;
             //中文语境
-            if (sysLanuage == "zh-CN" || sysLanuage == "zh-TW")
+            if (sysLanguage == "zh-CN" || sysLanguage == "zh-TW")
             {
-                language = sysLanuage;
+                language = sysLanguage;
             }
             
             //外界也指定语言
