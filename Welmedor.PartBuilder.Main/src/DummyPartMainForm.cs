@@ -24,7 +24,7 @@ namespace Welmedor.PartBuilder.Main
         /// </summary>
         private bool m_bSaveLayout = true;
         private DeserializeDockContent m_deserializeDockContent;
-        private DummyPartExplorerForm m_solutionExplorer = new DummyPartExplorerForm();
+        private DummyPartExplorerForm m_partExplorer = new DummyPartExplorerForm();
         private DummyPropertyWindow m_propertyWindow = new DummyPropertyWindow();
         private DummyToolbox m_toolbox = new DummyToolbox();
         private DummyOutputWindow m_outputWindow = new DummyOutputWindow();
@@ -166,8 +166,8 @@ namespace Welmedor.PartBuilder.Main
             System.Threading.Thread.Sleep(250);
             InitializeComponent();
 
-            m_solutionExplorer = new DummyPartExplorerForm();
-            m_solutionExplorer.RightToLeftLayout = RightToLeftLayout;
+            m_partExplorer = new DummyPartExplorerForm();
+            m_partExplorer.RightToLeftLayout = RightToLeftLayout;
 
             // This must exist before Load, which passes it to LoadFromXml to map persist strings
             // back to window instances.
@@ -195,7 +195,7 @@ namespace Welmedor.PartBuilder.Main
             // here is its full type name.
             if (persistString == typeof(DummyPartExplorerForm).ToString())
             {
-                return m_solutionExplorer;
+                return m_partExplorer;
             }
 
             if (persistString == typeof(DummyPropertyWindow).ToString())
@@ -296,7 +296,7 @@ namespace Welmedor.PartBuilder.Main
             }
             // The explorer is shown after the layout is applied, so it appears even when no layout
             // file exists or the file leaves it out.
-            m_solutionExplorer.Show(dockPanel);
+            m_partExplorer.Show(dockPanel);
 
             // OpenPartForm runs first so globalPartForm is set before the index file is opened.
             // FormClosing and the Options dialog read that field later.
@@ -342,7 +342,7 @@ namespace Welmedor.PartBuilder.Main
             string strIniPath = Settings.Default.IniPath;
             if (!string.IsNullOrEmpty(strIniPath) && File.Exists(strIniPath))
             {
-                m_solutionExplorer.ucPartExplorer1.OpenINI(strIniPath);//先检查路径，再检查文件存在与否。
+                m_partExplorer.ucPartExplorer1.OpenINI(strIniPath);//先检查路径，再检查文件存在与否。
                 return;
             }
             //找不到上次保存的ini,就创建默认的ini
@@ -356,11 +356,11 @@ namespace Welmedor.PartBuilder.Main
             // menu is remembered. A missing default file is created rather than opened.
             if (!File.Exists(strIniPath))
             {
-                m_solutionExplorer.ucPartExplorer1.CreateINI(strIniPath);
+                m_partExplorer.ucPartExplorer1.CreateINI(strIniPath);
             }
             else
             {
-                m_solutionExplorer.ucPartExplorer1.OpenINI(strIniPath);
+                m_partExplorer.ucPartExplorer1.OpenINI(strIniPath);
             }
 
         }
@@ -405,7 +405,7 @@ namespace Welmedor.PartBuilder.Main
                 string strIniPath = openFileDialog.FileName;
                 // The path is stored only after OpenINI returns. If opening throws, the previous
                 // path stays as the one reopened at the next start.
-                m_solutionExplorer.ucPartExplorer1.OpenINI(strIniPath);
+                m_partExplorer.ucPartExplorer1.OpenINI(strIniPath);
 
                 //保存上次ini路径
                 Settings.Default.IniPath = strIniPath;
@@ -415,7 +415,7 @@ namespace Welmedor.PartBuilder.Main
 
         private void menuItemFile_NewPartDatabase_Click(object sender, EventArgs e)
         {
-            m_solutionExplorer.ucPartExplorer1.MenuItemAddSPB();
+            m_partExplorer.ucPartExplorer1.MenuItemAddSPB();
         }
 
         private void menuItemFile_SelectPartDatabase_Click(object sender, EventArgs e)
@@ -424,14 +424,14 @@ namespace Welmedor.PartBuilder.Main
 
         private void menuItemFile_NewClass_Click(object sender, EventArgs e)
         {
-            m_solutionExplorer.ucPartExplorer1.MenuItemAddDirectory();
+            m_partExplorer.ucPartExplorer1.MenuItemAddDirectory();
         }
 
         private void menuItemFile_MovePartDatabase_Click(object sender, EventArgs e)
         {
             // Despite the menu name, this calls MenuItemDeleteSPB, the same call as the toolbar
             // delete button.
-            m_solutionExplorer.ucPartExplorer1.MenuItemDeleteSPB();
+            m_partExplorer.ucPartExplorer1.MenuItemDeleteSPB();
         }
 
         private void menuItemFile_RenamePartDatabase_Click(object sender, EventArgs e)
@@ -465,7 +465,7 @@ namespace Welmedor.PartBuilder.Main
 
         private void MenuItemPartManager_NewPartClass_Click(object sender, EventArgs e)
         {
-            m_solutionExplorer.ucPartExplorer1.MenuItemAddDirectory();
+            m_partExplorer.ucPartExplorer1.MenuItemAddDirectory();
         }
 
         private void MenuItemPartManager_RenamePartClass_Click(object sender, EventArgs e)
@@ -474,12 +474,12 @@ namespace Welmedor.PartBuilder.Main
 
         private void MenuItemPartManager_AddPart_Click(object sender, EventArgs e)
         {
-            m_solutionExplorer.ucPartExplorer1.MenuItemAddPart();
+            m_partExplorer.ucPartExplorer1.MenuItemAddPart();
         }
 
         private void MenuItemPartManager_DeletePartClass_Click(object sender, EventArgs e)
         {
-            m_solutionExplorer.ucPartExplorer1.MenuItemDeleteDirectory();
+            m_partExplorer.ucPartExplorer1.MenuItemDeleteDirectory();
         }
 
         private void MenuItemPartManager_MoveUpPartClass_Click(object sender, EventArgs e)
@@ -504,7 +504,7 @@ namespace Welmedor.PartBuilder.Main
 
         private void MenuItemPartManager_DeletePart_Click(object sender, EventArgs e)
         {
-            m_solutionExplorer.ucPartExplorer1.MenuItemDeletePart();
+            m_partExplorer.ucPartExplorer1.MenuItemDeletePart();
         }
 
         private void MenuItemPartManager_MoveUpPart_Click(object sender, EventArgs e)
@@ -604,11 +604,11 @@ namespace Welmedor.PartBuilder.Main
             // same tree.
             if (menuItemView_PartManager.Checked)
             {
-                m_solutionExplorer.Show(dockPanel);
+                m_partExplorer.Show(dockPanel);
             }
             else
             {
-                m_solutionExplorer.Hide();
+                m_partExplorer.Hide();
             }
         }
 
@@ -632,14 +632,14 @@ namespace Welmedor.PartBuilder.Main
         private void menuItemTools_Options_Click(object sender, EventArgs e)
         {
             frmOptions options = new frmOptions();
-            options.SetHidePartAndPartTree(m_solutionExplorer.ucPartExplorer1.ucPartTree1.cmpPartTree1.CommonValues.GetHidePartAndPartTree());
+            options.SetHidePartAndPartTree(m_partExplorer.ucPartExplorer1.ucPartTree1.cmpPartTree1.CommonValues.GetHidePartAndPartTree());
             options.chkHideSPB.Checked = Welmedor.PartBuilder.Ctrl.Properties.Settings.Default.ShowHideSPB;
             options.checkDelete.Checked = Welmedor.PartBuilder.Ctrl.Properties.Settings.Default.DeletePrompt;
-            options.tree = m_solutionExplorer.ucPartExplorer1.ucPartTree1.cmpPartTree1;
+            options.tree = m_partExplorer.ucPartExplorer1.ucPartTree1.cmpPartTree1;
             options.SetPromptSaveCommand(globalPartForm.GetPromptSaveCommand());
             if (options.ShowDialog() == DialogResult.OK)
             {
-                m_solutionExplorer.ucPartExplorer1.ucPartTree1.cmpPartTree1.CommonValues.SetHidePartAndPartTree(options.HidePartAndPartTree);
+                m_partExplorer.ucPartExplorer1.ucPartTree1.cmpPartTree1.CommonValues.SetHidePartAndPartTree(options.HidePartAndPartTree);
                 globalPartForm.SetPromptSaveCommand(options.PromptSaveCommand);
                 Welmedor.PartBuilder.Ctrl.Properties.Settings.Default.ShowHideSPB = options.chkHideSPB.Checked;
                 Welmedor.PartBuilder.Ctrl.Properties.Settings.Default.DeletePrompt = options.checkDelete.Checked;
@@ -823,33 +823,33 @@ namespace Welmedor.PartBuilder.Main
 
         private void toolStripButtonNewPartDatabase_Click(object sender, EventArgs e)
         {
-            m_solutionExplorer.ucPartExplorer1.MenuItemAddSPB();
+            m_partExplorer.ucPartExplorer1.MenuItemAddSPB();
 
         }
 
         private void toolStripButtonDeleteSPB_Click(object sender, EventArgs e)
         {
-            m_solutionExplorer.ucPartExplorer1.MenuItemDeleteSPB();
+            m_partExplorer.ucPartExplorer1.MenuItemDeleteSPB();
         }
 
         private void toolStripButtonNewPartClass_Click(object sender, EventArgs e)
         {
-            m_solutionExplorer.ucPartExplorer1.MenuItemAddDirectory();
+            m_partExplorer.ucPartExplorer1.MenuItemAddDirectory();
         }
 
         private void toolStripButtonCreatePartClass_Click(object sender, EventArgs e)
         {
-            m_solutionExplorer.ucPartExplorer1.MenuItemAddDirectory();
+            m_partExplorer.ucPartExplorer1.MenuItemAddDirectory();
         }
 
         private void toolStripButtonAddPart_Click(object sender, EventArgs e)
         {
-            m_solutionExplorer.ucPartExplorer1.MenuItemAddPart();
+            m_partExplorer.ucPartExplorer1.MenuItemAddPart();
         }
 
         private void toolStripButtonDeletePart_Click(object sender, EventArgs e)
         {
-            m_solutionExplorer.ucPartExplorer1.MenuItemDeletePart();
+            m_partExplorer.ucPartExplorer1.MenuItemDeletePart();
         }
         #endregion
 

@@ -312,7 +312,7 @@ namespace Welmedor.PartBuilder.Main.Tests
 
         private DummyPartExplorerForm Explorer
         {
-            get { return Field<DummyPartExplorerForm>(main, "m_solutionExplorer"); }
+            get { return Field<DummyPartExplorerForm>(main, "m_partExplorer"); }
         }
 
         private CompPartTree Tree
