@@ -670,7 +670,7 @@ namespace Welmedor.PartBuilder.Main
         {
             // The help file is looked for under the startup folder and opened through its shell
             // file association. If it is missing, nothing happens.
-            string strHelpFile = Application.StartupPath.ToString() + "\\Help\\WelmedorPartBuilder.chm";
+            string strHelpFile = Application.StartupPath + "\\Help\\WelmedorPartBuilder.chm";
 
             if (File.Exists(strHelpFile))
             {
