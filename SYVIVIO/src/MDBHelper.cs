@@ -91,11 +91,11 @@ namespace SYVIVIO
                 cmd.Parameters.AddWithValue("?", value);
             }
 
-            int r = cmd.ExecuteNonQuery();
+            int affected = cmd.ExecuteNonQuery();
             // A result of 0 or -1 is reported as failure, so statements that affect no rows (DDL
             // included) return false even when they ran. Either way the command and the shared
             // connection are released.
-            if ((r == -1) | (r == 0))
+            if ((affected == -1) | (affected == 0))
             {
                 cmd.Dispose();
                 Close();

@@ -89,10 +89,10 @@ namespace SYVIVIO
         {
             OleDbCommand cmd = CreateCommand(sqlStr);
 
-            int r = cmd.ExecuteNonQuery();
+            int affected = cmd.ExecuteNonQuery();
             // Zero or -1 affected rows counts as false, including successful DDL. The shared
             // connection is closed either way.
-            if ((r == -1) | (r == 0))
+            if ((affected == -1) | (affected == 0))
             {
                 cmd.Dispose();
                 Close();
