@@ -142,7 +142,7 @@ namespace ZwUpdateHost
 
             //判断是否存在弹窗
             //WS_DISABLED
-            if ((((IntPtr)WininetEx.GetWindowLong(iWindowHandle, -16)).ToInt64() & 134217728L) == 134217728L)
+            if ((((IntPtr)WininetEx.GetWindowLong(iWindowHandle, WininetEx.GWL_STYLE)).ToInt64() & WininetEx.WS_DISABLED) == WininetEx.WS_DISABLED)
             {
                 // A disabled main window means a popup holds input, so the topmost window is
                 // closed first. Otherwise the main window could not close.
@@ -151,7 +151,7 @@ namespace ZwUpdateHost
                 {
                     return false;
                 }
-                WininetEx.PostMessage(firstHandle, 16u, IntPtr.Zero, IntPtr.Zero);
+                WininetEx.PostMessage(firstHandle, WininetEx.WM_CLOSE, IntPtr.Zero, IntPtr.Zero);
 
                 // 卡顿可能会弹保存编辑提示框
                 if (!IsWindowClosed(firstHandle))
@@ -163,7 +163,7 @@ namespace ZwUpdateHost
             }
 
             // 关闭主窗口
-            WininetEx.PostMessage(iWindowHandle, 16u, IntPtr.Zero, IntPtr.Zero);
+            WininetEx.PostMessage(iWindowHandle, WininetEx.WM_CLOSE, IntPtr.Zero, IntPtr.Zero);
             if (!IsWindowClosed(iWindowHandle))
             {
                 return false;

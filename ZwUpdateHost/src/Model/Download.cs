@@ -72,7 +72,7 @@ namespace ZwUpdateHost.Model
         {
             for (int iRetryTimes = 0; iRetryTimes < RetryMaxTimes; iRetryTimes++)
             {
-                if(WininetEx.InternetCheckConnection(serverUrl, 1, 0))
+                if(WininetEx.InternetCheckConnection(serverUrl, WininetEx.FLAG_ICC_FORCE_CONNECTION, 0))
                 {
                     ContentLength = FileSizeM(serverUrl);
                     //文件有效，比较文件大小
