@@ -142,7 +142,7 @@ namespace ZwUpdateHost
 
             //判断是否存在弹窗
             //WS_DISABLED
-            if ((((IntPtr)WininetEx.GetWindowLong(iWindowHandle, WininetEx.GWL_STYLE)).ToInt64() & WininetEx.WS_DISABLED) == WininetEx.WS_DISABLED)
+            if ((WininetEx.GetWindowLong(iWindowHandle, WininetEx.GWL_STYLE).ToInt64() & WininetEx.WS_DISABLED) == WininetEx.WS_DISABLED)
             {
                 // A disabled main window means a popup holds input, so the topmost window is
                 // closed first. Otherwise the main window could not close.

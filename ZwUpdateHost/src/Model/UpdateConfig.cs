@@ -106,33 +106,33 @@ namespace ZwUpdateHost.Model
                         {
                             continue;
                         }
-                        XmlAttribute xmlUpdateVersionAttribute = (XmlAttribute)regionNode.Attributes["version"];
+                        XmlAttribute xmlUpdateVersionAttribute = regionNode.Attributes["version"];
                         if (null != xmlUpdateVersionAttribute)
                         {
                             updateVersion = xmlUpdateVersionAttribute.Value;
                         }
-                        XmlAttribute xmlUpdateVernumAttribute = (XmlAttribute)regionNode.Attributes["vernum"];
+                        XmlAttribute xmlUpdateVernumAttribute = regionNode.Attributes["vernum"];
                         if (null != xmlUpdateVernumAttribute)
                         {
                             updateVernum = xmlUpdateVernumAttribute.Value;
                         }
-                        XmlAttribute xmlUpdateSourceUrlAttribute = (XmlAttribute)regionNode.Attributes["mspSourceUrl"];
+                        XmlAttribute xmlUpdateSourceUrlAttribute = regionNode.Attributes["mspSourceUrl"];
                         if (null != xmlUpdateSourceUrlAttribute)
                         {
                             updateSourceUrl = xmlUpdateSourceUrlAttribute.Value;
                         }
                         // SourceUrl is read after mspSourceUrl, so it wins when both are present.
-                        XmlAttribute xmlUpdateSourceUrlAttribute2 = (XmlAttribute)regionNode.Attributes["SourceUrl"];
+                        XmlAttribute xmlUpdateSourceUrlAttribute2 = regionNode.Attributes["SourceUrl"];
                         if (null != xmlUpdateSourceUrlAttribute2)
                         {
                             updateSourceUrl = xmlUpdateSourceUrlAttribute2.Value;
                         }
-                        XmlAttribute xmlUpdateContentAttribute = (XmlAttribute)regionNode.Attributes["content"];
+                        XmlAttribute xmlUpdateContentAttribute = regionNode.Attributes["content"];
                         if (null != xmlUpdateContentAttribute)
                         {
                             updateContent = xmlUpdateContentAttribute.Value;
                         }
-                        XmlAttribute xmlUpdateMinVerAttribute = (XmlAttribute)regionNode.Attributes["baseVersion"];
+                        XmlAttribute xmlUpdateMinVerAttribute = regionNode.Attributes["baseVersion"];
                         if (null != xmlUpdateMinVerAttribute)
                         {
                             // Base versions are separated by ';'. For "1.0;1.1" the result is
