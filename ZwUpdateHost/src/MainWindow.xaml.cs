@@ -195,7 +195,6 @@ namespace ZwUpdateHost
                 if (!(LocalConfig.ModeType.Auto == mode))
                 {
                     string strMsg = ZwUpdateResourceManager.GetLanguageResource("ID_Info_UpdateRunning");
-                    string title = ZwUpdateResourceManager.GetLanguageResource("ID_Title_OnlineUpdate");
                     CustomMessageBox customMessageBox = new CustomMessageBox();
                     customMessageBox.ShowCustomMessageBox(Application.Current.MainWindow, strMsg);
                 }
@@ -381,8 +380,7 @@ namespace ZwUpdateHost
             // updater runs per plug-in or per year.
             if (!string.IsNullOrEmpty(LocalConfig.Instance.PlugIn))
             {
-                string str = LocalConfig.Instance.PlugIn;
-                name = str + "_update";
+                name = LocalConfig.Instance.PlugIn + "_update";
             }
             else
             {

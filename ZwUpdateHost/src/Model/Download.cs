@@ -423,8 +423,6 @@ namespace ZwUpdateHost.Model
 
             Array.Clear(result, 0, result.Length);
 
-            //文字内容
-            string userAgent = "ZwUpdate/1.0";
             hInternetSession = WininetEx.InternetOpen("", WininetEx.LOCAL_INTERNET_ACCESS, null, null, 0);
             if (hInternetSession == IntPtr.Zero)
             {               

@@ -137,8 +137,7 @@ namespace ZwUpdateHost.Model
                         {
                             // Base versions are separated by ';'. For "1.0;1.1" the result is
                             // {"1.0","1.1"}, and a trailing ';' yields an empty last element.
-                            string[] arrSplit = xmlUpdateMinVerAttribute.Value.Split(new char[1] { ';' });
-                            arrBaseVersion = arrSplit;
+                            arrBaseVersion = xmlUpdateMinVerAttribute.Value.Split(new char[1] { ';' });
                         }
                     }
                 }
