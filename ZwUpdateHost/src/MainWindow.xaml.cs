@@ -375,7 +375,7 @@ namespace ZwUpdateHost
                 return true;
 
             string name = string.Empty;
-            bool bExist;
+            bool createdNew;
             // The name is "<PlugIn>_update" for a plug-in and "<Year>_update" otherwise, so one
             // updater runs per plug-in or per year.
             if (!string.IsNullOrEmpty(LocalConfig.Instance.PlugIn))
@@ -388,12 +388,12 @@ namespace ZwUpdateHost
                 name = year + "_update";
             }
          
-            // bExist is true when this call created the mutex. False means another process already
+            // createdNew is true when this call created the mutex. False means another process already
             // holds that name.
-            updateMutex = new Mutex(true, name, out bExist);
-            if (!bExist)
+            updateMutex = new Mutex(true, name, out createdNew);
+            if (!createdNew)
             {
-                return bExist;
+                return createdNew;
             }
             return true;
         }
@@ -402,12 +402,12 @@ namespace ZwUpdateHost
         {
             string year = LocalConfig.Instance.Year;
             string name = year + "_config";
-            bool bExist;
+            bool createdNew;
             // Same rule with "<Year>_config": one settings instance per year.
-            configMutex = new Mutex(true, name, out bExist);
-            if (!bExist)
+            configMutex = new Mutex(true, name, out createdNew);
+            if (!createdNew)
             {
-                return bExist;
+                return createdNew;
             }
             return true;
         }

@@ -43,20 +43,20 @@ namespace ZwUpdateHost.Model
             }
             
         }
-        public void CopyFrom(UpdateInfo updateConfig)
+        public void CopyFrom(UpdateInfo updateInfo)
         {
-            this.version = updateConfig.Version;
-            this.content = updateConfig.Content;
-            this.vernum = updateConfig.Vernum;
-            this.name = updateConfig.Name;
-            this.sourceUrl = updateConfig.SourceUrl;
-            this.destinationPath = updateConfig.DestinationPath;
+            this.version = updateInfo.Version;
+            this.content = updateInfo.Content;
+            this.vernum = updateInfo.Vernum;
+            this.name = updateInfo.Name;
+            this.sourceUrl = updateInfo.SourceUrl;
+            this.destinationPath = updateInfo.DestinationPath;
             // When the source has no base versions, the current array is kept as it is and is not
             // cleared. PackageSize and IsDownloaded are not copied.
-            if(updateConfig.BaseVersionArray != null)
+            if(updateInfo.BaseVersionArray != null)
             {
-                baseVersionArray = new string[updateConfig.BaseVersionArray.Length];
-                Array.Copy(updateConfig.BaseVersionArray, baseVersionArray, updateConfig.BaseVersionArray.Length);
+                baseVersionArray = new string[updateInfo.BaseVersionArray.Length];
+                Array.Copy(updateInfo.BaseVersionArray, baseVersionArray, updateInfo.BaseVersionArray.Length);
             }
             
         }
