@@ -50,7 +50,6 @@ namespace EvnoTec.Private.Windows
 
     private void PreProcessInput(object sender, PreProcessInputEventArgs e)
     {
-      //It fixes Mantis issue ' 21979
       if(e.InputManager.PrimaryKeyboardDevice.Target == this)
         e.Cancel();
     }

@@ -117,7 +117,7 @@ namespace EvnoTec.Private.Windows
 
     private void InvokeListItemButtonClick(RoutedEventArgs args)
     {
-      //It fixes Mantis issue ' TSD_8940#28331 . It is part of infinite loop of OnButtonClick.
+      // Part of the fix for an infinite loop of OnButtonClick.
       if(args == null)
         return;
 
