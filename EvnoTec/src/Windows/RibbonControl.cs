@@ -944,24 +944,24 @@ namespace EvnoTec.Windows
                 // No matching panel frame, create one
                 if (foundPanelFrame)
                 {
-                    EvnoTec.Internal.Windows.RibbonPanelFrame panelFrame2 = CreatePanelFrame(panel);
+                    EvnoTec.Internal.Windows.RibbonPanelFrame newPanelFrame = CreatePanelFrame(panel);
                     // only set these properties if we just created the RibbonPanelFrame (floating panel window)
-                    if (panelFrame2 != null)
+                    if (newPanelFrame != null)
                     {
                         // A new frame is a separate window and does not inherit the ribbon's
                         // attached item style. The current text visibility and item size are
                         // copied onto its content.
                         if (NullableIsItemTextVisible != null)
-                            EvnoTec.Internal.Windows.RibbonItemStyle.SetIsItemTextVisible((panelFrame2.Content as FrameworkElement), NullableIsItemTextVisible);
+                            EvnoTec.Internal.Windows.RibbonItemStyle.SetIsItemTextVisible((newPanelFrame.Content as FrameworkElement), NullableIsItemTextVisible);
 
                         if (ItemSize != null)
-                            EvnoTec.Internal.Windows.RibbonItemStyle.SetItemSize((panelFrame2.Content as FrameworkElement), ItemSize);
+                            EvnoTec.Internal.Windows.RibbonItemStyle.SetItemSize((newPanelFrame.Content as FrameworkElement), ItemSize);
 
                         // Owned by the root host window found above. With no host handle, the
                         // frame has no owner.
                         if (rootHostWndHandle != IntPtr.Zero)
                         {
-                            WindowInteropHelper helper = new WindowInteropHelper(panelFrame2);
+                            WindowInteropHelper helper = new WindowInteropHelper(newPanelFrame);
                             helper.Owner = rootHostWndHandle;
                         }
                     }
@@ -1279,9 +1279,9 @@ namespace EvnoTec.Windows
             IList removedTabs = e.OldItems;
             if (removedTabs == null)
             {
-                EvnoTec.Private.Windows.RibbonNotifyCollectionChangedEventArgs e2 = e as EvnoTec.Private.Windows.RibbonNotifyCollectionChangedEventArgs;
-                if (e2 != null)
-                    removedTabs = e2.ResetItems;
+                EvnoTec.Private.Windows.RibbonNotifyCollectionChangedEventArgs ribbonArgs = e as EvnoTec.Private.Windows.RibbonNotifyCollectionChangedEventArgs;
+                if (ribbonArgs != null)
+                    removedTabs = ribbonArgs.ResetItems;
             }
 
             if (removedTabs != null)

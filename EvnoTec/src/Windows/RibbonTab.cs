@@ -1271,14 +1271,14 @@ namespace EvnoTec.Windows
         /// </summary>
         internal void ApplyState(XmlFiler filer)
         {
-            bool b = false;
-            if (filer.ReadBoolean("IsVisible", ref b))
+            bool savedValue = false;
+            if (filer.ReadBoolean("IsVisible", ref savedValue))
             {
-                this.IsVisible = b;
+                this.IsVisible = savedValue;
             }
-            if (filer.ReadBoolean("IsActive", ref b))
+            if (filer.ReadBoolean("IsActive", ref savedValue))
             {
-                this.IsActive = b;
+                this.IsActive = savedValue;
             }
             filer.PushCurrentNode();
             if (filer.MoveToFirstChild())

@@ -187,10 +187,10 @@ namespace EvnoTec.Private.Windows
 
     private void SetLastSelected(RoutedEventArgs args)
     {
-      FrameworkElement ob = args.OriginalSource as FrameworkElement;
-      if(ob != null)
+      FrameworkElement originalSource = args.OriginalSource as FrameworkElement;
+      if(originalSource != null)
       {
-        RibbonItem item = ob.DataContext as RibbonItem;
+        RibbonItem item = originalSource.DataContext as RibbonItem;
         if(item != null && this.DataContext != item)
           LastSelected = item;
       }

@@ -227,9 +227,9 @@ public class ToolBarHistoryButton : RibbonButton
                 }
             }
             {
-                foreach (ToolBarHistoryItem item2 in Items)
+                foreach (ToolBarHistoryItem historyItem in Items)
                 {
-                    if (item2.IsPreselected)
+                    if (historyItem.IsPreselected)
                     {
                         count++;
                     }
@@ -414,8 +414,8 @@ public class ToolBarHistoryButton : RibbonButton
         // Accepts either the wrapper itself or the data it wraps.
         if (Items[0] != item)
         {
-            ToolBarHistoryItem item2 = Items[0] as ToolBarHistoryItem;
-            if (item2 is null || item2.TargetItem != item)
+            ToolBarHistoryItem topItem = Items[0] as ToolBarHistoryItem;
+            if (topItem is null || topItem.TargetItem != item)
             {
                 throw new ArgumentException("specified item is not at the top of the history list", "item");
             }
@@ -443,12 +443,12 @@ public class ToolBarHistoryButton : RibbonButton
         {
             throw new IndexOutOfRangeException("the history list contains less than the specified number of items");
         }
-        int num = 0;
+        int removedCount = 0;
         do
         {
             Items.RemoveAt(0);
         }
-        while (++num < (int)numberOfItems);
+        while (++removedCount < (int)numberOfItems);
         SetDefaultSelection();
     }
 
