@@ -908,9 +908,9 @@ namespace EvnoTec.Windows
                     }
                 }
 
-                // foundPanelFrame stays true only when no frame has the panel's FloatingGroup. In
+                // noPanelFrameFound stays true only when no frame has the panel's FloatingGroup. In
                 // that case a new frame is created for it below.
-                bool foundPanelFrame = true;
+                bool noPanelFrameFound = true;
 
                 // Add Panel to panel frame with matching panel frame
                 foreach (EvnoTec.Internal.Windows.RibbonPanelFrame pf in FloatingPanelFrames)
@@ -936,13 +936,13 @@ namespace EvnoTec.Windows
                             else
                                 pf.Panels.Add(panel);
                         }
-                        foundPanelFrame = false;
+                        noPanelFrameFound = false;
                         break;
                     }
                 }
 
                 // No matching panel frame, create one
-                if (foundPanelFrame)
+                if (noPanelFrameFound)
                 {
                     EvnoTec.Internal.Windows.RibbonPanelFrame newPanelFrame = CreatePanelFrame(panel);
                     // only set these properties if we just created the RibbonPanelFrame (floating panel window)
