@@ -72,7 +72,7 @@ namespace ZwUpdateHost.Model
         {
             for (int iRetryTimes = 0; iRetryTimes < RetryMaxTimes; iRetryTimes++)
             {
-                if(WininetEx.InternetCheckConnection(serverUrl, 1, 0))
+                if(WininetEx.InternetCheckConnection(serverUrl, WininetEx.FLAG_ICC_FORCE_CONNECTION, 0))
                 {
                     ContentLength = FileSizeM(serverUrl);
                     //文件有效，比较文件大小
@@ -423,8 +423,6 @@ namespace ZwUpdateHost.Model
 
             Array.Clear(result, 0, result.Length);
 
-            //文字内容
-            string userAgent = "ZwUpdate/1.0";
             hInternetSession = WininetEx.InternetOpen("", WininetEx.LOCAL_INTERNET_ACCESS, null, null, 0);
             if (hInternetSession == IntPtr.Zero)
             {               
