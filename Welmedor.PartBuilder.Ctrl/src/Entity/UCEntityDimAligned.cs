@@ -347,11 +347,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     row.DimLinePoint = cboDimLinePoint.GetPointId(cboDimLinePoint.Text);
                     SPBHelper.UpdateEntityDimAligned(entityTreeNodeInfo.fileNameSPB, row);
                 }
-                // Each table is cleared after its rows are written. The aligned and text tables
-                // are then reloaded from the file, so a second save without a new ShowEntity
-                // still finds their row.
-                DtAligned.Clear();
-                DtAligned = SPBHelper.GetEntityDimAligned(entityTreeNodeInfo.fileNameSPB, entityTreeNodeInfo.entityRow);
+                // The style table is cleared after its row is written. The aligned and text tables
+                // are kept, so a second save without a new ShowEntity still finds their row.
+                DtAligned.AcceptChanges();
             }
 
             // The style row only holds what ShowEntity or the style dialog put into it. No control
@@ -374,8 +372,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     row.isExpression = (chkIsExpression.Checked) ? 1 : 0;
                     SPBHelper.UpdateEntityDimCommonText(entityTreeNodeInfo.fileNameSPB, row);
                 }
-                dtDimCommonText.Clear();
-                DtDimCommonText = SPBHelper.GetEntityDimCommonText(entityTreeNodeInfo.fileNameSPB, entityTreeNodeInfo.entityRow);
+                dtDimCommonText.AcceptChanges();
             }
 
         }

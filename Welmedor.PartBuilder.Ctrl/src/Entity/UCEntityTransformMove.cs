@@ -284,9 +284,9 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
                     SPBHelper.UpdateEntityTrans_Move(entityTreeNodeInfo.fileNameSPB, row);
                 }
 
-                // Reloaded after writing, so a later save stores options without another
+                // Kept after writing, so a later save stores options without another
                 // ShowEntity.
-                DtMoveData = SPBHelper.GetEntityTrans_Move(entityTreeNodeInfo.fileNameSPB, entityTreeNodeInfo.entityRow);
+                DtMoveData.AcceptChanges();
             }
         }
         #endregion

@@ -238,7 +238,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 			}
 
 			// The rotate settings are written only when ShowEntity or OnAddEntity has left exactly
-			// one row loaded. The table is reloaded from the file afterwards, so a later save
+			// one row loaded. The table is kept afterwards, so a later save
 			// writes the current settings again.
 			if (this.DtRotateData != null && this.DtRotateData.Rows.Count == 1)
 			{
@@ -273,8 +273,7 @@ namespace Welmedor.PartBuilder.Ctrl.Entity
 					SPBHelper.UpdateEntityTrans_Rotate(entityTreeNodeInfo.fileNameSPB, row);
 				}
 
-				this.DtRotateData.Clear();
-				this.DtRotateData = SPBHelper.GetEntityTrans_Rotate(entityTreeNodeInfo.fileNameSPB, entityTreeNodeInfo.entityRow);
+				this.DtRotateData.AcceptChanges();
 			}
 		}
 
