@@ -48,8 +48,8 @@ namespace SYVIVIO
             string file = "Edpslib\\";
             string db = "temp.mdb";
             ZWPath pathService = new ZWPath();
-            string path = pathService[file];
             pathService.StyleDir = Standard;
+            string path = pathService[file];
             path = path + db;
 
             if (con == null)
@@ -259,10 +259,10 @@ namespace SYVIVIO
             string file = "Edpslib\\";
             string db = "temp.mdb";
             ZWPath pathService = new ZWPath();
-            // The folder is read from the path service here in the same order as in Open, so both
-            // access routes resolve the same temp.mdb.
-            string path = pathService[file];
+            // StyleDir is set before the folder is read, as in Open, so both access routes resolve
+            // the same temp.mdb of the standard.
             pathService.StyleDir = Standard;
+            string path = pathService[file];
             return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path + db;
         }
         #endregion
