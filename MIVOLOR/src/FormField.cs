@@ -376,7 +376,7 @@ namespace MIVOLOR
         private void btnDataModify_Click(object sender, EventArgs e)
         {
             MDBHelper mDBHelper = new MDBHelper(this.standard);
-            if (this.txtData.Text == "")
+            if (this.txtData.Text == "" || this.lstData.SelectedItem == null)
             {
                 MessageBox.Show("未选中修改字段！请选择", "错误！", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -415,7 +415,7 @@ namespace MIVOLOR
         private void btnOutModify_Click(object sender, EventArgs e)
         {
             MDBHelper mDBHelper = new MDBHelper(this.standard);
-            if (this.txtOut.Text == "")
+            if (this.txtOut.Text == "" || this.lstOut.SelectedItem == null)
             {
                 MessageBox.Show("未选中修改字段！请选择", "错误！", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -60,7 +60,7 @@ namespace SYVIVIO.Tests
             Click(main, "btnOK");
             // Twice: the second run drops the table the first one made instead of adding to it.
             new TempHelper("GB").TableToMdb(new MDBHelper("GB").GetDataTable("select TabName,Key1 from TabName where TableID = 2"), "TabName");
-            DataTable temp = Query("select * from TabName", Path.Combine(dir, "Edpslib", "temp.mdb"));
+            DataTable temp = Query("select * from TabName", Path.Combine(dir, "GB", "Edpslib", "temp.mdb"));
             Assert.Equal(1, temp.Rows.Count);
             Assert.Equal("Parts", temp.Rows[0]["TabName"]);
             Assert.Equal("*无*", temp.Rows[0]["Key1"]);
@@ -87,6 +87,12 @@ namespace SYVIVIO.Tests
         {
             FormField form = Open(new FormField { Standard = "GB", SelectTemplate = "BOM" });
             ListBox lstData = Field<ListBox>(form, "lstData");
+            // A name typed with no field chosen in the list is refused with a message.
+            Field<TextBox>(form, "txtData").Text = "Title";
+            Field<TextBox>(form, "txtOut").Text = "Title";
+            Assert.Equal(1, OnModal(() => Click(form, "btnDataModify"), f => f.DialogResult = DialogResult.Yes));
+            Assert.Equal(1, OnModal(() => Click(form, "btnOutModify"), f => f.DialogResult = DialogResult.Yes));
+            Assert.Equal(new[] { "Name", "Qty" }, lstData.Items.Cast<string>());
             Select(form, 0);
             Field<TextBox>(form, "txtData").Text = "Title";
             OnModal(() => Click(form, "btnDataModify"), f => f.DialogResult = DialogResult.Yes);
