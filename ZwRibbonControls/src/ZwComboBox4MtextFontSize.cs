@@ -111,7 +111,7 @@ namespace ZwRibbonControls
                     // An empty box falls back to the last item in the list and sends that height
                     // to MtextNet.
                     this.SelectedIndex = this.Items.Count - 1;
-                    double size = Convert.ToDouble(this.Items.GetItemAt(this.SelectedIndex));
+                    double size = Convert.ToDouble(this.Items.GetItemAt(this.SelectedIndex), CultureInfo.InvariantCulture);
                     CuiRibbon.MtextNet.textSizeIndex = SelectedIndex;
                     CuiRibbon.MtextNet.setTextSize(size);
                     UTIL.SetFocusToDwgView();
@@ -123,9 +123,13 @@ namespace ZwRibbonControls
                 else
                 {
                     bool bFlag = false;
+                    // The text is read with the invariant rules that input is checked with. Text
+                    // that does not parse counts as 0, so it falls back to the last item.
+                    double typed;
+                    double.TryParse(editableTextBox.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out typed);
                     for (int nIndex = 0; nIndex < Items.Count; nIndex++)
                     {
-                        if (!object.Equals(Convert.ToDouble(editableTextBox.Text), Convert.ToDouble(Items[nIndex])))
+                        if (!object.Equals(typed, Convert.ToDouble(Items[nIndex], CultureInfo.InvariantCulture)))
                         {
                             //不相等且遍历到最后一个
                             bFlag = true;
@@ -143,7 +147,7 @@ namespace ZwRibbonControls
                     }
                     if (bFlag)
                     {
-                        double size = editableTextBox.Text == null ? 0 : Convert.ToDouble(editableTextBox.Text);
+                        double size = typed;
                         // Values whose magnitude is below 0.00005 fall back to the last item.
                         // Values from 0.00005 up to 0.0001 are raised to 0.0001. Anything else is
                         // rounded to four decimals, so 3.141592 becomes "3.1416".
@@ -153,7 +157,7 @@ namespace ZwRibbonControls
                             {
                                 size = 0.0001;
                             }
-                            string strText = string.Format("{0:0.####}", size);
+                            string strText = string.Format(CultureInfo.InvariantCulture, "{0:0.####}", size);
                             //输入值保留小数点后四位有效数值
                             editableTextBox.Text = strText;
 
@@ -168,7 +172,7 @@ namespace ZwRibbonControls
                         else
                         {
                             this.SelectedIndex = this.Items.Count - 1;
-                            double lastSize = Convert.ToDouble(this.Items.GetItemAt(this.SelectedIndex));
+                            double lastSize = Convert.ToDouble(this.Items.GetItemAt(this.SelectedIndex), CultureInfo.InvariantCulture);
                             CuiRibbon.MtextNet.textSizeIndex = SelectedIndex;
                             CuiRibbon.MtextNet.setTextSize(lastSize);
                         }
@@ -250,7 +254,7 @@ namespace ZwRibbonControls
                             {
                                 if (previewText[0] != '.')
                                 {
-                                    if (double.TryParse(text, System.Globalization.NumberStyles.Number
+                                    if (double.TryParse(text.Remove(editableTextBox.SelectionStart, editableTextBox.SelectionLength).Insert(editableTextBox.SelectionStart, e.Text), System.Globalization.NumberStyles.Number
                                        , System.Globalization.CultureInfo.CreateSpecificCulture(""), out data))
                                     {
                                         e.Handled = false;
@@ -287,13 +291,13 @@ namespace ZwRibbonControls
                     return;
                 }
                 bool bFlag = false;
-                // Text that is null gives 0, but text that cannot be parsed makes this throw. The
-                // loop compares the value rounded to four decimals, so 2.00004 matches an item
-                // "2".
-                double size = editableTextBox.Text == null ? 0 : Convert.ToDouble(editableTextBox.Text);
+                // Text that is null or cannot be parsed gives 0. The loop compares the value
+                // rounded to four decimals, so 2.00004 matches an item "2".
+                double size;
+                double.TryParse(editableTextBox.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out size);
                 for (int nIndex = 0; nIndex < Items.Count; nIndex++)
                 {
-                    if (!object.Equals(Convert.ToDouble(size.ToString("f4")), Convert.ToDouble(Items[nIndex])))
+                    if (!object.Equals(Convert.ToDouble(size.ToString("f4")), Convert.ToDouble(Items[nIndex], CultureInfo.InvariantCulture)))
                     {
                         //不相等且遍历到最后一个
                         bFlag = true;
@@ -315,7 +319,7 @@ namespace ZwRibbonControls
                         {
                             size = 0.0001;
                         }
-                        string strText = string.Format("{0:0.####}", size);
+                        string strText = string.Format(CultureInfo.InvariantCulture, "{0:0.####}", size);
                         //输入值保留小数点后四位有效数值
                         editableTextBox.Text = strText;
 
@@ -328,7 +332,7 @@ namespace ZwRibbonControls
                     else
                     {
                         this.SelectedIndex = this.Items.Count - 1;
-                        double lastSize = Convert.ToDouble(this.Items.GetItemAt(this.SelectedIndex));
+                        double lastSize = Convert.ToDouble(this.Items.GetItemAt(this.SelectedIndex), CultureInfo.InvariantCulture);
                         CuiRibbon.MtextNet.textSizeIndex = SelectedIndex;
                         CuiRibbon.MtextNet.setTextSize(lastSize);
                     }
@@ -370,8 +374,8 @@ namespace ZwRibbonControls
             //粘贴的类型必须是文本类型
             if (!e.SourceDataObject.GetDataPresent(DataFormats.UnicodeText, true))
             {
-                // The paste is allowed only when the data includes Unicode text that parses as a
-                // number in the culture that CreateSpecificCulture("") returns.
+                // The paste is allowed only when the data includes Unicode text that, in place,
+                // leaves a number in the culture that CreateSpecificCulture("") returns.
                 e.CancelCommand();
                 return;
             }
@@ -390,7 +394,8 @@ namespace ZwRibbonControls
             }
 
             double size = 0;
-            if (!double.TryParse(strDouble, System.Globalization.NumberStyles.Number
+            // The pasted text is checked where it lands, as the box will hold it.
+            if (!double.TryParse(editableTextBox.Text.Remove(editableTextBox.SelectionStart, editableTextBox.SelectionLength).Insert(editableTextBox.SelectionStart, strDouble), System.Globalization.NumberStyles.Number
                     , System.Globalization.CultureInfo.CreateSpecificCulture(""), out size))
             {
                 e.CancelCommand();

@@ -262,7 +262,7 @@ namespace RaltaRen
 					double textSize = CuiRibbon.MtextNet.textSize();
 					// The size is formatted to at most four decimals, so 2.5 becomes "2.5" and
 					// 0.12345 becomes "0.1235". The match against list items ignores case.
-					var stSize = string.Format("{0:0.####}", textSize);
+					var stSize = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.####}", textSize);
 					var findIt = false;
 					foreach (string item in mtextfontsize.Items)
 					{
@@ -284,7 +284,7 @@ namespace RaltaRen
 						}
 						else
 						{
-							var value = String.Format("{0:0.####}", textSize);
+							var value = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.####}", textSize);
 							// An unlisted size is added at the top of the list. Later updates with
 							// the same size find it there instead of inserting it again.
 							mtextfontsize.Items.Insert(0, value);
@@ -336,10 +336,10 @@ namespace RaltaRen
 				return;
 			}
 
-			// With no selected item the size sent is 0.0. The text is parsed with the current
-			// culture.
-			var val = mtextfontsize.SelectedItem == null ? 0.0 : Convert.ToDouble(mtextfontsize.SelectedItem);
-			var value = String.Format("{0:0.####}", val);
+			// With no selected item the size sent is 0.0. The list holds sizes in the invariant
+			// form that the box accepts.
+			var val = mtextfontsize.SelectedItem == null ? 0.0 : Convert.ToDouble(mtextfontsize.SelectedItem, System.Globalization.CultureInfo.InvariantCulture);
+			var value = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.####}", val);
 			// The edit text is rewritten in the same four-decimal format used for the list items.
 			mtextfontsize.setEditText(value);
 			CuiRibbon.MtextNet.setTextSize(val);

@@ -727,7 +727,7 @@ namespace RaltaRen
             pCommand = GetElementCommand(sId, data.Database);
             ZwComboBox4MtextFontSize pWPFObj = new ZwComboBox4MtextFontSize();
 
-            pWPFObj.Items.Add(Convert.ToString(CuiRibbon.MtextNet.textSize()));
+            pWPFObj.Items.Add(Convert.ToString(CuiRibbon.MtextNet.textSize(), System.Globalization.CultureInfo.InvariantCulture));
             pWPFObj.SelectedIndex = 0;
 
             ZwRibbonComboBoxBase pRibbonWpf = new ZwRibbonComboBoxBase(sUID, parentElm, pWPFObj);
